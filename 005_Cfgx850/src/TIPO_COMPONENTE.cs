@@ -1,0 +1,43 @@
+namespace Cfg_x850
+{
+  /// <summary>
+  /// Values are implicit and ordered; new kinds should go at the end so stored numbers keep their
+  /// meaning.
+  /// </summary>
+  public enum TIPO_COMPONENTE
+  {
+    GENERICO,
+    BUTTON,
+    PROGRESS,
+    LED,
+    IMAGE,
+    DATA_VIEW,
+    EDIT_TEXT,
+    DATA_SET,
+    TEXT,
+    NOTE,
+    CHANGE_PAGE,
+    CHANGE_PAGE_ALARM,
+    CHANGE_PAGE_CUSTOM1,
+    CHANGE_PAGE_CUSTOM2,
+    CHANGE_PAGE_CUSTOM3,
+    CHANGE_PAGE_CUSTOM4,
+    CHANGE_PAGE_CUSTOM5,
+    CHANGE_PAGE_START_PROG,
+    CHANGE_PAGE_MENU,
+    CHANGE_PAGE_PID2,
+    CHANGE_PAGE_PID1,
+    CHANGE_PAGE_DATE_TIME,
+    CHANGE_PAGE_TREND,
+    CHANGE_PAGE_USB_EXP,
+    CHANGE_PAGE_PROG,
+    CHANGE_PAGE_STEP,
+    CHANGE_PAGE_WCLOCK,
+    CHANGE_PAGE_CUSTOM6,
+    CHANGE_PAGE_CUSTOM7,
+    CHANGE_PAGE_CUSTOM8,
+    CHANGE_PAGE_CUSTOM9,
+    CHANGE_PAGE_CUSTOM10,
+    CHANGE_PAGE_CFR_NOTE,
+  }
+}
