@@ -11,7 +11,6 @@ using System.Text.RegularExpressions;
 using System.Runtime.InteropServices;
 
 using Cfg_x850.Dialogs;
-using Cfg_x850.Debug;
 
 namespace Cfg_x850 {
     [Guid("DD2D88CA-9D79-4CCF-AD51-F448C5B34354")]

@@ -1,6 +1,5 @@
 namespace Cfg_x850
 {
-    using Cfg_x850_300;
     using System.Drawing.Imaging;
     using System.Windows.Forms;
     public partial class CreaProgramma

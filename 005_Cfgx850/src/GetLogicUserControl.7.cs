@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Runtime.Remoting.Messaging;
 using System.Text;
-using Variabili;
 using System.Globalization;
 #endregion
 

@@ -3,14 +3,9 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Resources;
 using System.Runtime.InteropServices;
-using ControlDll;
 
 namespace Cfg_x850
 {
-    [ProgId("GetLogic_300.LoopUserControl"),
-     Guid("8F29045B-AB5B-4206-99DE-0EE98DC93E1E"),
-     ComVisible(true),
-     ClassInterface(ClassInterfaceType.None)]
     public partial class LoopUserControl : UserControl, ILoopUserControl, IObjectSafety
     {
         /// <summary>

@@ -60,7 +60,7 @@ namespace Cfg_x850
              this.svlbl_AlarmOut2.Margin = new System.Windows.Forms.Padding(0);
              this.svlbl_AlarmOut2.Name = "svlbl_AlarmOut2";
              this.svlbl_AlarmOut2.Project = null;
-             this.svlbl_AlarmOut2.QualeOggetto = Consoles.VariabiliGenerali.OGGETTO_IN_PAGINA.ALTRO;
+             this.svlbl_AlarmOut2.QualeOggetto = OGGETTO_IN_PAGINA.ALTRO;
              this.svlbl_AlarmOut2.ReadOnly = false;
              this.svlbl_AlarmOut2.Size = new System.Drawing.Size(152, 23);
              this.svlbl_AlarmOut2.Space = ((uint)(1u));
@@ -80,7 +80,7 @@ namespace Cfg_x850
              this.svlbl_AlarmAL2.Margin = new System.Windows.Forms.Padding(0);
              this.svlbl_AlarmAL2.Name = "svlbl_AlarmAL2";
              this.svlbl_AlarmAL2.Project = null;
-             this.svlbl_AlarmAL2.QualeOggetto = Consoles.VariabiliGenerali.OGGETTO_IN_PAGINA.ALTRO;
+             this.svlbl_AlarmAL2.QualeOggetto = OGGETTO_IN_PAGINA.ALTRO;
              this.svlbl_AlarmAL2.ReadOnly = false;
              this.svlbl_AlarmAL2.Size = new System.Drawing.Size(152, 23);
              this.svlbl_AlarmAL2.Space = ((uint)(1u));
@@ -100,7 +100,7 @@ namespace Cfg_x850
              this.svlbl_AlarmRef2.Margin = new System.Windows.Forms.Padding(0);
              this.svlbl_AlarmRef2.Name = "svlbl_AlarmRef2";
              this.svlbl_AlarmRef2.Project = null;
-             this.svlbl_AlarmRef2.QualeOggetto = Consoles.VariabiliGenerali.OGGETTO_IN_PAGINA.ALTRO;
+             this.svlbl_AlarmRef2.QualeOggetto = OGGETTO_IN_PAGINA.ALTRO;
              this.svlbl_AlarmRef2.ReadOnly = false;
              this.svlbl_AlarmRef2.Size = new System.Drawing.Size(152, 23);
              this.svlbl_AlarmRef2.Space = ((uint)(1u));
@@ -120,7 +120,7 @@ namespace Cfg_x850
              this.svlbl_AlarmRelRef2.Margin = new System.Windows.Forms.Padding(0);
              this.svlbl_AlarmRelRef2.Name = "svlbl_AlarmRelRef2";
              this.svlbl_AlarmRelRef2.Project = null;
-             this.svlbl_AlarmRelRef2.QualeOggetto = Consoles.VariabiliGenerali.OGGETTO_IN_PAGINA.ALTRO;
+             this.svlbl_AlarmRelRef2.QualeOggetto = OGGETTO_IN_PAGINA.ALTRO;
              this.svlbl_AlarmRelRef2.ReadOnly = false;
              this.svlbl_AlarmRelRef2.Size = new System.Drawing.Size(152, 23);
              this.svlbl_AlarmRelRef2.Space = ((uint)(1u));
@@ -336,7 +336,7 @@ namespace Cfg_x850
              this.svlbl_AlarmOut3.Margin = new System.Windows.Forms.Padding(0);
              this.svlbl_AlarmOut3.Name = "svlbl_AlarmOut3";
              this.svlbl_AlarmOut3.Project = null;
-             this.svlbl_AlarmOut3.QualeOggetto = Consoles.VariabiliGenerali.OGGETTO_IN_PAGINA.ALTRO;
+             this.svlbl_AlarmOut3.QualeOggetto = OGGETTO_IN_PAGINA.ALTRO;
              this.svlbl_AlarmOut3.ReadOnly = false;
              this.svlbl_AlarmOut3.Size = new System.Drawing.Size(152, 23);
              this.svlbl_AlarmOut3.Space = ((uint)(1u));
@@ -356,7 +356,7 @@ namespace Cfg_x850
              this.svlbl_AlarmAL3.Margin = new System.Windows.Forms.Padding(0);
              this.svlbl_AlarmAL3.Name = "svlbl_AlarmAL3";
              this.svlbl_AlarmAL3.Project = null;
-             this.svlbl_AlarmAL3.QualeOggetto = Consoles.VariabiliGenerali.OGGETTO_IN_PAGINA.ALTRO;
+             this.svlbl_AlarmAL3.QualeOggetto = OGGETTO_IN_PAGINA.ALTRO;
              this.svlbl_AlarmAL3.ReadOnly = false;
              this.svlbl_AlarmAL3.Size = new System.Drawing.Size(152, 23);
              this.svlbl_AlarmAL3.Space = ((uint)(1u));
@@ -376,7 +376,7 @@ namespace Cfg_x850
              this.svlbl_AlarmRef3.Margin = new System.Windows.Forms.Padding(0);
              this.svlbl_AlarmRef3.Name = "svlbl_AlarmRef3";
              this.svlbl_AlarmRef3.Project = null;
-             this.svlbl_AlarmRef3.QualeOggetto = Consoles.VariabiliGenerali.OGGETTO_IN_PAGINA.ALTRO;
+             this.svlbl_AlarmRef3.QualeOggetto = OGGETTO_IN_PAGINA.ALTRO;
              this.svlbl_AlarmRef3.ReadOnly = false;
              this.svlbl_AlarmRef3.Size = new System.Drawing.Size(152, 23);
              this.svlbl_AlarmRef3.Space = ((uint)(1u));
@@ -396,7 +396,7 @@ namespace Cfg_x850
              this.svlbl_AlarmRelRef3.Margin = new System.Windows.Forms.Padding(0);
              this.svlbl_AlarmRelRef3.Name = "svlbl_AlarmRelRef3";
              this.svlbl_AlarmRelRef3.Project = null;
-             this.svlbl_AlarmRelRef3.QualeOggetto = Consoles.VariabiliGenerali.OGGETTO_IN_PAGINA.ALTRO;
+             this.svlbl_AlarmRelRef3.QualeOggetto = OGGETTO_IN_PAGINA.ALTRO;
              this.svlbl_AlarmRelRef3.ReadOnly = false;
              this.svlbl_AlarmRelRef3.Size = new System.Drawing.Size(152, 23);
              this.svlbl_AlarmRelRef3.Space = ((uint)(1u));
@@ -612,7 +612,7 @@ namespace Cfg_x850
              this.svlbl_AlarmOut4.Margin = new System.Windows.Forms.Padding(0);
              this.svlbl_AlarmOut4.Name = "svlbl_AlarmOut4";
              this.svlbl_AlarmOut4.Project = null;
-             this.svlbl_AlarmOut4.QualeOggetto = Consoles.VariabiliGenerali.OGGETTO_IN_PAGINA.ALTRO;
+             this.svlbl_AlarmOut4.QualeOggetto = OGGETTO_IN_PAGINA.ALTRO;
              this.svlbl_AlarmOut4.ReadOnly = false;
              this.svlbl_AlarmOut4.Size = new System.Drawing.Size(152, 23);
              this.svlbl_AlarmOut4.Space = ((uint)(1u));
@@ -632,7 +632,7 @@ namespace Cfg_x850
              this.svlbl_AlarmAL4.Margin = new System.Windows.Forms.Padding(0);
              this.svlbl_AlarmAL4.Name = "svlbl_AlarmAL4";
              this.svlbl_AlarmAL4.Project = null;
-             this.svlbl_AlarmAL4.QualeOggetto = Consoles.VariabiliGenerali.OGGETTO_IN_PAGINA.ALTRO;
+             this.svlbl_AlarmAL4.QualeOggetto = OGGETTO_IN_PAGINA.ALTRO;
              this.svlbl_AlarmAL4.ReadOnly = false;
              this.svlbl_AlarmAL4.Size = new System.Drawing.Size(152, 23);
              this.svlbl_AlarmAL4.Space = ((uint)(1u));
@@ -652,7 +652,7 @@ namespace Cfg_x850
              this.svlbl_AlarmRef4.Margin = new System.Windows.Forms.Padding(0);
              this.svlbl_AlarmRef4.Name = "svlbl_AlarmRef4";
              this.svlbl_AlarmRef4.Project = null;
-             this.svlbl_AlarmRef4.QualeOggetto = Consoles.VariabiliGenerali.OGGETTO_IN_PAGINA.ALTRO;
+             this.svlbl_AlarmRef4.QualeOggetto = OGGETTO_IN_PAGINA.ALTRO;
              this.svlbl_AlarmRef4.ReadOnly = false;
              this.svlbl_AlarmRef4.Size = new System.Drawing.Size(152, 23);
              this.svlbl_AlarmRef4.Space = ((uint)(1u));
@@ -672,7 +672,7 @@ namespace Cfg_x850
              this.svlbl_AlarmRelRef4.Margin = new System.Windows.Forms.Padding(0);
              this.svlbl_AlarmRelRef4.Name = "svlbl_AlarmRelRef4";
              this.svlbl_AlarmRelRef4.Project = null;
-             this.svlbl_AlarmRelRef4.QualeOggetto = Consoles.VariabiliGenerali.OGGETTO_IN_PAGINA.ALTRO;
+             this.svlbl_AlarmRelRef4.QualeOggetto = OGGETTO_IN_PAGINA.ALTRO;
              this.svlbl_AlarmRelRef4.ReadOnly = false;
              this.svlbl_AlarmRelRef4.Size = new System.Drawing.Size(152, 23);
              this.svlbl_AlarmRelRef4.Space = ((uint)(1u));
@@ -904,7 +904,7 @@ namespace Cfg_x850
              this.svlbl_LBA_Out.Margin = new System.Windows.Forms.Padding(0);
              this.svlbl_LBA_Out.Name = "svlbl_LBA_Out";
              this.svlbl_LBA_Out.Project = null;
-             this.svlbl_LBA_Out.QualeOggetto = Consoles.VariabiliGenerali.OGGETTO_IN_PAGINA.ALTRO;
+             this.svlbl_LBA_Out.QualeOggetto = OGGETTO_IN_PAGINA.ALTRO;
              this.svlbl_LBA_Out.ReadOnly = false;
              this.svlbl_LBA_Out.Size = new System.Drawing.Size(250, 23);
              this.svlbl_LBA_Out.Space = ((uint)(1u));
@@ -924,7 +924,7 @@ namespace Cfg_x850
              this.svlbl_LBA_Alm.Margin = new System.Windows.Forms.Padding(0);
              this.svlbl_LBA_Alm.Name = "svlbl_LBA_Alm";
              this.svlbl_LBA_Alm.Project = null;
-             this.svlbl_LBA_Alm.QualeOggetto = Consoles.VariabiliGenerali.OGGETTO_IN_PAGINA.ALTRO;
+             this.svlbl_LBA_Alm.QualeOggetto = OGGETTO_IN_PAGINA.ALTRO;
              this.svlbl_LBA_Alm.ReadOnly = false;
              this.svlbl_LBA_Alm.Size = new System.Drawing.Size(250, 23);
              this.svlbl_LBA_Alm.Space = ((uint)(1u));

@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Utility;
 
 namespace Cfg_x850
 {
@@ -89,7 +88,7 @@ namespace Cfg_x850
             this.nTB_Alarm01.Text = "0,0";
             this.nTB_Alarm01.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.nTB_Alarm01.TrunkInToLimit = false;
-            this.nTB_Alarm01.TestoApplicato += new Utility.NumericTextBox.TestoApplicatoEventHandler(this.nTB_Alarm01_TestoApplicato);
+            this.nTB_Alarm01.TestoApplicato += new NumericTextBox.TestoApplicatoEventHandler(this.nTB_Alarm01_TestoApplicato);
             // 
             // nTB_Alarm03
             // 
@@ -167,7 +166,7 @@ namespace Cfg_x850
             this.nTB_Alarm02.Text = "0,0";
             this.nTB_Alarm02.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.nTB_Alarm02.TrunkInToLimit = false;
-            this.nTB_Alarm02.TestoApplicato += new Utility.NumericTextBox.TestoApplicatoEventHandler(this.nTB_Alarm02_TestoApplicato);
+            this.nTB_Alarm02.TestoApplicato += new NumericTextBox.TestoApplicatoEventHandler(this.nTB_Alarm02_TestoApplicato);
             // 
             // btn_EnDis_SplitOut
             // 
@@ -752,7 +751,7 @@ namespace Cfg_x850
             this.nTB_Trim.Text = "0";
             this.nTB_Trim.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.nTB_Trim.TrunkInToLimit = false;
-            this.nTB_Trim.TestoApplicato += new Utility.NumericTextBox.TestoApplicatoEventHandler(this.nTB_Trim_TestoApplicato);
+            this.nTB_Trim.TestoApplicato += new NumericTextBox.TestoApplicatoEventHandler(this.nTB_Trim_TestoApplicato);
             this.nTB_Trim.KeyDown += new System.Windows.Forms.KeyEventHandler(this.nTB_Trim_KeyDown);
             // 
             // cButt_Valvola1

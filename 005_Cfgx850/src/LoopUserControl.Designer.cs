@@ -1,10 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 using System;
-using NS_Parse;
 using System.Net.NetworkInformation;
-using Cfg_x850.Pagine;
-using Cfg_x25;
 
 namespace Cfg_x850
 {
@@ -796,7 +793,7 @@ namespace Cfg_x850
             // bsAlarmPrcs
             // 
             this.bsAlarmPrcs.AllowNew = true;
-            this.bsAlarmPrcs.DataSource = typeof(Cfg_x25.AlarmPrcs);
+            this.bsAlarmPrcs.DataSource = typeof(AlarmPrcs);
             // 
             // svlbl_AlarmOut1
             // 

@@ -63,6 +63,9 @@ namespace Cfg_x850
 
 		#region COM visibile control's source safety
 
+		[Flags]
+		private enum ObjectSafetyOptions { INTERFACESAFE_FOR_UNTRUSTED_CALLER = 0x00000001, INTERFACESAFE_FOR_UNTRUSTED_DATA = 0x00000002, INTERFACE_USES_DISPEX = 0x00000004, INTERFACE_USES_SECURITY_MANAGER = 0x00000008 }
+
 		private ObjectSafetyOptions m_options = ObjectSafetyOptions.INTERFACESAFE_FOR_UNTRUSTED_CALLER | ObjectSafetyOptions.INTERFACESAFE_FOR_UNTRUSTED_DATA;
 
 		public long GetInterfaceSafetyOptions(ref Guid iid,
@@ -219,8 +222,8 @@ namespace Cfg_x850
 		private System.Windows.Forms.NumericUpDown numUpDownLoop;
 		private System.Windows.Forms.NumericUpDown nUpDown_Group;
 		private System.Windows.Forms.Label lbl_Group;
-		private SetupTrendsJalratia.PictureBoxIndexed pPBIMode2;
-		private SetupTrendsJalratia.PictureBoxIndexed pPBIMode1;
+		private PictureBoxIndexed pPBIMode2;
+		private PictureBoxIndexed pPBIMode1;
 		#endregion
 
 		#region pagina 2 controlli PV
@@ -300,8 +303,8 @@ namespace Cfg_x850
 		private Cfg_x850.NumericTextBox nTB_GradDec;
 		private Cfg_x850.NumericTextBox nTB_GradInc;
 		private System.Windows.Forms.Label lbl_Grad;
-		private SetupTrendsJalratia.PictureBoxIndexed pBI_CascadeRatio;
-		private SetupTrendsJalratia.PictureBoxIndexed pBI_Valve;
+		private PictureBoxIndexed pBI_CascadeRatio;
+		private PictureBoxIndexed pBI_Valve;
 		private System.Windows.Forms.Label lbl_Trim_line2;
 		private System.Windows.Forms.Label lbl_Trim_line1;
 		private System.Windows.Forms.Label lbl_PID2_Overview;

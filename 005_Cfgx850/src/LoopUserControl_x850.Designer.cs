@@ -1,9 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-using FoodSim.GpFormsDLL;
 
-using GetLogic;
 
 namespace Cfg_x850
 {

@@ -1,0 +1,8 @@
+using System;
+
+namespace Cfg_x850
+{
+    public class CfgFileManagement
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+using System.Windows.Forms;
+
+namespace Cfg_x850
+{
+    public partial class SelectTypeInp : UserControl
+    {
+    }
+}
