@@ -1,9 +1,17 @@
+// SelectTypeOut: dialog listing the analog output types; output types are keyed one-based (type 0 reads hardware.output.type01).
 using System;
-using System.Windows.Forms;
 
 namespace Cfg_x850
 {
-    public partial class SelectTypeOut : UserControl
+    public class SelectTypeOut : SelectTypeInp
     {
+        public SelectTypeOut()
+        {
+            chiave = "hardware.output.type";
+            primo = 0;
+            ultimo = 2;
+            scostamento = 1;
+            this.Name = "SelectTypeOut";
+        }
     }
 }

@@ -236,14 +236,14 @@ namespace Cfg_x850
         /// </summary>
         public void set_EmbeddedMode(bool emb)
         {
-            project.WriteString(project.vp.temporaryUserPathAndFolderName() + "\\Log.txt", "set_EmbeddedMode(" + emb + ")", false);
+            project.WriteString(project.vp.temporaryUserPathAndFolderName + "\\Log.txt", "set_EmbeddedMode(" + emb + ")", false);
             project.vp.StandaloneMode(!emb); 
             if (! project.vp.StandaloneMode())
             {
                 controllaConnessioneTargetELeggiInfo();
-                VarGlo.programma.analizzaVariabili(VarGlo.vp.temporaryUserPathAndFolderName() + "/.working/retained");
+                VarGlo.programma.analizzaVariabili(VarGlo.vp.temporaryUserPathAndFolderName + "/.working/retained");
                 VarGlo.variabili().creaVariabiliPagineCustom(VarGlo.vp.CFG_NMIX);
-                VarGlo.gestoreVarGloPagine.leggiPagine(VarGlo.vp.temporaryUserPathAndFolderName() + "\\.working\\retained/custom_page.csv");
+                VarGlo.gestoreVarGloPagine.leggiPagine(VarGlo.vp.temporaryUserPathAndFolderName + "\\.working\\retained/custom_page.csv");
                 VarGlo.gestoreVarGloPagine.undoReset();
             }
             selectPagina1();
@@ -260,9 +260,9 @@ namespace Cfg_x850
             if (! project.vp.StandaloneMode())
             {
                 controllaConnessioneTargetELeggiInfo();
-                VarGlo.programma.analizzaVariabili(VarGlo.vp.temporaryUserPathAndFolderName() + "/.working/retained");
+                VarGlo.programma.analizzaVariabili(VarGlo.vp.temporaryUserPathAndFolderName + "/.working/retained");
                 VarGlo.variabili().creaVariabiliPagineCustom(VarGlo.vp.CFG_NMIX);
-                VarGlo.gestoreVarGloPagine.leggiPagine(VarGlo.vp.temporaryUserPathAndFolderName() + "\\.working\\retained/custom_page.csv");
+                VarGlo.gestoreVarGloPagine.leggiPagine(VarGlo.vp.temporaryUserPathAndFolderName + "\\.working\\retained/custom_page.csv");
             }
             selectPagina1();
         }

@@ -177,7 +177,7 @@ namespace Cfg_x850
             name = VarGlo.pulisciNomeImmagine(nomeDaTagliare[0]);
             setNomeImmagineOriginale(name + "." + nomeDaTagliare[1]);
 
-            string pathFileImmagine = VarGlo.vp.temporaryUserPathAndFolderName() + "/.working/images/" + nomeFileCompleto;
+            string pathFileImmagine = VarGlo.vp.temporaryUserPathAndFolderName + "/.working/images/" + nomeFileCompleto;
 
             myImage = VarGlo.leggiImmagineDaFile(pathFileImmagine);
 
@@ -209,7 +209,7 @@ namespace Cfg_x850
                 nomeImmagine = VarGlo.pulisciNomeImmagine(nomeImmagine);
 
                 immagine.Visible = true;
-                path = VarGlo.vp.temporaryUserPathAndFolderName() + "/.working/";
+                path = VarGlo.vp.temporaryUserPathAndFolderName + "/.working/";
                 pathFilePng = path + "images/" + nomeImmagine + ".png";
                 pathFilePngTemporaneo = path + "images/confrontoConImmaginePresente.png";
                 pathFilePlk = path + "bitmaps/" + nomeFilePlk;
@@ -386,7 +386,7 @@ namespace Cfg_x850
                     
                     bufferedGraphics = currentContext.Allocate(currentGraphics, dimension);
 
-                    string temporaryPath = VarGlo.vp.temporaryUserPathAndFolderName() + "/.working/images/";
+                    string temporaryPath = VarGlo.vp.temporaryUserPathAndFolderName + "/.working/images/";
                     string fileImmaginenomeCompleto;
                     string filePlkNomeCompleto;
 
@@ -426,7 +426,7 @@ namespace Cfg_x850
                     Color pixel = pix[0, 0];
                     pixel = pix[0, 0];
 
-                    filePlkNomeCompleto = VarGlo.vp.temporaryUserPathAndFolderName() + "/.working/bitmaps/" + namePlk + ".plk";
+                    filePlkNomeCompleto = VarGlo.vp.temporaryUserPathAndFolderName + "/.working/bitmaps/" + namePlk + ".plk";
 
                     System.IO.FileStream sw = new System.IO.FileStream(filePlkNomeCompleto, System.IO.FileMode.Create);
 

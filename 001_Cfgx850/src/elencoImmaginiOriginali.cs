@@ -44,7 +44,7 @@ namespace Cfg_x850
                         {
                             // The replaced image's stored copy is removed from the working images
                             // folder before its entry goes.
-                            string nomeFileStoraggio = VarGlo.vp.temporaryUserPathAndFolderName() + "\\.working\\images\\" + immVecchia.getNomeImmagineOriginale();
+                            string nomeFileStoraggio = VarGlo.vp.temporaryUserPathAndFolderName + "\\.working\\images\\" + immVecchia.getNomeImmagineOriginale();
                             System.IO.File.Delete(nomeFileStoraggio);
                             al_ImmaginiOriginali.Remove(key);
                         }

@@ -25,6 +25,7 @@ namespace Cfg_x850
         private int _clampCategoryIndex = 0;
         private int latchClampType = 0;
         private int _clampType = 0;
+        private bool _limitControl = false;
 
         private Label lbl_Def;
         private TextBox txtB_Unit;
@@ -166,6 +167,28 @@ namespace Cfg_x850
                 latchClampType = _clampType;
                 scLbl_Type.TypeClamp = _clampType;
                 SetClampType();
+            }
+        }
+        /// <summary>
+        /// Keeps the raw points inside the converter range: 0..65535 for inputs, -32767..32767
+        /// for outputs. Thermocouple inputs (types 9..23) run without it.
+        /// </summary>
+        public bool LimitControl
+        {
+            get { return _limitControl; }
+            set
+            {
+                _limitControl = value;
+                int min = (_clampCategory == 0) ? -32767 : 0;
+                int max = (_clampCategory == 0) ? 32767 : 65535;
+                foreach (NumericTextBox ntb in new NumericTextBox[] { nTB_MinP, nTB_MaxP })
+                {
+                    ntb.Max = max;
+                    ntb.Min = min;
+                    ntb.Max = max;
+                    ntb.LimitControl = _limitControl;
+                    ntb.ControllaLimiti();
+                }
             }
         }
         private void SetClampCategory()

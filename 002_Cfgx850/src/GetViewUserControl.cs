@@ -131,13 +131,13 @@ namespace Cfg_x850
 
         private void newImageON_Click(object sender, EventArgs e)
         {
-            nuovaImmagine(0, tb_nomeImmagineON);
+            nuovaImmagine(0, nomeImmagineON);
             gridValue.Select();
         }
 
         private void newImageOFF_Click(object sender, EventArgs e)
         {
-            nuovaImmagine(1, tb_nomeImmagineOFF);
+            nuovaImmagine(1, nomeImmagineOFF);
             gridValue.Select();
         }
 

@@ -31,6 +31,7 @@ namespace Cfg_x850
 
         private string beforeEditing;
         private bool limitControl;
+        private bool trunkInToLimit;
         private string decimalSeparator = numberFormatInfo.NumberDecimalSeparator;
         private string negativeSign = numberFormatInfo.NegativeSign;
         private bool allowSpace = false;
@@ -181,6 +182,16 @@ namespace Cfg_x850
             set { limitControl = value; }
         }
 
+        /// <summary>
+        /// Under limit control, an out-of-range value is cut to the nearest limit instead of
+        /// being rejected.
+        /// </summary>
+        public bool TrunkInToLimit
+        {
+            get { return trunkInToLimit; }
+            set { trunkInToLimit = value; }
+        }
+
         public int Min
         {
             get
@@ -327,6 +338,10 @@ namespace Cfg_x850
             int.TryParse(parts.neg + parts.pi + parts.pd, out value);
             if (validato)
             {
+                if (LimitControl && TrunkInToLimit)
+                {
+                    value = Math.Max(Min, Math.Min(Max, value));
+                }
                 // An out-of-range value under limit control is rejected and the text reverts to
                 // its value before editing.
                 if (LimitControl && Min <= value && value <= Max || !LimitControl)

@@ -1214,7 +1214,7 @@ namespace Cfg_x850
             this.nTB_CSP.Max = 250;
             this.nTB_CSP.Min = -250;
             this.nTB_CSP.Name = "nTB_CSP";
-            this.nTB_CSP.NumericValue = ((long)(0));
+            this.nTB_CSP.NumericValue = ((int)(0));
             this.nTB_CSP.Size = new System.Drawing.Size(70, 21);
             this.nTB_CSP.TabIndex = 55;
             this.nTB_CSP.Tag = "nTB_CSP Min,Max = [Not Used] - Comma = 1";
