@@ -766,7 +766,7 @@ namespace Cfg_x850
                             break;
 
                         default:
-                            Point posiz = VarGlo.mousePosition;
+                            POSIZIONE_MOUSE posiz = VarGlo.mousePosition;
                             // A move uses the step since the last event, and the reference point
                             // is then advanced. Each event therefore adds only its own
                             // displacement.

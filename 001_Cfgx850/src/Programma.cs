@@ -152,7 +152,7 @@ namespace Cfg_x850
 
             // In standalone mode, variables come from the retained working folder and not from the
             // program folder.
-            if (VarGlo.vp.StandaloneMode()) analizzaVariabili(VarGlo.vp.temporaryUserPathAndFolderName() + "\\.working\\retained"); else analizzaVariabili(path);
+            if (VarGlo.vp.StandaloneMode()) analizzaVariabili(VarGlo.vp.temporaryUserPathAndFolderName + "\\.working\\retained"); else analizzaVariabili(path);
 
             // When both path and program are empty, nomeFileProgetto is just "\\". This still
             // clears all lists but reads nothing, which gives an empty program.
@@ -565,10 +565,10 @@ namespace Cfg_x850
             }
             else
             {
-                socName = project.vp.temporaryUserPathAndFolderName() + "/.working/retained/" + nome_cfg_education;
-                PlcName = project.vp.temporaryUserPathAndFolderName() + "/.working/retained/" + nome_cfg_medium;
-                 nameEnd = project.vp.temporaryUserPathAndFolderName() + "/.working/retained/" + nome_cfg_bck_education;
-                 name56 = project.vp.temporaryUserPathAndFolderName() + "/.working/retained/" + nome_cfg_bck_medium;
+                socName = project.vp.temporaryUserPathAndFolderName + "/.working/retained/" + nome_cfg_education;
+                PlcName = project.vp.temporaryUserPathAndFolderName + "/.working/retained/" + nome_cfg_medium;
+                 nameEnd = project.vp.temporaryUserPathAndFolderName + "/.working/retained/" + nome_cfg_bck_education;
+                 name56 = project.vp.temporaryUserPathAndFolderName + "/.working/retained/" + nome_cfg_bck_medium;
             }
 
             // The old backups are deleted first and the current files are renamed to .bck.
@@ -2640,7 +2640,7 @@ namespace Cfg_x850
 
             try
             {
-                if (istruzioni.Count < 200)
+                if (istruzioni.Count < 400)
                 {
                     Istruzione I = new Istruzione();
                     I.tipo = tipo;
@@ -2657,7 +2657,7 @@ namespace Cfg_x850
                         {
                             indexCount = project.logiche.LogicaSelezionata;
                             istruzioni.Insert(project.logiche.LogicaSelezionata, I);
-                            project.logiche.logicaSelezionataInc();
+                            project.logiche.logicaSelezionataInc(false);
                         }
                     }
 

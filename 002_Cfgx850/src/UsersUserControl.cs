@@ -188,7 +188,7 @@ namespace Cfg_x850
         public void TranslateComponents()
         //-------------------------------------
         {
-            string[] arrLev = new string[3] { "0 - user", "1 - service", "2 - admin" };
+            string[] arrLev = new string[5] { "0 - guest", "1 - operator", "2 - service", "3 - supervisor", "4 - admin" };
 
             userToAddModify.setItems(arrLev);
         }
@@ -440,7 +440,7 @@ namespace Cfg_x850
 		private void userDeleteRequestClick(object sender, EventArgs e)
 		{
             SelectFromList(sender, Color.Red);
-            if (userValueSelected.UserSelected.level < 2 || myUsers.nLevel(2) > 1)
+            if (userValueSelected.UserSelected.level < 4 || myUsers.nLevel(4) > 1)
             {
                 lblWarning.Text = project.vp.getString("users.request.delete");
                 RequestButtons(true, true);
@@ -555,8 +555,8 @@ namespace Cfg_x850
 
 				case OPE_RESET_:
 					myUsers.Clear();
-					myUsers.AddUser(new User("service" , "5678", 1));
-					myUsers.AddUser(new User("admin"   , "1234", 2));
+					myUsers.AddUser(new User("service" , "5678", 2));
+					myUsers.AddUser(new User("admin"   , "1234", 4));
 					LoadUsersToPanel();
 
 					lblWarning.Text = "";

@@ -653,6 +653,12 @@ namespace Cfg_x850
         public CfgElement cfgOpt_NumberProgram = new CfgElement();
         public CfgElement cfgOpt_IdleTime = new CfgElement();
         public CfgElement cfgOpt_KeyDisable = new CfgElement();
+        // password policy, record 193 (CFR)
+        public CfgElement cfgOpt_PasswordLen = new CfgElement();
+        public CfgElement cfgOpt_PasswordTry = new CfgElement();
+        public CfgElement cfgOpt_PasswordDay = new CfgElement();
+        public CfgElement cfgOpt_PasswordRes = new CfgElement();
+        public CfgElement cfgOpt_PasswordCpx = new CfgElement();
 
         /// <summary>
         /// Starts at -1 and is not changed anywhere in this class.
@@ -728,6 +734,12 @@ namespace Cfg_x850
             this.cfgOpt_NumberProgram.Value = 1;
             this.cfgOpt_IdleTime.Value = 30;
             this.cfgOpt_KeyDisable.Value = 0;
+            // Without record 193: length 6 as ManageUser, one attempt and one day (the lowest the setup page takes).
+            this.cfgOpt_PasswordLen.Value = 6;
+            this.cfgOpt_PasswordTry.Value = 1;
+            this.cfgOpt_PasswordDay.Value = 1;
+            this.cfgOpt_PasswordRes.Value = 0;
+            this.cfgOpt_PasswordCpx.Value = 0;
 
             this.cfgOpt_PageStart.Description = "StartPage";
             this.cfgOpt_SubPageStart.Description = "StartSubPage";
@@ -869,6 +881,22 @@ namespace Cfg_x850
                     {
                         int.TryParse(cammi[2], out val);
                         this.cfgOpt_KeyDisable.Value = val;
+                        break;
+                    }
+
+                // Record 193 keeps its values at fields 3, 5, 7, 9 and 11, where SetupUserControl.Aggiorna writes them.
+                case 193:
+                    {
+                        int.TryParse(cammi[3], out val);
+                        this.cfgOpt_PasswordLen.Value = val;
+                        int.TryParse(cammi[5], out val);
+                        this.cfgOpt_PasswordTry.Value = val;
+                        int.TryParse(cammi[7], out val);
+                        this.cfgOpt_PasswordDay.Value = val;
+                        int.TryParse(cammi[9], out val);
+                        this.cfgOpt_PasswordRes.Value = val;
+                        int.TryParse(cammi[11], out val);
+                        this.cfgOpt_PasswordCpx.Value = val;
                         break;
                     }
 
