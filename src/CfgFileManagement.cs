@@ -27,6 +27,8 @@ namespace Cfg_x850
 
         // codice del record -> nome della tabella in cfg.elencoCfg (179, 000, 003 e 178 a parte)
         private SortedList<int, string> codiciTabelle = new SortedList<int, string>();
+        // etichetta (colonna 1) di ogni record letto, riscritta uguale
+        private Dictionary<int, string> etichette = new Dictionary<int, string>();
 
         public void connectPrj(GetLogicPrjManager prj)
         {
@@ -68,7 +70,7 @@ namespace Cfg_x850
 
         /// <summary>
         /// Reads path\.working\retained\cfg.csv: the loop records go to the tables of cfg, the
-        /// others are kept as they are (startLines: header, otherLines: the rest, lists included).
+        /// others are kept as they are (startLines: header 0..2, otherLines: the rest, lists included).
         /// </summary>
         public void readCfg(string path)
         {
@@ -78,6 +80,7 @@ namespace Cfg_x850
             cfg.commaLines.Clear();
             cfg.unitLines.Clear();
             cfg.infoAlarmLines.Clear();
+            etichette.Clear();
             if (!File.Exists(path + CFG_FILE))
                 return;
 
@@ -102,7 +105,7 @@ namespace Cfg_x850
                     continue;
                 }
                 lista = (codice == 125) ? 1 : (codice == 127) ? 2 : 0;
-                if (codice == 0 || codice == 1)
+                if (codice <= 2)
                     cfg.startLines.Add(linea);
                 else if (codice == 179)
                     LeggiAllarme(row);
@@ -117,7 +120,10 @@ namespace Cfg_x850
                         cfg.I206_PID_AL_HB_TIME_SET[j] = t;
                 }
                 else if (codiciTabelle.ContainsKey(codice))
+                {
+                    etichette[codice] = row.Length > 1 ? row[1] : "";
                     LeggiTabella(cfg.elencoCfg[codiciTabelle[codice]], row);
+                }
                 else
                     cfg.otherLines.Add(linea);
             }
@@ -474,7 +480,7 @@ namespace Cfg_x850
             List<string> righe = new List<string>(cfg.startLines);
             foreach (KeyValuePair<int, string> kv in codiciTabelle)
             {
-                string testa = kv.Key.ToString("000") + ";" + kv.Value.Substring(5) + ";";
+                string testa = kv.Key.ToString("000") + ";" + (etichette.ContainsKey(kv.Key) ? etichette[kv.Key] : kv.Value.Substring(5)) + ";";
                 object tabella = cfg.elencoCfg[kv.Value];
                 if (tabella is int[,])
                 {

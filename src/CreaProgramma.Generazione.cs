@@ -30,6 +30,8 @@ namespace Cfg_x850
 			creaLingua(retained);
 			creaCustomPageVuoto(retained);
 			creaCfg(retained);
+			if (Directory.Exists(workingPath + "/user"))
+				creaUserDb(workingPath + "/user");
 			string program = workingPath + "/program";
 			if (Directory.Exists(program)) {
 				generate_DfltProgram_Tmp(program);
@@ -149,6 +151,18 @@ namespace Cfg_x850
 				|| (adr >= VVVV_PID_SP11 && adr < VVVV_PID_SP11 + 6)
 				|| (adr >= VVVV_VT_PV_ADDRESS && adr < VVVV_VT_PV_ADDRESS + 16)
 				|| (adr >= VVVV_THERMO_HT_PID_MANUAL_POWER && adr < VVVV_THERMO_HT_PID_MANUAL_POWER + 16);
+		}
+
+		// user.db con gli utenti di default della schermata utenti (service 2, admin 4), record cifrati come li scrive UsersUserControl
+		private void creaUserDb(string path)
+		{
+			StreamWriter sw = new StreamWriter(path + "/user.db", false, Encoding.GetEncoding("iso-8859-1"));
+			string[,] utenti = { { "admin", "4", "1234" }, { "service", "2", "5678" } };
+			for (int i = 0; i < utenti.GetLength(0); i++) {
+				string riga = utenti[i, 0] + "|" + "".PadLeft(15 - utenti[i, 0].Length, 'P') + ";" + utenti[i, 1] + ";" + utenti[i, 2] + "|" + "".PadLeft(15 - utenti[i, 2].Length, 'P');
+				sw.Write(VarGlo.vp.CifraStringa(riga, 0x08180209, 0x01789A34, 0x3ADE68B1) + '\n');
+			}
+			sw.Close();
 		}
 
 		// user_ret_var.csv vuoto: solo intestazione
@@ -287,6 +301,14 @@ namespace Cfg_x850
 			r.Add(rigaCfg("215", "AI_FILTER", AI_FILTER));
 			r.Add(rigaCfg("131", "AI_FILTER_TA", AI_FILTER_TA.Take(8)));
 			r.Add(rigaCfg("228", "HW_OFFSET_SDO_CANOPEN", HW_OFFSET_VALORE_SDO_IN_FILE_CANOPEN) + ";" + SELEZIONE_TIPO_IN_CORRENTE + ";" + SELEZIONE_TIPO_OUT_CORRENTE);
+			// record che leggono e riscrivono solo le schermate (password, orologi, nomi dei loop): senza la riga le modifiche andrebbero perse
+			r.Add("193;CONFIG_PASSWORD;LEN;6;TRY;1;DAY;1;RES;0;CPX;0");
+			r.Add(rigaCfg("233", "CLOCK_WEEK_EN", new int[4]));
+			r.Add(rigaCfg("234", "CLOCK_WEEK_REP", new int[4]));
+			string[] orologi = { "CLOCK_START", "CLOCK_STOP", "START_H", "START_M", "STOP_H", "STOP_M" };
+			for (int i = 0; i < orologi.Length; i++)
+				r.Add(rigaCfg((235 + i).ToString(), orologi[i], new int[28]));
+			r.Add(rigaCfg("261", "LOOP_NAME_STR", Enumerable.Range(1, 16).Select(n => "LOOP " + n)) + ";");
 
 			// virgole e unita' di misura: per indirizzo, solo quelle impostate
 			List<string> virgole = new List<string>();

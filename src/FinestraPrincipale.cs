@@ -26,6 +26,9 @@ namespace Cfg_x850
             progetto.DropDownItems.Add("Save", null, (s, e) => prj.Save());
             progetto.DropDownItems.Add("Import", null, (s, e) => Importa());
             progetto.DropDownItems.Add("Compare", null, (s, e) => Confronta());
+            // FormOptions si nasconde con Save/Cancel (stessa istanza riaperta): non modale, sotto Mono Hide non chiude ShowDialog
+            FormOptions opzioni = null;
+            progetto.DropDownItems.Add("Options", null, (s, e) => { if (opzioni == null) { opzioni = new FormOptions(); opzioni.connectPrj(prj); } opzioni.LoadDefaultParameters(); opzioni.Show(this); });
             ToolStripMenuItem target = new ToolStripMenuItem("Target");
             target.DropDownItems.Add("Connect", null, (s, e) => { ChiudiSchermata(); prj.ConnectToTarget(false); MostraSchermata(); });
             target.DropDownItems.Add("Disconnect", null, (s, e) => prj.DisconnectToTarget());
@@ -108,14 +111,17 @@ namespace Cfg_x850
         }
 
         /// <summary>
-        /// Confronto con un'altra cartella di progetto (1) o con il progetto di default (2); il report XML va
-        /// nella cartella del progetto.
+        /// Confronto con un'altra cartella di progetto (1) o con il progetto di default (2, scritto in una
+        /// cartella temporanea); il report XML va nella cartella del progetto.
         /// </summary>
         private void Confronta()
         {
             string altra = ScegliCartella();
             string report = Path.Combine(prj.vp.temporaryUserPathAndFolderName, "compare.xml");
-            prj.AfterCompareParameters(report, 0, altra == null ? 2 : 1, altra ?? "");
+            // il confronto scrive nel report che l'host gli passa: un modello con il foglio di stile e la radice
+            if (!File.Exists(report))
+                File.WriteAllText(report, "<?xml version=\"1.0\"?><?xml-stylesheet type=\"text/xsl\" href=\"Compare.xsl\"?><Report></Report>");
+            prj.AfterCompareParameters(report, 0, altra == null ? 2 : 1, altra ?? Path.Combine(Path.GetTempPath(), "cfgx850_default.tmp"));
         }
     }
 }

@@ -113,7 +113,9 @@ namespace Cfg_x850
             while (n < linee.Length)
             {
                 Pagina p = new Pagina();
+                // il file va dal fondo al davanti, la lista dal davanti (indice 0) al fondo
                 if (int.TryParse(p.leggiPaginaDaFile(ref linee, ref n), out numero) && numero >= 1 && numero <= 10) elencoPagine[numero] = p;
+                p.elencoComponenti.Reverse();
             }
             for (int i = 1; i <= 10; i++)
                 if (!elencoPagine.ContainsKey(i)) elencoPagine.Add(i, new Pagina());

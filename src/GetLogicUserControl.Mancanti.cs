@@ -43,6 +43,8 @@ namespace Cfg_x850
                     primoGiroFatto = true;
                 }
 
+                ControlConnectionFromGFeXpress();
+
                 // Controlla modifiche alle logiche
                 if (VarGlo.DatiLogiModificati)
                 {

@@ -113,6 +113,13 @@ namespace Cfg_x850
             if (VarGlo.gestoreVarGloPagine.elementiSelezionati.Count > 1 && buttonCopy.BackColor != Color.Bisque) 
                 pannelloAllineamenti.Visible = true; 
             else pannelloAllineamenti.Visible = false;
+            // uscito dal modo copia, allineamenti e cancella tornano come nel designer (CopyFunction li spegne)
+            if (buttonCopy.BackColor != Color.Bisque && !cancellaButton.Enabled)
+            {
+                enDis_AlignPanel(true);
+                cancellaButton.Image = null;
+                cancellaButton.Enabled = true;
+            }
             
             if (VarGlo.gestoreVarGloPagine.elementiSelezionati.Count >= 1)
             {

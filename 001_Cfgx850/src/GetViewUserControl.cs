@@ -630,6 +630,15 @@ namespace Cfg_x850
             }
             if (VarGlo.vp.EmbeddedMode())
             {
+                // come le altre schermate: la richiesta di salvataggio dell'host scrive le pagine
+                if (project != null && project.vp.saveRequest)
+                {
+                    project.vp.saveRequest = false;
+                    VarGlo.gestoreVarGloPagine.scriviPagine(true, false);
+                    VarGlo.ViewIsToSave = false;
+                    project.vp.saveExecuted = true;
+                    project.vp.saveTerminated = true;
+                }
                 // On the first tick in embedded mode, default splitter positions are seeded once
                 // per process (880/90/510/160), guarded by primaVisualizzazionePagine. After that,
                 // impostaSplitter applies whatever positions are stored. Later ticks only save

@@ -705,6 +705,12 @@ namespace Cfg_x850
                 swCfg.WriteLine(project.vp.cfgFile_section2.ToArray()[i]);
             }
 
+            // Allarmi utente e dei loop: la lettura del cfg li toglie dalle sezioni, qui si riscrivono dalle liste
+            foreach (string riga in righeAllarmi())
+            {
+                swCfg.WriteLine(riga);
+            }
+
             // 17/07/2019, lasciate
             swCfg.WriteLine("180;ARC_SPLIT_ZERO_MODE;" + project.vp.cfgFile_arc_split_zero_mode);
 
@@ -750,6 +756,30 @@ namespace Cfg_x850
             return ret;
         }
 
+
+        //
+        //Righe 147/148 (ack) e 157/158 (livello) degli allarmi utente, 175 (abilitazioni) e 179 degli allarmi dei loop,
+        //nel formato che leggono VarGlo.ElaboraAllarmiDaCfg e VarGlo.ElaboraAllarmeLoopDaCfg
+        //
+        private List<string> righeAllarmi()
+        {
+            List<string> righe = new List<string>();
+            Alarm[] utente = VarGlo.variabili().alarmList.list;
+            righe.Add("147;ALARM_TYPE;125;" + string.Join(";", utente.Take(125).Select(a => a.Ack ? "1" : "0")));
+            righe.Add("148;ALARM_TYPE;" + utente.Length + ";" + string.Join(";", utente.Skip(126).Select(a => a.Ack ? "1" : "0")));
+            righe.Add("157;ALARM_LEVEL;125;" + string.Join(";", utente.Take(125).Select(a => a.Level.ToString())));
+            righe.Add("158;ALARM_LEVEL;" + utente.Length + ";" + string.Join(";", utente.Skip(126).Select(a => a.Level.ToString())));
+            AlarmLoop[] loop = project.vp.alarmLoopList.list;
+            righe.Add("175;ABIL_ALARM_PID;" + string.Join(";", loop.Select(a => a.Enable ? "1" : "0")) + ";");
+            for (int i = 0; i < loop.Length; i++)
+            {
+                AlarmLoop a = loop[i];
+                righe.Add("179;ALARM;" + i + ";REF;" + a.Ref + ";SOG;" + a.Thr + ";INV;" + (a.AlInv ? 1 : 0) + ";REL;" + (a.AlRel ? 1 : 0)
+                    + ";SIM;" + (a.AlSim ? 1 : 0) + ";DIS;" + (a.AlDis ? 1 : 0) + ";RIT;" + (a.DelayM * 60 + a.DelayS) + ";IST;" + a.Hyst
+                    + ";ALM;" + a.RefAl + ";OUT;" + a.RefOut + ";REL_REF;" + a.RefRel + ";");
+            }
+            return righe;
+        }
 
         //
         //Aggiorna il programma da salvare controllando che tutto sia congruente

@@ -205,9 +205,9 @@ namespace Cfg_x850
                     // The folder is remembered as soon as the file decodes, before any name check,
                     // so the next dialog opens there even if the name is later rejected.
                     project.vp.pathUltimoImmagine = cartella;
-                    // A path with no backslash after its first character skips the whole import.
+                    // A path with no folder separator after its first character skips the whole import.
                     // The queue index below still moves and the settings are still saved.
-                    if (percorsoFile.LastIndexOf('\\') > 0)
+                    if (percorsoFile.LastIndexOf(Path.DirectorySeparatorChar) > 0)
                     {
                         nomeFile = Path.GetFileName(percorsoFile);
                         indicePunto = nomeFile.LastIndexOf('.');

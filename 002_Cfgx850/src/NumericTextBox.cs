@@ -22,6 +22,8 @@ namespace Cfg_x850
 
         public event PropertyChangedEventHandler PropertyChanged;
         public event TestoApplicatoEventHandler TestoApplicato;
+        // il Binding di Mono ascolta l'evento <proprietà>Changed del controllo, non PropertyChanged
+        public event EventHandler NumericValueChanged;
 
         /// <summary>
         /// The separator and sign are taken once from the current culture when the type loads; a
@@ -367,6 +369,10 @@ namespace Cfg_x850
                                 {
                                     VarGlo.DatiTrndModificati = true;
                                 }
+                                else if (VarGlo.vp.UserControlMultipleIs == 9)
+                                {
+                                    VarGlo.DatiFTPcModificati = true;
+                                }
                                 else
                                 {
                                     VarGlo.DatiSetpModificati = true;
@@ -513,6 +519,8 @@ namespace Cfg_x850
             {
                 handler(this, new PropertyChangedEventArgs(name));
             }
+            if (name == "NumericValue" && NumericValueChanged != null)
+                NumericValueChanged(this, EventArgs.Empty);
         }
     }
 }

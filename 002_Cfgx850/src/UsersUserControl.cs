@@ -35,6 +35,9 @@ namespace Cfg_x850
         private const int CODE_ONELEVEL2  = 2;
         private const int CODE_NAMEEXIST  = 3;
         private const int CODE_NAME_NULL  = 4;
+        private const int CODE_PASS_SHRT  = 5;
+        private const int CODE_NAME_RSRV  = 6;
+        private const int CODE_PASS_EASY  = 7;
 
         [Flags]
         enum ObjectSafetyOptions
@@ -190,6 +193,7 @@ namespace Cfg_x850
         {
             string[] arrLev = new string[5] { "0 - guest", "1 - operator", "2 - service", "3 - supervisor", "4 - admin" };
 
+            userToAddModify.IsCFR((project.vp.CFG_CODE_SW & (1u << 1)) != 0);
             userToAddModify.setItems(arrLev);
         }
 
@@ -206,6 +210,18 @@ namespace Cfg_x850
         private void InitVars()
         //-------------------------------------
         {
+            // password rules of the setup page (cfg.csv 193) apply with CFR active, as in SetupUserControl
+            myUsers.CFR_Active = userToAddModify.GetCFR();
+            CfgSetup cfgSetup = new CfgSetup();
+            cfgSetup.Clear();
+            string cfg = VarGlo.vp.temporaryUserPathAndFolderName + @"\.working\retained\cfg.csv";
+            if (myUsers.CFR_Active && File.Exists(cfg))
+            {
+                foreach (string linea in File.ReadAllLines(cfg, Encoding.GetEncoding("iso-8859-1")))
+                    cfgSetup.elabora(linea);
+                myUsers.PassLength = cfgSetup.cfgOpt_PasswordLen.Value;
+                myUsers.ComplexPassword = cfgSetup.cfgOpt_PasswordCpx.Value != 0;
+            }
          }
 
 		private void LoadUsersFromDb()
@@ -643,6 +659,9 @@ namespace Cfg_x850
 					case CODE_NAMEEXIST: lblWarning.Text = project.vp.getString("users.error.alreadypresent"); break;
                     case CODE_ONELEVEL2: lblWarning.Text = project.vp.getString("users.error.modify.onelevel2"); break;
 					case CODE_NAME_NULL: lblWarning.Text = project.vp.getString("users.error.noname"); break;
+					case CODE_PASS_SHRT: lblWarning.Text = project.vp.getString("users.error.passshort"); break;
+					case CODE_NAME_RSRV: lblWarning.Text = project.vp.getString("users.error.namereserved"); break;
+					case CODE_PASS_EASY: lblWarning.Text = project.vp.getString("users.error.passeasy"); break;
 				}
 			}
 		}

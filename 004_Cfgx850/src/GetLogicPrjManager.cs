@@ -499,7 +499,7 @@ namespace Cfg_x850 {
                     creaProgramma.creaFile();
                 }
             }
-            WriteInfoFile(vp.temporaryUserPathAndFolderName);
+            if (ris) WriteInfoFile(vp.temporaryUserPathAndFolderName);
 
             WriteString(vp.temporaryUserPathAndFolderName + "\\Log.txt", "New(" + workPath + ")", false);
             WriteString(vp.temporaryUserPathAndFolderName + "\\Log.txt", "Type is " + vp.CFG_TYPE, false);
@@ -1862,7 +1862,7 @@ namespace Cfg_x850 {
             string name = "";
 
             WriteString(vp.temporaryUserPathAndFolderName + "\\Log.txt", "UploadAll() - ping to " + vp.addressIPtarget, false);
-            if (Pinga.ping(vp.addressIPtarget)) {
+            if (Pinga.ping(vp.addressIPtarget) && new Ftp("ftp://" + vp.addressIPtarget, vp.defaultValueUser, vp.defaultValuePassword, this).risponde()) {
                 if (ExistExecPrograms("")) {
                     StringBuilder sb = new StringBuilder();
                     if (vp.renumeringPrograms.Count > 0) {
@@ -2040,7 +2040,7 @@ namespace Cfg_x850 {
             string localPath = "";
             bool res1 = false;
             WriteString(UserPathAnFolderName + "\\Log.txt", "DownloadAll() - ping to " + vp.addressIPtarget, false);
-            if (Pinga.ping(vp.addressIPtarget)) {
+            if (Pinga.ping(vp.addressIPtarget) && new Ftp("ftp://" + vp.addressIPtarget, vp.defaultValueUser, vp.defaultValuePassword, this).risponde()) {
                 WriteString(UserPathAnFolderName + "\\Log.txt", "  Ping OK - trasferimento in corso ? " + vp.downloadAllRun, false);
                 if (!vp.downloadAllRun) {
                     vp.downloadAllRun = false;

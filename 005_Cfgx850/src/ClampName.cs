@@ -432,6 +432,12 @@ namespace Cfg_x850
         public TransparentLabel()
         {
             this.TabStop = false;
+            // Mono non ha WS_EX_TRANSPARENT: li' lo sfondo trasparente ridisegna il padre sotto la scritta
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+                BackColor = Color.Transparent;
+            }
         }
 
         protected override CreateParams CreateParams
@@ -450,8 +456,13 @@ namespace Cfg_x850
         /// </summary>
         protected override void OnPaintBackground(PaintEventArgs e)
         {
-            // nothing
+            // nothing (Mono: il padre, vedi il costruttore; il Paint del padre rinfresca la scritta)
+            if (BackColor != Color.Transparent || sfondoInCorso) return;
+            sfondoInCorso = true;
+            base.OnPaintBackground(e);
+            sfondoInCorso = false;
         }
+        private bool sfondoInCorso = false;
         protected override void OnPaint(PaintEventArgs e)
         {
             // see DrawText below

@@ -504,10 +504,10 @@ namespace Cfg_x850
 					// The relative name is cut after ".tmp", so it starts with "\.working\". If a
 					// path has no ".tmp\.working\" segment, nomefile keeps the value from the
 					// previous file.
-					int position = file.FullName.LastIndexOf(".tmp\\.working\\");
+					int position = file.FullName.Replace('/', '\\').LastIndexOf(".tmp\\.working\\");
 					if (position > 0)
 					{
-						nomefile = file.FullName.Substring(position + 4);
+						nomefile = file.FullName.Replace('/', '\\').Substring(position + 4);
 					}
 					VarGlo.vp.WriteString(" - " + nomefile,"Compare.txt");
 					
@@ -1262,6 +1262,7 @@ namespace Cfg_x850
 			cfgFileMngCompare.readUserVarRet (CompletePathA);
 			cfgFileMngCompare.connectMultiLoop (multiLoopA);
 			cfgFileMngCompare.ApplicaAiLoop();	
+			cfgA.elencoCfg.Clear();	// readCfg l'ha gia' compilato
 			cfgA.CompilaElenco();
 
 			cfgFileMngCompare.connectCfg (cfgB);				  
@@ -1269,6 +1270,7 @@ namespace Cfg_x850
 			cfgFileMngCompare.readUserVarRet (CompletePathB);
 			cfgFileMngCompare.connectMultiLoop (multiLoopB);
 			cfgFileMngCompare.ApplicaAiLoop();	
+			cfgB.elencoCfg.Clear();	// readCfg l'ha gia' compilato
 			cfgB.CompilaElenco();
 			VarGlo.vp.WriteString("                                         ","Compare.txt");
 		}
@@ -5522,9 +5524,9 @@ namespace Cfg_x850
 		{
 			bool ritorna = false;
 			
-			if (f.DirectoryName.Contains("\\.working\\bitmaps")
-			||  f.DirectoryName.Contains("\\.working\\images")
-			||  f.DirectoryName.Contains("\\.working\\program")
+			if (f.DirectoryName.Replace('/', '\\').Contains("\\.working\\bitmaps")
+			||  f.DirectoryName.Replace('/', '\\').Contains("\\.working\\images")
+			||  f.DirectoryName.Replace('/', '\\').Contains("\\.working\\program")
 			) 
 			{
 				ritorna = true;

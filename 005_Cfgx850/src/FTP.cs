@@ -575,6 +575,16 @@ namespace Cfg_x850
         }
 
         /// <summary>
+        /// true se il server FTP del target risponde (elenco della radice): il ping da solo non basta
+        /// quando il target sta su un indirizzo che risponde sempre, come 127.0.0.1.
+        /// </summary>
+        public bool risponde()
+        {
+            SortedList files = null, dirs = null;
+            return this.listDir("/", ref files, ref dirs);
+        }
+
+        /// <summary>
         /// Called from a worker thread, it re-invokes itself on the box's UI thread.
         /// </summary>
         private void SetClear()

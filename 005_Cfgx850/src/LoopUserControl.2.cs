@@ -89,6 +89,10 @@ namespace Cfg_x850
             project.vp.cfgMng.readCfg(project.vp.temporaryUserPathAndFolderName);
             project.vp.cfgMng.readUserVarRet(project.vp.temporaryUserPathAndFolderName);
             project.vp.cfgMng.ApplicaAiLoop();
+            // i controlli sono gia' legati ai loop: rileggono i valori caricati
+            bsLoop.ResetBindings(false);
+            bsAlarmPrcs.ResetBindings(false);
+            bsMultiLoop.ResetBindings(false);
             project.vp.cfgMng.CreaStrutturaSalvataggio();            
         }
 

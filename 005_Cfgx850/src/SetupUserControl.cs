@@ -1583,16 +1583,16 @@ namespace Cfg_x850
 
         private void LatchModifySetup()
         {
-            if (EnableLatchModifySetup == true)
+            if (EnableLatchModifySetup == true && project.vp.UserControlMultipleIs == (int)ModalityMultipleControls.setup)
             {
                 VarGlo.DatiSetpModificati = true;
                 SetRequiredUpdateUsers();
             }
-            else if (EnableLatchModifyTrend == true)
+            else if (EnableLatchModifyTrend == true && project.vp.UserControlMultipleIs == (int)ModalityMultipleControls.trend)
             {
                 VarGlo.DatiTrndModificati = true;
             }
-            else if (EnableLatchModifyFTPcl == true)
+            else if (EnableLatchModifyFTPcl == true && project.vp.UserControlMultipleIs == (int)ModalityMultipleControls.FTP_client)
             {
                 VarGlo.DatiFTPcModificati = true;
             }

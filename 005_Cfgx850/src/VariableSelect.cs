@@ -633,7 +633,11 @@ namespace Cfg_x850
             {
                 handler(this, new PropertyChangedEventArgs(name));
             }
+            if (name == "ID" && IDChanged != null)
+                IDChanged(this, EventArgs.Empty);
         }
+        // il Binding di Mono ascolta l'evento <proprietà>Changed del controllo, non PropertyChanged
+        public event EventHandler IDChanged;
 
         protected override void Dispose(bool disposing)
         {

@@ -1,0 +1,261 @@
+// Test dell'editor logico (GetLogicUserControl): programma, variabili, allarmi, documentazione.
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Cfg_x850;
+using Xunit;
+
+namespace Cfgx850.Tests
+{
+    public class LogicaTest
+    {
+        const BindingFlags Tutti = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        static object Chiama(object o, string metodo, params object[] args)
+        {
+            MethodInfo m = o.GetType().GetMethods(Tutti).First(x => x.Name == metodo && x.GetParameters().Length == args.Length);
+            return m.Invoke(o, args);
+        }
+
+        static T Campo<T>(object o, string nome)
+        {
+            return (T)o.GetType().GetField(nome, Tutti).GetValue(o);
+        }
+
+        static void Pompa(int volte = 20)
+        {
+            for (int i = 0; i < volte; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+        }
+
+        // La schermata come la crea l'host: in una finestra, con il manager e in modo embedded
+        static GetLogicUserControl Schermata(GetLogicPrjManager prj, out Form f)
+        {
+            f = new Form { Width = 1400, Height = 900 };
+            GetLogicUserControl uc = new GetLogicUserControl { Dock = DockStyle.Fill };
+            f.Controls.Add(uc);
+            uc.set_GetLogicPrjManager(prj);
+            uc.set_EmbeddedMode(true);
+            f.Show();
+            Pompa();
+            return uc;
+        }
+
+        // Nuovi blocchi in fondo, come dal pulsante "nuova logica" e dall'icona del tipo, poi il disegno del timer
+        static void Blocchi(GetLogicUserControl uc, params uint[] tipi)
+        {
+            foreach (uint tipo in tipi)
+            {
+                Chiama(uc, "buttonNewLogic_Click", uc, EventArgs.Empty);
+                Chiama(uc, "newLogicAction", tipo);
+            }
+            Chiama(uc, "timer1_Tick", uc, EventArgs.Empty);
+        }
+
+        // Primo ingresso di un blocco scelto dalla tendina
+        static void Ingresso1(LogicaBase blocco, string nome)
+        {
+            ComboBox in1 = Campo<ComboBox>(blocco, "_comboBoxInput1");
+            Chiama(blocco, "_comboBoxInput1_DropDown", in1, EventArgs.Empty);
+            in1.SelectedItem = nome;
+            Assert.Equal(nome, in1.SelectedItem);
+            Chiama(blocco, "_comboBoxInput1_SelectionChangeCommitted", in1, EventArgs.Empty);
+        }
+
+        // Nuova variabile dal menu della griglia: il dialogo modale viene compilato e confermato
+        static void NuovaVariabile(GetLogicUserControl uc, string nome)
+        {
+            Form nv = Campo<Form>(uc, "newVar");
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                DataGridView g = Campo<DataGridView>(nv, "grigliaNuovaVariabile");
+                if (!nv.Visible) return;
+                t.Stop();
+                // Senza window manager (Xvfb) il dialogo non riceve Activated: lo si attiva come farebbe il sistema
+                if (VarGlo.vp.ShowNewVarRequest)
+                    Chiama(nv, "OnActivated", EventArgs.Empty);
+                try
+                {
+                    g.Rows[0].Cells[0].Value = nome;
+                    Chiama(nv, "buttonVarOk_Click", nv, EventArgs.Empty);
+                }
+                catch (Exception ex) { Console.WriteLine(ex); nv.Hide(); }
+            };
+            t.Start();
+            Chiama(uc, "toolSMI_AddVariable_Click", uc, EventArgs.Empty);
+            t.Dispose();
+        }
+
+        [Fact]
+        public void ProgrammaConTreBlocchiEDueVariabili_SalvatoERiaperto()
+        {
+            string cartella = Comune.NuovaCartella();
+            GetLogicPrjManager prj = Comune.Apri(cartella);
+            Form f;
+            GetLogicUserControl uc = Schermata(prj, out f);
+            Blocchi(uc, 3, 4, 19);
+            Assert.Equal(3, prj.logiche.programma.istruzioni.Count);
+            NuovaVariabile(uc, "START_CMD");
+            NuovaVariabile(uc, "LAMP");
+            Assert.NotNull(VarGlo.variabiliDB.get("START_CMD"));
+            Chiama(uc, "tabControl1select");
+            Pompa();
+            LogicaBase primo = prj.logiche._logiche[0];
+            Assert.True(primo.Visible);
+            Ingresso1(primo, "START_CMD");
+            ComboBox out1 = Campo<ComboBox>(primo, "_comboBoxOut1");
+            Chiama(primo, "_comboBoxOut1_DropDown", out1, EventArgs.Empty);
+            out1.SelectedItem = "LAMP";
+            Assert.Equal("LAMP", out1.SelectedItem);
+            Chiama(primo, "_comboBoxOut_SelectionChangeCommitted", out1, EventArgs.Empty, 1);
+            Pompa();
+            Istruzione ist = (Istruzione)prj.logiche.programma.istruzioni[0];
+            Assert.Equal(16385u, ist.out1);
+            // Undo e redo dell'ultima modifica (uscita)
+            Chiama(uc, "toolStripButtonUndo_Click", uc, EventArgs.Empty);
+            Assert.Equal(0u, ((Istruzione)prj.logiche.programma.istruzioni[0]).out1);
+            Chiama(uc, "toolStripButtonRedo_Click", uc, EventArgs.Empty);
+            Assert.Equal(16385u, ((Istruzione)prj.logiche.programma.istruzioni[0]).out1);
+            Pompa();
+            prj.Save();
+            f.Close();
+            string[] csv = File.ReadAllLines(Path.Combine(cartella, ".working", "program", "program_13_ZONE_CFG_5.csv"));
+            Assert.Equal(new[] { "3", "4", "19" }, csv.Where(r => r.StartsWith("111;")).Select(r => r.Split(';')[5]));
+            Assert.Contains("113;16384;START_CMD;0;0;0;0;0;0;16385;LAMP;0;unused;", csv);
+            string[] testi = File.ReadAllLines(Path.Combine(cartella, ".working", "retained", "testi.csv"));
+            Assert.Contains(testi, r => r.StartsWith("16384;START_CMD;"));
+            Assert.Contains(testi, r => r.StartsWith("16385;LAMP;"));
+
+            // Riaperto dall'avvio: la stessa pagina
+            prj = Comune.Apri(cartella);
+            uc = Schermata(prj, out f);
+            Chiama(uc, "timer1_Tick", uc, EventArgs.Empty);
+            Pompa();
+            Assert.Equal(new uint[] { 3, 4, 19 }, prj.logiche.programma.istruzioni.Cast<Istruzione>().Select(i => i.tipo));
+            primo = prj.logiche._logiche[0];
+            Assert.Equal("START_CMD", Campo<ComboBox>(primo, "_comboBoxInput1").Text);
+            Assert.Equal("LAMP", Campo<ComboBox>(primo, "_comboBoxOut1").Text);
+            Assert.True(prj.logiche._logiche[2].Visible);
+            f.Close();
+        }
+
+        // J14: i nomi che FormNewVar rifiuta (vuoto, carattere non valido, troppo lungo, "unused", già usato)
+        [Theory]
+        [InlineData("", -3)]
+        [InlineData("BAD NAME", -4)]
+        [InlineData("ABCDEFGHIJKLMNOPQ", -5)]
+        [InlineData("Unused", -6)]
+        [InlineData("NEW_VAR_1", -1)]
+        public void NomeVariabile_RegoleDiFormNewVar(string nome, int atteso)
+        {
+            GetLogicPrjManager prj = Comune.Apri(Comune.NuovaCartella());
+            Form f;
+            GetLogicUserControl uc = Schermata(prj, out f);
+            Form nv = Campo<Form>(uc, "newVar");
+            prj.vp.ShowNewVarRequest = true;
+            Chiama(nv, "OnActivated", EventArgs.Empty);
+            Campo<DataGridView>(nv, "grigliaNuovaVariabile").Rows[0].Cells[0].Value = nome;
+            Assert.Equal(atteso, (int)Chiama(nv, "ValidateData"));
+            // Un nome già presente dà la riga della variabile che lo tiene
+            Campo<DataGridView>(nv, "grigliaNuovaVariabile").Rows[0].Cells[0].Value = "DI_01";
+            Assert.Equal(VarGlo.variabili().rowOfDataSetFromName("DI_01"), (int)Chiama(nv, "ValidateData"));
+            f.Close();
+        }
+
+        // J16: documentazione e riferimenti incrociati nel riquadro dei messaggi
+        [Fact]
+        public void Documentazione_MostraIBlocchiEIRiferimenti()
+        {
+            GetLogicPrjManager prj = Comune.Apri(Comune.NuovaCartella());
+            Form f;
+            GetLogicUserControl uc = Schermata(prj, out f);
+            Blocchi(uc, 0, 26);
+            Ingresso1(prj.logiche._logiche[0], "DI_01");
+            // Le opzioni di stampa (FormOptions) possono venire dall'ini: qui entrambe accese
+            prj.vp.opt_print_ladder = prj.vp.opt_print_crossreference = true;
+            Chiama(uc, "toolStripButtonPrintText_Click", uc, EventArgs.Empty);
+            string[] righe = Campo<TextBox>(uc, "textBoxTrace").Lines;
+            f.Close();
+            Assert.Contains(righe, r => r.StartsWith("| 1"));
+            Assert.Contains(righe, r => r.StartsWith("| 2"));
+            Assert.Contains(righe, r => r.Contains("DI_01"));
+            Assert.Contains("VARIABLES CROSS REFERENCE", righe.Select(r => r.Trim()));
+        }
+
+        // J15: allarme utente (aggiunto e modificato con FormNewAlarm) e griglia degli allarmi dei loop, salvati e riletti
+        [Fact]
+        public void AllarmiUtenteEDeiLoop_SalvatiConIlProgetto()
+        {
+            string cartella = Comune.NuovaCartella();
+            GetLogicPrjManager prj = Comune.Apri(cartella);
+            Form f;
+            GetLogicUserControl uc = Schermata(prj, out f);
+            Alarm scelto = Campo<Alarm>(uc, "selectedAlarm");
+            scelto.Clone(VarGlo.variabili().alarmList.list[2]);
+            Chiama(uc, "toolSMI_Add_Click", uc, EventArgs.Empty);
+            scelto.Clone(VarGlo.variabili().alarmList.list[2]);
+            Form na = Campo<Form>(uc, "newAlarm");
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                if (!na.Visible) return;
+                t.Stop();
+                try
+                {
+                    if (VarGlo.vp.ShowNewAlarmRequest)
+                        Chiama(na, "OnActivated", EventArgs.Empty);
+                    Campo<TextBox>(na, "txtB_Name").Text = "OVERTEMP";
+                    Campo<TextBox>(na, "txtB_Level").Text = "5";
+                    Campo<CheckBox>(na, "ckB_Ack").Checked = true;
+                    Chiama(na, "buttonAlarmOk_Click", na, EventArgs.Empty);
+                }
+                catch (Exception ex) { Console.WriteLine(ex); na.Hide(); }
+            };
+            t.Start();
+            Chiama(uc, "toolSMI_Modify_Click", uc, EventArgs.Empty);
+            t.Dispose();
+            // Soglia del secondo allarme di loop scritta nella griglia
+            DataGridView g = Campo<DataGridView>(uc, "dataGridViewAlarms");
+            g.CurrentCell = g.Rows[1].Cells[8];
+            g.CurrentCell.Value = "12";
+            uc.GetType().GetField("rowEdit", Tutti).SetValue(uc, 1);
+            uc.GetType().GetField("colEdit", Tutti).SetValue(uc, 8);
+            Chiama(uc, "CellValidate");
+            Chiama(uc, "timer1_Tick", uc, EventArgs.Empty);
+            prj.Save();
+            f.Close();
+            string[] cfg = File.ReadAllLines(Path.Combine(cartella, ".working", "retained", "cfg.csv"));
+            Assert.Contains(cfg, r => r.StartsWith("157;ALARM_LEVEL;125;3;3;5;3;"));
+            Assert.Contains(cfg, r => r.StartsWith("147;ALARM_TYPE;125;0;0;1;0;"));
+            Assert.Contains(cfg, r => r.StartsWith("179;ALARM;1;REF;0;SOG;12;"));
+            Assert.Contains(File.ReadAllLines(Path.Combine(cartella, ".working", "retained", "testi.csv")), r => r.StartsWith("45058;OVERTEMP;"));
+
+            prj = Comune.Apri(cartella);
+            uc = Schermata(prj, out f);
+            f.Close();
+            Alarm al = VarGlo.variabili().alarmList.list[2];
+            Assert.Equal(new object[] { "OVERTEMP", true, true, 5 }, new object[] { al.Name, al.Inserted, al.Ack, al.Level });
+            Assert.Equal(12, prj.vp.alarmLoopList.list[1].Thr);
+        }
+
+        // J14: filtro delle logiche per variabile: usata (elenco dei blocchi che la trattano) o non usata (filtro tolto)
+        [Theory]
+        [InlineData("DI_01", new[] { 1 }, true)]
+        [InlineData("DI_02", new int[0], false)]
+        public void FiltroPerVariabile_ElencaIBlocchiCheLaUsano(string variabile, int[] attesi, bool filtrato)
+        {
+            GetLogicPrjManager prj = Comune.Apri(Comune.NuovaCartella());
+            Form f;
+            GetLogicUserControl uc = Schermata(prj, out f);
+            Blocchi(uc, 0, 0, 26);
+            Ingresso1(prj.logiche._logiche[1], "DI_01");
+            uc.aggiornaFiltroVariabili(variabile);
+            Assert.Equal(attesi, prj.logiche.elencoLogicheFiltrate.Cast<int>());
+            Assert.Equal(filtrato, prj.logiche.filtroVariabile != 0);
+            Assert.Equal(filtrato, !Campo<Button>(uc, "clearFilter").Text.StartsWith(variabile));
+            f.Close();
+        }
+    }
+}

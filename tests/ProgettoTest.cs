@@ -1,0 +1,298 @@
+// Test del manager di progetto (J2-J10, J18): ogni lavoro su una cartella nuova aperta come la apre l'avvio,
+// con le chiamate che fa l'host, leggendo i file scritti.
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using Cfg_x850;
+using Xunit;
+
+namespace Cfgx850.Tests
+{
+    public class ProgettoTest
+    {
+        private static readonly Encoding Iso = Encoding.GetEncoding("iso-8859-1");
+
+        private static string[] Righe(string cartella, string file)
+        {
+            return File.ReadAllLines(Path.Combine(cartella, ".working", file), Iso);
+        }
+
+        private static string Riga(string cartella, string file, string codice)
+        {
+            return Righe(cartella, file).FirstOrDefault(l => l.StartsWith(codice + ";"));
+        }
+
+        // J2 e J18: un progetto nuovo ha tutti i file di retained, i programmi di default e i record che leggono le schermate
+        [Fact]
+        public void Nuovo_ScriveRetainedProgrammiDefaultERecordDelleSchermate()
+        {
+            string c = Comune.NuovaCartella();
+            GetLogicPrjManager prj = Comune.Apri(c, "--mix", "2");
+            foreach (string f in new[] { "testi.csv", "testiDefault.csv", "lingua.csv", "custom_page.csv", "cfg.csv", "user_ret_var.csv" })
+                Assert.True(Righe(c, "retained/" + f).Length >= 3, f);
+            Assert.StartsWith("12292;AI_05", Riga(c, "retained/testi.csv", "12292"));
+            Assert.True(new FileInfo(Path.Combine(c, ".working", "user", "user.db")).Length >= 72);
+            string[] programmi = prj.GetProgramsList();
+            foreach (string p in new[] { "program_1_TEMPLATE.csv", "program_11_ZONE_CFG_1.csv", "program_9_ZONE_CFG_2.csv", "program_8_ZONE_CFG_8.csv" })
+                Assert.Contains(p, programmi);
+            Assert.Equal(9, programmi.Length);
+            Assert.Contains("1;PROGRAM_NUMBER;11", Righe(c, "program/program_11_ZONE_CFG_1.csv"));
+            // setup (193), orologi (233-240), energia (209) e nomi dei loop (261) nel formato dei loro lettori
+            CfgSetup setup = new CfgSetup();
+            ClockInfos orologi = new ClockInfos();
+            EnergyInfos energia = new EnergyInfos();
+            foreach (string riga in Righe(c, "retained/cfg.csv")) { setup.elabora(riga); orologi.elabora(riga); energia.elabora(riga); }
+            Assert.Equal(6, setup.cfgOpt_PasswordLen.Value);
+            Assert.Equal(4, orologi.cfg_169_num_clock_week);
+            foreach (string codice in new[] { "193", "233", "234", "235", "240", "209", "261" })
+                Assert.Equal(Riga(c, "retained/cfg.csv", codice), orologi.Aggiorna(Riga(c, "retained/cfg.csv", codice)));
+            Assert.Equal("LOOP 16", Riga(c, "retained/cfg.csv", "261").Split(';')[17]);
+        }
+
+        // J2: New su una cartella che non c'e' risponde false
+        [Fact]
+        public void Nuovo_CartellaInesistente_False()
+        {
+            string c = Comune.NuovaCartella();
+            GetLogicPrjManager prj = Comune.Apri(c);
+            Assert.False(prj.New(Path.Combine(c, "manca")));
+        }
+
+        // J3: il progetto riaperto dall'avvio (Load) tiene hardware e programmi, e toglie cio' che sta fuori da .working
+        [Fact]
+        public void Apri_ProgettoEsistente_TieneHardwareEProgrammi()
+        {
+            string c = Comune.NuovaCartella();
+            GetLogicPrjManager prj = Comune.Apri(c, "--mix", "2", "--eu16", "1");
+            prj.DuplicateProgram("PRIMO", "2", "TEMPLATE", "1");
+            File.WriteAllText(Path.Combine(c, "fuori.txt"), "x");
+            prj = Comune.Apri(c);
+            Assert.Equal(2u, prj.GetHardware("CFG").mix);
+            Assert.Equal(1u, prj.GetHardware("CFG").u16);
+            Assert.Contains("program_2_PRIMO.csv", prj.GetProgramsList());
+            Assert.False(File.Exists(Path.Combine(c, "fuori.txt")));
+        }
+
+        // J4: Save con ogni schermata aperta nella finestra dell'avvio: ognuna risponde a saveRequest, nessuna attesa infinita
+        [Fact]
+        public void Salva_ConOgniSchermataDellaFinestra_NonSiBlocca()
+        {
+            string c = Comune.NuovaCartella();
+            GetLogicPrjManager prj = Comune.Apri(c, "--mix", "2");
+            using (FinestraPrincipale f = new FinestraPrincipale(prj))
+            {
+                f.Show();
+                Application.DoEvents();
+                TabControl schede = (TabControl)f.GetType().GetField("schede", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+                for (int i = 0; i < schede.TabCount; i++)
+                {
+                    schede.SelectedIndex = i;
+                    Application.DoEvents();
+                    bool bloccato = false;
+                    DateTime limite = DateTime.Now.AddSeconds(20);
+                    Timer guardia = new Timer { Interval = 200 };
+                    guardia.Tick += (s, e) => { if (DateTime.Now > limite) { bloccato = true; prj.vp.saveTerminated = true; } };
+                    guardia.Start();
+                    Assert.True(prj.Save());
+                    guardia.Stop();
+                    Assert.False(bloccato, schede.TabPages[i].Text);
+                }
+            }
+            Assert.True(Righe(c, "retained/cfg.csv").Length > 300);
+        }
+
+        // J5: hardware del target, sincronizzato nel progetto e scritto in hw.info; il tipo si scambia
+        [Theory]
+        [InlineData(3u, true)]
+        [InlineData(2u, false)]
+        public void Hardware_TargetSincronizzatoEScrittoInHwInfo(uint codice, bool attivo)
+        {
+            string c = Comune.NuovaCartella();
+            GetLogicPrjManager prj = Comune.Apri(c, "--type", "2850");
+            prj.InfoHardware(2, 1, true, false, true, true, false, codice, true);
+            Assert.Equal(1u, prj.GetHardware("CFG").mix);
+            prj.SyncHardware();
+            prj.SetHardware(prj.GetHardware("CFG").mix, prj.GetHardware("CFG").u16, true, false, true, true, false, codice);
+            Assert.Equal(attivo, prj.vp.codeSwActivated[0]);
+            InfoHWExtended hw = prj.ReadHardwareFromInfo(c);
+            Assert.Equal(2u, hw.info.mix);
+            Assert.Equal(1u, hw.info.u16);
+            Assert.False(hw.info.pid);
+            Assert.Equal(codice, hw.info.codesw);
+            prj.TrasformTypeHardwareInInfo(c);
+            Assert.Equal(3850, prj.ReadHardwareFromInfo(c).type);
+        }
+
+        // J6: duplica due programmi, legge e scrive i dati, cancella, rinumera dagli id del target
+        [Fact]
+        public void Programmi_DuplicaDatiCancellaRinumera()
+        {
+            string c = Comune.NuovaCartella();
+            GetLogicPrjManager prj = Comune.Apri(c);
+            Assert.EndsWith("program_2_PRIMO.csv", prj.DuplicateProgram("PRIMO", "2", "TEMPLATE", "1"));
+            prj.DuplicateProgram("SECONDO", "3", "PRIMO", "2");
+            Assert.Equal("", prj.DuplicateProgram("TERZO", "4", "MANCA", "5"));
+            Assert.Contains("2;NAME;SECONDO", prj.GetProgramData("program_3_SECONDO.csv"));
+            Assert.Contains("1;PROGRAM_NUMBER;3", prj.GetProgramData("program_3_SECONDO.csv"));
+            prj.DeleteProgram("program_3_SECONDO.csv");
+            Assert.DoesNotContain("program_3_SECONDO.csv", prj.GetProgramsList());
+            // il target esegue PRIMO con il codice 5: il programma locale prende quel numero
+            File.WriteAllLines(Path.Combine(c, ".working", "execprog2.csv"), new[] { "e;5;PRIMO;1" });
+            prj.ExistExecPrograms("");
+            Assert.Contains("PRIMO|2|5", prj.GetRenumeratingPrograms());
+            Assert.Contains("PRIMO", prj.GetExecPrograms());
+            prj.RenumeratingPrograms();
+            Assert.Contains("1;PROGRAM_NUMBER;5", prj.GetProgramData("program_5_PRIMO.csv"));
+            Assert.DoesNotContain("program_2_PRIMO.csv", prj.GetProgramsList());
+        }
+
+        // J6: la rinumerazione non sovrascrive un programma che ha gia' il numero nuovo
+        [Fact]
+        public void Rinumera_DestinazioneEsistente_NonSovrascrive()
+        {
+            string c = Comune.NuovaCartella();
+            GetLogicPrjManager prj = Comune.Apri(c);
+            prj.DuplicateProgram("PRIMO", "2", "TEMPLATE", "1");
+            prj.DuplicateProgram("PRIMO", "5", "TEMPLATE", "1");
+            prj.Renumerate("PRIMO", "2", "5");
+            Assert.Contains("program_2_PRIMO.csv", prj.GetProgramsList());
+            Assert.Contains("1;PROGRAM_NUMBER;5", prj.GetProgramData("program_5_PRIMO.csv"));
+        }
+
+        // J7: il catalogo delle variabili del progetto, rinomina e cancellazione
+        [Fact]
+        public void Variabili_CatalogoRinominaCancella()
+        {
+            string c = Comune.NuovaCartella();
+            GetLogicPrjManager prj = Comune.Apri(c, "--mix", "2");
+            prj.vp.vars = prj.GetVariableList().ToList();
+            Assert.Contains(prj.vp.vars, v => v.nome == "AI_01" && v.id == 12288);
+            Assert.Contains(prj.vp.vars, v => v.nome == "AI_05" && v.id == 12292);
+            Assert.Equal(16, prj.GetLol().Length);
+            prj.CatalogVars();
+            Assert.Contains(prj.vp.vars_Analog_IN.Cast<InfoVars>(), v => v.nome == "AI_02");
+            prj.ModifyInCatalogVars("12288", "AI_01", "TEMP_FORNO", "1");
+            Assert.Equal(12288u, (uint)prj.vp.vars_sorted_by_name["TEMP_FORNO"]);
+            Assert.False(prj.vp.vars_sorted_by_name.ContainsKey("AI_01"));
+            prj.DeleteFromCatalogVars("12289");
+            Assert.False(prj.vp.vars_sorted.ContainsKey(12289u));
+            Assert.DoesNotContain(prj.vp.vars_Analog_IN.Cast<InfoVars>(), v => v.nome == "AI_02");
+        }
+
+        // J8: importa una cartella di progetto con i suoi programmi; un 3850 con piu' di 2 MIX non passa
+        [Fact]
+        public void Importa_CartellaDiProgetto()
+        {
+            string b = Comune.NuovaCartella();
+            GetLogicPrjManager prj = Comune.Apri(b, "--mix", "2");
+            prj.DuplicateProgram("DA_B", "20", "TEMPLATE", "1");
+            prj.DuplicateProgram("DA_B2", "21", "TEMPLATE", "1");
+            string a = Comune.NuovaCartella();
+            prj = Comune.Apri(a);
+            Assert.True(prj.Import_IsHardwareOK(b) && prj.Import_IsProgramsOK(b));
+            Assert.True(prj.Import_Execution(b));
+            Assert.Contains("program_20_DA_B.csv", prj.GetProgramsList());
+            Assert.Contains("program_21_DA_B2.csv", prj.GetProgramsList());
+            Assert.Equal(2u, prj.GetHardware("CFG").mix);
+            Assert.Equal("mix=2", Righe(a, "hw.info")[1]);
+            File.WriteAllLines(Path.Combine(b, ".working", "hw.info"), new[] { "type=3850", "mix=3" });
+            Assert.False(prj.Import_IsHardwareOK(b));
+        }
+
+        // J9: confronto con un'altra cartella e con il progetto di default nel report XML del modello con il foglio di stile
+        [Theory]
+        [InlineData(1)]
+        [InlineData(2)]
+        public void Confronta_ScriveIlReportXml(int con)
+        {
+            // le cartelle dell'host finiscono in .tmp: il confronto dei file taglia i nomi da li'
+            string b = Path.Combine(Comune.NuovaCartella(), "b.tmp");
+            GetLogicPrjManager prj = Comune.Apri(b, "--mix", "2");
+            prj.DuplicateProgram("SOLO_B", "20", "TEMPLATE", "1");
+            prj.DuplicateProgram("COMUNE", "21", "TEMPLATE", "1");
+            string pb = Path.Combine(b, ".working", "program", "program_21_COMUNE.csv");
+            File.WriteAllText(pb, File.ReadAllText(pb).Replace("202;SAMPLE TIME;0", "202;SAMPLE TIME;5"));
+            string a = Path.Combine(Comune.NuovaCartella(), "a.tmp");
+            prj = Comune.Apri(a);
+            prj.DuplicateProgram("COMUNE", "21", "TEMPLATE", "1");
+            prj.vp.pathXslCompare = "/opt/x/GetLogic/Compare.xsl";
+            string report = Path.Combine(a, "report.xml");
+            File.WriteAllText(report, "<?xml version=\"1.0\"?><?xml-stylesheet type=\"text/xsl\" href=\"Compare.xsl\"?><Report></Report>");
+            prj.AfterCompareParameters(report, 0, con, con == 1 ? b : Path.GetDirectoryName(a) + "/default.tmp");
+            string xml = File.ReadAllText(report);
+            Assert.Contains("href='file:///opt/x/GetLogic/Compare.xsl'", xml);
+            Assert.Contains("<Drive>" + (con == 1 ? 2 : 1) + "</Drive>", xml);
+            if (con == 1)
+            {
+                Assert.Contains("program_20_SOLO_B.csv", xml);
+                Assert.Contains("COMUNE", xml);
+            }
+            Assert.True(File.Exists(Path.Combine(a, "report.bck")));
+        }
+
+        // J10: le impostazioni salvate da FormOptions in save_x850.ini tornano con GestisciParametri
+        [Fact]
+        public void Impostazioni_FormOptionsSalvaIniERilettura()
+        {
+            string c = Comune.NuovaCartella();
+            GetLogicPrjManager prj = Comune.Apri(c);
+            string ini = Path.Combine(prj.getCartellaPreferenze(), "save_x850.ini");
+            string prima = File.Exists(ini) ? File.ReadAllText(ini) : null;
+            try
+            {
+                using (FormOptions f = new FormOptions())
+                {
+                    f.connectPrj(prj);
+                    f.Show();
+                    f.LoadDefaultParameters();
+                    f.cB_Print_Ladder.Checked = true;
+                    f.cB_Print_Cross.Checked = false;
+                    f.buttonSave.PerformClick();
+                }
+                Assert.Contains("opt_print_ladder=true", File.ReadAllText(ini));
+                prj.vp.opt_print_ladder = false;
+                prj.vp.opt_print_crossreference = true;
+                prj.GestisciParametri();
+                Assert.True(prj.vp.opt_print_ladder);
+                Assert.False(prj.vp.opt_print_crossreference);
+            }
+            finally
+            {
+                // le preferenze sono dell'utente: tornano come erano
+                if (prima == null) File.Delete(ini); else File.WriteAllText(ini, prima);
+            }
+        }
+
+        // J10: le tabelle di lingua incorporate; una lingua sconosciuta torna all'inglese
+        [Theory]
+        [InlineData("IT", "Annulla")]
+        [InlineData("FR", "Annuler")]
+        [InlineData("XX", "Cancel")]
+        public void Lingua_TabelleIncorporate(string lingua, string atteso)
+        {
+            string c = Comune.NuovaCartella();
+            GetLogicPrjManager prj = Comune.Apri(c, "--lang", lingua);
+            Assert.Equal(atteso, prj.vp.getString("logUC.dialog.cancel"));
+            Assert.Equal("Cancel", prj.vp.LanguageDefault["logUC.dialog.cancel"]);
+        }
+
+        // J18: il cambio di hardware riscrive testi.csv: i moduli nuovi, e i PID solo se ci sono
+        [Fact]
+        public void Generazione_CambioHardwareRiscriveTesti()
+        {
+            string c = Comune.NuovaCartella();
+            GetLogicPrjManager prj = Comune.Apri(c);
+            Assert.Null(Riga(c, "retained/testi.csv", "12292"));
+            Assert.StartsWith("12384;PID_01_PV", Riga(c, "retained/testi.csv", "12384"));
+            prj.SetHardware(2, 0, true, false, true, true, true, 0);
+            Assert.StartsWith("12292;AI_05", Riga(c, "retained/testi.csv", "12292"));
+            Assert.Null(Riga(c, "retained/testi.csv", "12384"));
+            prj.SetHardware(1, 0, true, true, true, true, true, 0);
+            Assert.Null(Riga(c, "retained/testi.csv", "12292"));
+            Assert.StartsWith("12384;PID_01_PV", Riga(c, "retained/testi.csv", "12384"));
+            Assert.Equal("mix=1", Righe(c, "hw.info")[1]);
+        }
+    }
+}
