@@ -20,6 +20,9 @@ namespace Cfg_x850
                     {
                         modbus_goConnect(true);
                         listOpe_Online();
+                        // la mappa Modbus rifa' le variabili: ridisegnando, l'elenco letto dal ciclo
+                        // punta a quelle nuove, che le logiche mostrano
+                        project.logiche.aggiornaLogiche = true;
                     }
                 }
             }

@@ -66,6 +66,7 @@ namespace Cfg_x850
                                 copiaInWorking(project.vp.loadedProgramName, @"\.working\program\");
                             copiaInWorking("cfg.csv", @"\.working\retained\");
                             copiaInWorking("testi.csv", @"\.working\retained\");
+                            copiaInWorking("lingua.csv", @"\.working\retained\");
                             project.vp.saveExecuted = true;
                         }
                     }

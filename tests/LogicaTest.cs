@@ -208,6 +208,7 @@ namespace Cfgx850.Tests
                         Chiama(na, "OnActivated", EventArgs.Empty);
                     Campo<TextBox>(na, "txtB_Name").Text = "OVERTEMP";
                     Campo<TextBox>(na, "txtB_Level").Text = "5";
+                    Campo<TextBox>(na, "txtB_Description").Text = "Oven too hot";
                     Campo<CheckBox>(na, "ckB_Ack").Checked = true;
                     Chiama(na, "buttonAlarmOk_Click", na, EventArgs.Empty);
                 }
@@ -231,12 +232,16 @@ namespace Cfgx850.Tests
             Assert.Contains(cfg, r => r.StartsWith("147;ALARM_TYPE;125;0;0;1;0;"));
             Assert.Contains(cfg, r => r.StartsWith("179;ALARM;1;REF;0;SOG;12;"));
             Assert.Contains(File.ReadAllLines(Path.Combine(cartella, ".working", "retained", "testi.csv")), r => r.StartsWith("45058;OVERTEMP;"));
+            string[] lingua = File.ReadAllLines(Path.Combine(cartella, ".working", "retained", "lingua.csv"));
+            Assert.Contains("1;45058;Oven too hot", lingua);
+            Assert.Contains("1;45307;NO SD Card - stop datalog", lingua);
 
             prj = Comune.Apri(cartella);
             uc = Schermata(prj, out f);
             f.Close();
             Alarm al = VarGlo.variabili().alarmList.list[2];
-            Assert.Equal(new object[] { "OVERTEMP", true, true, 5 }, new object[] { al.Name, al.Inserted, al.Ack, al.Level });
+            Assert.Equal(new object[] { "OVERTEMP", "Oven too hot", true, true, 5 }, new object[] { al.Name, al.Description, al.Inserted, al.Ack, al.Level });
+            Assert.Single(prj.vp.linguaFile_section, "1;45307;NO SD Card - stop datalog");
             Assert.Equal(12, prj.vp.alarmLoopList.list[1].Thr);
         }
 

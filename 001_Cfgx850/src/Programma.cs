@@ -722,6 +722,20 @@ namespace Cfg_x850
             sw.Close();
             swCfg.Close();
 
+            // lingua.csv: descrizioni degli allarmi utente (1;indirizzo;testo) e le altre righe lette con il programma
+            List<string> lingua = new List<string>();
+            lingua.Add("0;PROGRAM VER 1");
+            lingua.Add("2;VERSION;" + project.vp.targetMaxVersion + ";");
+            lingua.Add("3;MAC;00:00:00:00:00:00;");
+            Alarm[] allarmi = VarGlo.variabili().alarmList.list;
+            for (int i = 0; i < allarmi.Length; i++)
+            {
+                if (allarmi[i].Inserted && allarmi[i].Description != "")
+                    lingua.Add("1;" + (0xb000 + i) + ";" + allarmi[i].Description);
+            }
+            lingua.AddRange(project.vp.linguaFile_section);
+            File.WriteAllLines(Path.GetDirectoryName(socName) + "/lingua.csv", lingua, Encoding.GetEncoding("iso-8859-1"));
+
 
 
             // The program file is written only when a program was loaded. The old file is moved to

@@ -1727,6 +1727,10 @@ namespace Cfg_x850 {
 				listVarsProject_inTestiDefault.Clear();
 				testiDefault = true;
 			}
+			// le righe di lingua.csv che non sono allarmi utente si rileggono a ogni caricamento
+			if (nameFile.EndsWith("lingua.csv")) {
+				project.vp.linguaFile_section.Clear();
+			}
 			
 			string[] file_lines = File.ReadAllLines(nameFile,Encoding.GetEncoding("iso-8859-1"));
 			try {
