@@ -30,6 +30,7 @@ namespace Cfg_x850
 			creaLingua(retained);
 			creaCustomPageVuoto(retained);
 			creaCfg(retained);
+			creaFtpConfig(retained);
 			if (Directory.Exists(workingPath + "/user"))
 				creaUserDb(workingPath + "/user");
 			string program = workingPath + "/program";
@@ -163,6 +164,16 @@ namespace Cfg_x850
 				sw.Write(VarGlo.vp.CifraStringa(riga, 0x08180209, 0x01789A34, 0x3ADE68B1) + '\n');
 			}
 			sw.Close();
+		}
+
+		// ftp_config.csv con i valori di FtpClientSetup.Clear (porta 21), i record che leggono FtpClientSetup.elabora e SetupUserControl.AggiornaFTP
+		// (20 = 1: invio a ciclo, 0: a ore)
+		private void creaFtpConfig(string path)
+		{
+			string[] r = { "0;PROGRAM VER 1", "1;VERSION;" + 300, "2;MAC;00:00:00:00:00:00", "11;IP1;0.0.0.0", "12;IP2;0.0.0.0", "13;PORT;21",
+			               "14;USER;", "15;PASSWORD;", "16;PATH;data/archive", "17;ALIAS;", "20;CYCLE;1", "21;HOURS;1", "22;CYCLE_VALUE;7;12:0",
+			               "30;REPORT;0;1", "31;HISTORY;0;0", "32;AUDIT;0;0", "100;ENABLE;0" };
+			File.WriteAllLines(path + "/ftp_config.csv", r, Encoding.GetEncoding("iso-8859-1"));
 		}
 
 		// user_ret_var.csv vuoto: solo intestazione

@@ -141,6 +141,28 @@ namespace Cfgx850.Tests
             f.Close();
         }
 
+        // La base dei tempi in minuti (ritardi di un OR, timer TON) resta in minuti dopo salvataggio e riapertura
+        [Fact]
+        public void BaseDeiTempiMinuti_SalvataERiletta()
+        {
+            string cartella = Comune.NuovaCartella();
+            GetLogicPrjManager prj = Comune.Apri(cartella);
+            Form f;
+            GetLogicUserControl uc = Schermata(prj, out f);
+            Blocchi(uc, 1, 19);
+            Chiama(uc, "tabControl1select");
+            Pompa();
+            foreach (LogicaBase blocco in prj.logiche._logiche.Take(2))
+                Chiama(blocco, "_checkBoxTimeMin_MouseClick", blocco, null);
+            prj.Save();
+            f.Close();
+            prj = Comune.Apri(cartella);
+            uc = Schermata(prj, out f);
+            f.Close();
+            string minuti = prj.vp.getString("logUC.logic.minutes");
+            Assert.Equal(new[] { minuti, minuti }, prj.logiche.programma.istruzioni.Cast<Istruzione>().Select(i => i.tempoBase));
+        }
+
         // J14: i nomi che FormNewVar rifiuta (vuoto, carattere non valido, troppo lungo, "unused", già usato)
         [Theory]
         [InlineData("", -3)]

@@ -67,16 +67,6 @@ namespace Cfgx850.Tests
                 .FirstOrDefault(l => l.StartsWith(record + ";"));
         }
 
-        // un progetto nuovo non ha ftp_config.csv: lo si scrive come lo tiene il controllore
-        private static void FtpConfig(string cartella)
-        {
-            if (!File.Exists(Path.Combine(cartella, ".working", "retained", "ftp_config.csv")))
-                File.WriteAllLines(Path.Combine(cartella, ".working", "retained", "ftp_config.csv"), new[] {
-                "0;PROGRAM VER 1", "1;VERSION;0", "2;MAC;00:00:00:00:00:00", "11;IP1;0.0.0.0", "12;IP2;0.0.0.0", "13;PORT;21",
-                "14;USER;user", "15;PASSWORD;pass", "16;PATH;/", "17;ALIAS;x850", "20;CYCLE;0", "21;HOURS;0", "22;CYCLE_VALUE;0;0:0",
-                "30;REPORT;0;0", "31;HISTORY;0;0", "32;AUDIT;0;0", "100;ENABLE;0" });
-        }
-
         [Fact]
         public void Setup_OpzioniSalvateInCfgERiaperte()
         {
@@ -136,11 +126,10 @@ namespace Cfgx850.Tests
         [Theory]
         [InlineData("numTB_FTP_IP1_1", 11, "11;IP1;10.0.0.0")]
         [InlineData("numTB_FTP_Port", 13, "13;PORT;990")]
-        [InlineData("chkBox_FTP_Report", 30, "30;REPORT;1;0")]
+        [InlineData("chkBox_FTP_Report", 30, "30;REPORT;1;1")]
         public void ClientFtp_CampoSalvatoInFtpConfig(string campo, int record, string atteso)
         {
             GetLogicPrjManager prj = Progetto(out string cartella, 9);
-            FtpConfig(cartella);
             SetupUserControl uc = new SetupUserControl();
             using (Mostra(uc, prj))
             {

@@ -358,7 +358,7 @@ namespace Cfg_x850
 
                                                         // Bit 0x100 carries the time base for the other
                                                         // types.
-                                                        if ((negazioni & 0x100) != 0) project.vp.istruzioni[numeroLinea].tempoBase = "minuti"; else project.vp.istruzioni[numeroLinea].tempoBase = "secondi";                                                      
+                                                        if ((negazioni & 0x100) != 0) project.vp.istruzioni[numeroLinea].tempoBase = project.vp.getString("logUC.logic.minutes"); else project.vp.istruzioni[numeroLinea].tempoBase = project.vp.getString("logUC.logic.seconds");                                                      
                                                         break;
 
                                                 }
@@ -911,7 +911,7 @@ namespace Cfg_x850
                     case 35:
                         // 20/06/2019
                         // corregge la commutazione errata della base dei tempi
-                        if (IST.tempoBase == "minuti") valueString = valueString + (IST.timerON | 0x8000) + ";" + (IST.timerOFF | 0x8000) + ";"; else valueString = valueString + IST.timerON + ";" + IST.timerOFF + ";";
+                        if (IST.tempoBase == project.vp.getString("logUC.logic.minutes")) valueString = valueString + (IST.timerON | 0x8000) + ";" + (IST.timerOFF | 0x8000) + ";"; else valueString = valueString + IST.timerON + ";" + IST.timerOFF + ";";
                         break;
                     case 19:
                     case 20:
@@ -944,7 +944,7 @@ namespace Cfg_x850
                 if (IST.inputCostante[3] == false) negato |= 0x10;
 
                 // 26/01/2017 salviamo in base dei tempi dei timer
-                if (IST.tempoBase=="minuti") negato |= 0x100;
+                if (IST.tempoBase==project.vp.getString("logUC.logic.minutes")) negato |= 0x100;
                 
 
 

@@ -619,8 +619,8 @@ namespace Cfg_x850
             e.Graphics.DrawRectangle(pen, posx, posy - 60, 130, 120);
 
             _panelDelay.Location = new System.Drawing.Point(posx + 1, posy - 59);
-            // Any time base other than "s" shows as minutes.
-            if (myData.tempoBase == "s") {
+            // Any time base other than seconds shows as minutes.
+            if (myData.tempoBase == project.vp.getString("logUC.logic.seconds")) {
                 _checkBoxTimeMin.Checked = false;
                 _checkBoxTimeSec.Checked = true;
             }else{

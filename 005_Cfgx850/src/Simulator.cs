@@ -187,7 +187,7 @@ namespace Cfg_x850
             if (pulsante.BackColor == coloreAttivo) richiesta.valore = 0; else richiesta.valore = 1;
             // Nothing is removed or merged here. Clicking twice before the queue is read adds two
             // requests.
-            VarGlo.richiesteScritturaDaSimulatore.Add(richiesta);
+            lock (VarGlo.richiesteScritturaDaSimulatore) VarGlo.richiesteScritturaDaSimulatore.Add(richiesta);
         }
 
         /// <summary>
