@@ -7,24 +7,12 @@ using System.Reflection;
 using System.Windows.Forms;
 using Cfg_x850;
 using Xunit;
+using static Cfgx850.Tests.Comune;
 
 namespace Cfgx850.Tests
 {
     public class PagineTest
     {
-        const BindingFlags Tutti = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
-        static object Chiama(object o, string metodo, params object[] args)
-        {
-            MethodInfo m = o.GetType().GetMethods(Tutti).First(x => x.Name == metodo && x.GetParameters().Length == args.Length);
-            return m.Invoke(o, args);
-        }
-
-        static void Pompa(int volte = 20)
-        {
-            for (int i = 0; i < volte; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
-        }
-
         // La schermata come la crea l'host: in una finestra, con il manager e in modo embedded
         static GetViewUserControl Schermata(GetLogicPrjManager prj, out Form f)
         {
