@@ -32,8 +32,8 @@ namespace Cfg_x850
             ToolStripMenuItem target = new ToolStripMenuItem("Target");
             target.DropDownItems.Add("Connect", null, (s, e) => { ChiudiSchermata(); prj.ConnectToTarget(false); MostraSchermata(); });
             target.DropDownItems.Add("Disconnect", null, (s, e) => prj.DisconnectToTarget());
-            target.DropDownItems.Add("Upload (target to PC)", null, (s, e) => { ChiudiSchermata(); prj.Upload(); MostraSchermata(); });
-            target.DropDownItems.Add("Download (PC to target)", null, (s, e) => { prj.Save(); prj.Download(); });
+            target.DropDownItems.Add("Upload (target to PC)", null, (s, e) => { ChiudiSchermata(); Esito(prj.Upload(), "Upload"); MostraSchermata(); });
+            target.DropDownItems.Add("Download (PC to target)", null, (s, e) => { prj.Save(); Esito(prj.Download(), "Download"); });
             menu.Items.Add(progetto);
             menu.Items.Add(target);
             foreach (string nome in new string[] { "Logic", "View", "PID loops", "Hardware I/O", "Setup", "Trends", "FTP client", "Energy", "Users", "Clock" })
@@ -86,6 +86,13 @@ namespace Cfg_x850
             schermataDaSalvare = daSalvare;
             schermata.Dock = DockStyle.Fill;
             schede.SelectedTab.Controls.Add(schermata);
+        }
+
+        // L'host dice all'utente quando il target non ha risposto
+        private void Esito(bool riuscito, string operazione)
+        {
+            if (!riuscito)
+                MessageBox.Show(this, operazione + ": no answer from the controller at " + prj.vp.addressIPtarget, Text);
         }
 
         private string ScegliCartella()
