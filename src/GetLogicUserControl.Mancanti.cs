@@ -438,10 +438,25 @@ namespace Cfg_x850
         // All'avvio: tutti i tipi di variabile mostrati e nessun filtro sulle logiche
         private void reset_VarFilter_ForInit()
         {
-            cB_All.CheckState = CheckState.Unchecked;
-            cB_All_Click(cB_All, EventArgs.Empty);
+            // Con cB_All spuntato (tutti i tipi spuntati) basta togliere il filtro: il clic li toglierebbe tutti
+            if (cB_All.CheckState == CheckState.Checked)
+                ClearFilter();
+            else
+                cB_All_Click(cB_All, EventArgs.Empty);
             tB_Search.Text = "";
             clearFilterVariabili();
+        }
+
+        // Numero, descrizioni e commenti delle logiche letti dal dialogo "vai a" (FormGoTo)
+        private void riempiDescrizioniFB()
+        {
+            project.vp.numeroIstruzioni = (uint)project.logiche.programma.istruzioni.Count;
+            for (int i = 0; i < project.logiche.programma.istruzioni.Count; i++)
+            {
+                Istruzione ist = (Istruzione)project.logiche.programma.istruzioni[i];
+                project.vp.arrayFB_Descrizioni[i] = ist.descrizione;
+                project.vp.arrayFB_Commenti[i] = ist.commento;
+            }
         }
 
         private void toolStripButtonMClose_Click(object sender, EventArgs e)

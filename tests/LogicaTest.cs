@@ -269,5 +269,94 @@ namespace Cfgx850.Tests
             Assert.Equal(filtrato, !Campo<Button>(uc, "clearFilter").Text.StartsWith(variabile));
             f.Close();
         }
+
+        // Risponde al primo dialogo modale che si apre (FormNewVar, FormConfirm, FormGoTo)
+        static void Rispondi(Action<Form> azione)
+        {
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal && x.Visible);
+                if (d == null) return;
+                t.Stop();
+                try { azione(d); } catch (Exception ex) { Console.WriteLine(ex); d.Hide(); }
+                t.Dispose();
+            };
+            t.Start();
+        }
+
+        // Seleziona nella griglia delle variabili la riga col nome dato, come il clic destro
+        static void RigaVariabile(GetLogicUserControl uc, string nome)
+        {
+            DataGridView g = Campo<DataGridView>(uc, "adGridVars");
+            DataGridViewRow r = g.Rows.Cast<DataGridViewRow>().First(x => (string)x.Cells[0].Value == nome);
+            g.ClearSelection();
+            r.Selected = true;
+            g.CurrentCell = r.Cells[0];
+        }
+
+        // J14: rinomina (il programma e testi.csv usano il nuovo nome) e cancella (sparisce) dal menu della griglia
+        [Fact]
+        public void VariabileRinominataECancellata_NeiFileSalvati()
+        {
+            string cartella = Comune.NuovaCartella();
+            GetLogicPrjManager prj = Comune.Apri(cartella);
+            Form f;
+            GetLogicUserControl uc = Schermata(prj, out f);
+            Blocchi(uc, 0);
+            NuovaVariabile(uc, "START_CMD");
+            NuovaVariabile(uc, "LAMP");
+            // All'apertura la griglia mostra tutti i tipi (nessun filtro)
+            Assert.Equal(Campo<System.Data.DataSet>(uc, "dataSetVars").Tables[0].Rows.Count, Campo<DataGridView>(uc, "adGridVars").Rows.Count);
+            Ingresso1(prj.logiche._logiche[0], "START_CMD");
+            RigaVariabile(uc, "START_CMD");
+            Rispondi(d =>
+            {
+                if (VarGlo.vp.ShowNewVarRequest) Chiama(d, "OnActivated", EventArgs.Empty);
+                Campo<DataGridView>(d, "grigliaNuovaVariabile").Rows[0].Cells[0].Value = "RUN_CMD";
+                Chiama(d, "buttonVarOk_Click", d, EventArgs.Empty);
+            });
+            Chiama(uc, "toolSMI_RenameVariable_Click", uc, EventArgs.Empty);
+            RigaVariabile(uc, "LAMP");
+            Rispondi(d => d.DialogResult = DialogResult.Yes);
+            Chiama(uc, "toolSMI_DeleteVariable_Click", uc, EventArgs.Empty);
+            prj.Save();
+            f.Close();
+            string[] csv = File.ReadAllLines(Path.Combine(cartella, ".working", "program", "program_13_ZONE_CFG_5.csv"));
+            Assert.Contains(csv, r => r.StartsWith("113;16384;RUN_CMD;"));
+            string[] testi = File.ReadAllLines(Path.Combine(cartella, ".working", "retained", "testi.csv"));
+            Assert.Contains(testi, r => r.StartsWith("16384;RUN_CMD;"));
+            Assert.DoesNotContain(testi, r => r.Contains("START_CMD") || r.Contains("LAMP"));
+        }
+
+        // J14: "vai a" dai riferimenti incrociati: un blocco solo va a quel numero, piu blocchi passano da FormGoTo
+        [Fact]
+        public void VaiA_DaiRiferimentiDellaVariabile_SelezionaIlBlocco()
+        {
+            GetLogicPrjManager prj = Comune.Apri(Comune.NuovaCartella());
+            Form f;
+            GetLogicUserControl uc = Schermata(prj, out f);
+            Blocchi(uc, 0, 0, 26, 0);
+            // I pannelli si disegnano dal basso: si cercano per numero di blocco
+            foreach (string n in new[] { "002", "004" })
+                Ingresso1(prj.logiche._logiche.First(p => p != null && Campo<Control>(p, "_numeroLogica").Text == n), "DI_01");
+            Campo<TabControl>(uc, "tabControl1").SelectedTab = Campo<TabPage>(uc, "tabPage2Variable");
+            Pompa();
+            Chiama(uc, "tabControl1_MouseClick", uc, null);
+            DataGridViewRow di = Campo<DataGridView>(uc, "adGridVars").Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "DI_01");
+            Assert.Equal("2, 4", di.Cells[9].Value);
+            prj.vp.GoToListFBTxt = "3";
+            Chiama(uc, "toolSMI_GoTo_Click", uc, EventArgs.Empty);
+            Assert.Equal(3, prj.logiche.LogicaSelezionata);
+            prj.vp.GoToListFBTxt = (string)di.Cells[9].Value;
+            Rispondi(d =>
+            {
+                Chiama(d, "ImpostaIndice", 1, 1);
+                Chiama(d, "buttonFBOk_Click", d, EventArgs.Empty);
+            });
+            Chiama(uc, "toolSMI_GoTo_Click", uc, EventArgs.Empty);
+            f.Close();
+            Assert.Equal(4, prj.logiche.LogicaSelezionata);
+        }
     }
 }

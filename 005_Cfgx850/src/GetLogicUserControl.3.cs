@@ -941,6 +941,7 @@ namespace Cfg_x850
         {
             // Nothing happens when there are no instructions. The ArraySegments require
             // numeroIstruzioni to be no larger than both description arrays.
+            riempiDescrizioniFB();
             if (project.vp.numeroIstruzioni != 0)
             {
                 if (project.vp.LevelDebug != 0)
@@ -960,6 +961,7 @@ namespace Cfg_x850
                 if (goToFB.comboBox_FB != null)
                 {
                     goToFB.comboBox_FB.DataSource = aFB_descrizioni.ToArray<string>();
+                    goToFB.domainUpDown_FB.Items.Clear();
 
                     // The numeric picker lists instructions from 1, while the combo box and
                     // selectedIndex are used as 0-based positions.
@@ -981,7 +983,7 @@ namespace Cfg_x850
                     goToFB.ShowDialog();
                     if (goToFB.SelectionOK)
                     {
-                        Selected((int)goToFB.selectedIndex);
+                        Selected((int)goToFB.selectedIndex + 1); // Selected takes the 1-based block number
                     }
                 }
 

@@ -725,7 +725,7 @@ namespace Cfg_x850
         /// <summary>
         /// GoToListFBTxt is a comma list of 1-based block numbers, and duplicates are dropped.
         /// Example: "4, 7,4" becomes [4, 7] and opens the chooser, while "4" alone selects block 4
-        /// (index 3) directly.
+        /// directly.
         /// </summary>
         public void GoToAnalyse()
         {
@@ -755,7 +755,7 @@ namespace Cfg_x850
                 int.TryParse(str2, out result);
                 if (result > 0)
                 {
-                    this.Selected(result - 1);
+                    this.Selected(result);
                 }
             }
             else
@@ -774,6 +774,7 @@ namespace Cfg_x850
             string s = "";
             List<string> items = new List<string>();
             string str3 = "";
+            this.riempiDescrizioniFB();
             this.goToFB.domainUpDown_FB.Items.Clear();
             for (int i = 0; i < l.Count; i++)
             {
@@ -792,7 +793,7 @@ namespace Cfg_x850
                 {
                     this.tabControl1.SelectedTab = this.tabPage1Logical;
                 }
-                this.Selected(this.goToFB.selectedIndex);
+                this.Selected(this.goToFB.selectedIndex + 1);
             }
         }
 
