@@ -43,6 +43,11 @@ namespace Cfgx850.Tests
 
         public static GetLogicPrjManager Apri(string cartella, params string[] altri)
         {
+            // Le griglie delle schermate dei test precedenti (create su altri thread) restano legate al DataSet
+            // delle variabili: il nuovo progetto ne usa una copia vuota, come una nuova schermata
+            Variabili v = VarGlo.variabili();
+            if (v.dataSetVars != null)
+                v.dataSetVars = v.dataSetVars.Clone();
             List<string> args = new List<string>(altri);
             args.Add(cartella);
             return Avvio.ApriProgetto(Avvio.LeggiArgomenti(args.ToArray()));
