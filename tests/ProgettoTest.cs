@@ -265,7 +265,7 @@ namespace Cfgx850.Tests
             }
         }
 
-        // J10: le tabelle di lingua incorporate; una lingua sconosciuta torna all'inglese
+        // J10: le tabelle di lingua incorporate, anche cambiando lingua; una lingua sconosciuta torna all'inglese
         [Theory]
         [InlineData("IT", "Annulla")]
         [InlineData("FR", "Annuler")]
@@ -273,7 +273,8 @@ namespace Cfgx850.Tests
         public void Lingua_TabelleIncorporate(string lingua, string atteso)
         {
             string c = Comune.NuovaCartella();
-            GetLogicPrjManager prj = Comune.Apri(c, "--lang", lingua);
+            GetLogicPrjManager prj = Comune.Apri(c, "--lang", lingua == "IT" ? "FR" : "IT");
+            prj.SetLanguage(lingua, c);
             Assert.Equal(atteso, prj.vp.getString("logUC.dialog.cancel"));
             Assert.Equal("Cancel", prj.vp.LanguageDefault["logUC.dialog.cancel"]);
         }

@@ -3025,6 +3025,7 @@ namespace Cfg_x850 {
                 flLang = vp.CustomLangPath + "\\" + language;
                 righeLanguageTmp = File.ReadAllText(flLang);
             }
+            vp.LanguageActive.Clear();
             languageElaboration(righeLanguageTmp, vp.LanguageActive);
         }
 
