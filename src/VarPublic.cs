@@ -439,35 +439,10 @@ namespace Cfg_x850
             return sk;
         }
 
-        // decifra len byte di src da start (un record di user.db); i caratteri fuori tabella passano e saltano il seguente
+        // decifra len byte di src da start (un record di user.db) con la decifratura di Configurazione
         public string DecifraStringa(byte[] src, int start, int len, uint key_0, uint key_1, uint key_2)
         {
-            uint[] sk = sottoChiavi(key_0, key_1, key_2);
-            int j = 0;
-            uint e = 0;
-            string nome = "";
-            int fine = Math.Min(src.Length, start + len);
-            for (int i = start; i < fine; i++)
-            {
-                uint c = src[i];
-                if (c >= 28 && c <= 31) c += 100;
-                if (c != 0 && c != '\n' && c >= 32 && c < 130)
-                {
-                    j %= 12;
-                    e += sk[j];
-                    if (e > 94) e -= 95;
-                    uint p = tab_base_95[c - 32] + 95 - e;
-                    if (p > 126) p -= 95;
-                    j += (int)(p - 32 + 1);
-                    nome += (char)p;
-                }
-                else
-                {
-                    nome += (char)c;
-                    i++;
-                }
-            }
-            return nome;
+            return configurazione.DecifraStringa(System.Text.Encoding.GetEncoding("iso-8859-1").GetString(src, start, Math.Min(len, src.Length - start)), key_0, key_1, key_2);
         }
 
         // inversa di DecifraStringa: un carattere cifrato per ogni carattere stampabile

@@ -159,7 +159,7 @@ namespace Cfg_x850.Code
         /// Decodes one line. Each key is split into four bytes, each taken mod 95 and interleaved,
         /// so sk[0], sk[1] and sk[2] come from the low bytes of key_0, key_1 and key_2.
         /// </summary>
-        string DecifraStringa(string src, uint key_0, uint key_1, uint key_2)
+        public string DecifraStringa(string src, uint key_0, uint key_1, uint key_2)
         {
             uint[] sk = new uint[12];
             const uint k1 = 95;
