@@ -103,6 +103,39 @@ namespace Cfgx850.Tests
             Assert.True(Righe(c, "retained/cfg.csv").Length > 300);
         }
 
+        // J4 e J19: le pagine del progetto creato o aperto sono lette: Save dalla scheda Logic lascia custom_page.csv
+        // di A, e B aperto (dalla finestra) dopo A tiene le sue pagine
+        [Fact]
+        public void Salva_LasciaLePagineDelProgettoAperto()
+        {
+            string a = Comune.NuovaCartella(), b = Comune.NuovaCartella();
+            string[] led = { "135;LED;0;unused;X1;62;Y1;130;X2;92;Y2;160;TYPE;1;BACK COLOR;16711680;SEL BACK COLOR;65535;TEXT OFF;;TEXT ON;;TEXT COLOR;0;SEL TEXT COLOR;0;FONT;0;IMG;0;;IMGSEL;0;;STYLE;0;ORIGINALE_OFF;;ORIGINALE_ON;" };
+            string[] bottone = { "132;BUTTON;9347;AI_01_HIGH;X1;62;Y1;30;X2;163;Y2;52;TYPE;1;T COLOR;65280;doppio;16711680;TOGGLE/MOM;1;doppio;255;B SEL COLOR;65535;Livello;0;TEXT OFF;;TEXT ON;;TEXT COLOR;65280;SEL TEXT COLOR;255;FONT;0;IMG;0;;IMGSEL;0;;STYLE;0;ORIGINALE_OFF;;ORIGINALE_ON;" };
+            foreach (string c in new[] { a, b })
+            {
+                Comune.Apri(c);
+                string[] righe = Righe(c, "retained/custom_page.csv");
+                int p2 = Array.IndexOf(righe, "130;CUSTOM PAGE EDIT;2"), p4 = Array.IndexOf(righe, "130;CUSTOM PAGE EDIT;4");
+                File.WriteAllLines(Path.Combine(c, ".working", "retained", "custom_page.csv"), righe.Take(p2).Concat(c == a ? led : bottone)
+                    .Concat(righe.Skip(p2).Take(p4 - p2)).Concat(c == a ? bottone : led).Concat(righe.Skip(p4)), Iso);
+            }
+            string[] pagineA = Righe(a, "retained/custom_page.csv"), pagineB = Righe(b, "retained/custom_page.csv");
+            GetLogicPrjManager prj = Comune.Apri(a);
+            using (FinestraPrincipale f = new FinestraPrincipale(prj))
+            {
+                f.Show();
+                Application.DoEvents();
+                Assert.True(prj.Save());
+                Assert.Equal(pagineA, Righe(a, "retained/custom_page.csv"));
+                Comune.Chiama(f, "ChiudiSchermata");
+                prj.Load(b);
+                Comune.Chiama(f, "MostraSchermata");
+                Application.DoEvents();
+                Assert.True(prj.Save());
+            }
+            Assert.Equal(pagineB, Righe(b, "retained/custom_page.csv"));
+        }
+
         // J5: hardware del target, sincronizzato nel progetto e scritto in hw.info; il tipo si scambia
         [Theory]
         [InlineData(3u, true)]

@@ -500,6 +500,7 @@ namespace Cfg_x850 {
                 }
             }
             if (ris) WriteInfoFile(vp.temporaryUserPathAndFolderName);
+            if (ris) VarGlo.gestoreVarGloPagine.save_CP_Store_Request_OnRead();
 
             WriteString(vp.temporaryUserPathAndFolderName + "\\Log.txt", "New(" + workPath + ")", false);
             WriteString(vp.temporaryUserPathAndFolderName + "\\Log.txt", "Type is " + vp.CFG_TYPE, false);
@@ -521,6 +522,7 @@ namespace Cfg_x850 {
             ris = ExtractPath(workPath, true);
 
             RestoreWorkingFolders(workPath);
+            VarGlo.gestoreVarGloPagine.save_CP_Store_Request_OnRead();
 
             // After a load the project counts as initialised, so a later ConnectToTarget keeps
             // local hardware.
