@@ -298,6 +298,7 @@ namespace Cfg_x850
             programModifiedToolStripStatusLabel.Visible = false;
             statusStrip1.Items.Add(programModifiedToolStripStatusLabel);
             timer1.Tick += timer1_Tick;
+            Disposed += (s, e) => timer1.Dispose();
 
             BackColor = ColorTranslator.FromHtml("#D6E2F2");
             Controls.Add(htmlFrame);

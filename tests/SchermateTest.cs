@@ -228,6 +228,25 @@ namespace Cfgx850.Tests
             prj.vp.CFG_CODE_SW &= ~2u;
         }
 
+        // J4 e J25: lasciata la scheda Clock, il suo timer finisce con la schermata: il nome di un loop scritto dopo e' salvato
+        [Fact]
+        public void Orologi_DopoLaSchedaClockLaSchermataApertaSalva()
+        {
+            GetLogicPrjManager prj = Progetto(out string cartella, 0);
+            using (FinestraPrincipale f = new FinestraPrincipale(prj))
+            {
+                f.Show();
+                TabControl schede = Campo<TabControl>(f, "schede");
+                schede.SelectedIndex = 9;
+                Comune.Pompa();
+                schede.SelectedIndex = 2;
+                Comune.Pompa();
+                Campo<TextBox>(Campo<LoopUserControl>(f, "schermataAperta"), "textBox_LoopName").Text = "FORNO_1";
+                prj.Save();
+            }
+            Assert.Equal("FORNO_1", Riga(cartella, "cfg.csv", 261).Split(';')[2]);
+        }
+
         [Fact]
         public void Orologi_DueSettimaneScritteIn233_240ERiaperte()
         {
