@@ -228,6 +228,41 @@ namespace Cfgx850.Tests
             prj.vp.CFG_CODE_SW &= ~2u;
         }
 
+        // con CFR attivo gli utenti salvati e quelli di default si caricano; una password nuova corta e' rifiutata
+        [Fact]
+        public void Utenti_ConCfrCaricatiDefaultEPasswordNuovaControllata()
+        {
+            GetLogicPrjManager prj = Progetto(out string cartella, 0);
+            File.AppendAllLines(Path.Combine(cartella, ".working", "retained", "cfg.csv"), new[] { "193;CONFIG_PASSWORD;LEN;8;TRY;3;DAY;90;RES;0;CPX;1" });
+            prj.vp.CFG_CODE_SW |= 2u;
+            try
+            {
+                UsersUserControl uc = new UsersUserControl();
+                using (Mostra(uc, prj))
+                {
+                    ManageUser utenti = Campo<ManageUser>(uc, "myUsers");
+                    Assert.Equal(new[] { "admin", "service" }, utenti.Get().Keys);
+                    Chiama(uc, "buttonUsersDefault_Click");
+                    Chiama(uc, "buttonRequestConfirm_Click");
+                    Assert.Equal(new[] { "admin", "service" }, utenti.Get().Keys);
+                    Chiama(uc, "buttonUsersAdd_Click");
+                    Campo<TextBox>(Campo<UserValuesOnlyComboBox>(uc, "userToAddModify"), "txtBName").Text = "user3";
+                    Campo<TextBox>(Campo<UserValuesOnlyComboBox>(uc, "userToAddModify"), "txtBPassword").Text = "Pa1!";
+                    Chiama(uc, "buttonGeneralOk_Click");
+                    Assert.Equal(prj.vp.getString("users.error.passshort"), Campo<Label>(uc, "lblWarning").Text);
+                    Application.DoEvents();
+                    prj.Save();
+                }
+                UsersUserControl riaperta = new UsersUserControl();
+                using (Mostra(riaperta, prj))
+                    Assert.Equal(new[] { "admin", "service" }, Campo<ManageUser>(riaperta, "myUsers").Get().Keys);
+            }
+            finally
+            {
+                prj.vp.CFG_CODE_SW &= ~2u;
+            }
+        }
+
         // J4 e J25: lasciata la scheda Clock, il suo timer finisce con la schermata: il nome di un loop scritto dopo e' salvato
         [Fact]
         public void Orologi_DopoLaSchedaClockLaSchermataApertaSalva()

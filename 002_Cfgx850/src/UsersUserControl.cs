@@ -277,7 +277,7 @@ namespace Cfg_x850
                                 }
 
                                 myUser = new User(name, password, level);
-                                myUsers.AddUser(myUser);
+                                myUsers.Get()[name] = myUser;
                                 userInMemory.Add(tmpStr);
                             }
                         }
@@ -571,8 +571,8 @@ namespace Cfg_x850
 
 				case OPE_RESET_:
 					myUsers.Clear();
-					myUsers.AddUser(new User("service" , "5678", 2));
-					myUsers.AddUser(new User("admin"   , "1234", 4));
+					myUsers.Get()["service"] = new User("service" , "5678", 2);
+					myUsers.Get()["admin"] = new User("admin"   , "1234", 4);
 					LoadUsersToPanel();
 
 					lblWarning.Text = "";
