@@ -2042,7 +2042,8 @@ namespace Cfg_x850 {
             string localPath = "";
             bool res1 = false;
             WriteString(UserPathAnFolderName + "\\Log.txt", "DownloadAll() - ping to " + vp.addressIPtarget, false);
-            if (Pinga.ping(vp.addressIPtarget) && new Ftp("ftp://" + vp.addressIPtarget, vp.defaultValueUser, vp.defaultValuePassword, this).risponde()) {
+            if (Pinga.ping(vp.addressIPtarget) && new Ftp("ftp://" + vp.addressIPtarget, vp.defaultValueUser, vp.defaultValuePassword, this).risponde()
+                && new Ftp("ftp://" + vp.addressIPtarget, vp.defaultValueUser, vp.defaultValuePassword, this).directoryListSimple("/data/retained/").Contains("cfg.csv")) {
                 WriteString(UserPathAnFolderName + "\\Log.txt", "  Ping OK - trasferimento in corso ? " + vp.downloadAllRun, false);
                 if (!vp.downloadAllRun) {
                     vp.downloadAllRun = false;
