@@ -67,10 +67,12 @@ namespace Cfgx850.Tests
                 .FirstOrDefault(l => l.StartsWith(record + ";"));
         }
 
+        // le opzioni toccate sono scritte, i record non toccati (165, 226, 178) restano come letti
         [Fact]
         public void Setup_OpzioniSalvateInCfgERiaperte()
         {
             GetLogicPrjManager prj = Progetto(out string cartella, 5);
+            string[] letti = new[] { 165, 226, 178 }.Select(r => Riga(cartella, "cfg.csv", r)).ToArray();
             SetupUserControl uc = new SetupUserControl();
             using (Mostra(uc, prj))
             {
@@ -83,6 +85,7 @@ namespace Cfgx850.Tests
             Assert.Equal("170;CONFIG_ALARM_MODE;1", Riga(cartella, "cfg.csv", 170));
             Assert.Equal("169;CONFIG_NUMERO_OROLOGI;2", Riga(cartella, "cfg.csv", 169));
             Assert.Equal("160;CONFIG_IDLE_TIME;300000", Riga(cartella, "cfg.csv", 160));
+            Assert.Equal(letti, new[] { 165, 226, 178 }.Select(r => Riga(cartella, "cfg.csv", r)));
             SetupUserControl riaperta = new SetupUserControl();
             using (Mostra(riaperta, prj))
             {

@@ -672,7 +672,7 @@ namespace Cfg_x850
             }
             if (cfgSetup.index173 > 0)
             {
-                if (cfgSetup.cfgOpt_KeyDisable.Value > 0)
+                if (cfgSetup.cfgOpt_KeyDisable.Value > 0 || contentsCfgCsv.Any(l => l.StartsWith("226;")))
                 {
                     newContents.Insert(cfgSetup.index173, "226" + ";" + "CONFIG_TIME_KEY_DISABLE" + ";" + cfgSetup.cfgOpt_KeyDisable.Value);
                     cfgSetup.index173 = cfgSetup.index173 + 1;
@@ -871,7 +871,6 @@ namespace Cfg_x850
 
 
                     tmp[2] = cfgSetup.cfgOpt_PBScale.Value.ToString();
-                    tmp[1] = cfgSetup.cfgOpt_PBScale.Value == 0 ? "Pb °" : "Pb %" ;
                     linea = string.Join(";", tmp); } break;
                 case 129: {
 
@@ -910,7 +909,6 @@ namespace Cfg_x850
                 case 165: {
 
 
-                    tmp[2] = (cfgSetup.cfgOpt_NumberProgram.Value + 2).ToString();
                     linea = string.Join(";", tmp); } break;
 
                 case 221: { //this line and the ones concerning datalog has to be added only near CFG_NASCONDI_DATALOG
