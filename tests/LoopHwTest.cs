@@ -168,6 +168,7 @@ namespace Cfgx850.Tests
             string cartella = Comune.NuovaCartella();
             Comune.Apri(cartella, "--type", "2850", "--mix", "2");
             AggiungiRecord241(cartella);
+            string[] trend = Riga(Righe(cartella, "cfg.csv"), "242;").Split(';').Skip(2).Take(26).ToArray();
             GetLogicPrjManager prj = Comune.Apri(cartella);
             CfgHwUserControl uc = ApriHw(prj);
             BusComplete bus = Campo<BusComplete>(uc, "busComplete1");
@@ -199,6 +200,8 @@ namespace Cfgx850.Tests
             Assert.Equal("17", Riga(cfg, "241;").Split(';')[2]);
             Assert.Contains("124;FAHRENHEIT;1", cfg);
             Assert.Equal("7", Riga(cfg, "215;").Split(';')[3]);
+            // i trend (242: indirizzi, tempo di campionamento, selezione) restano come letti
+            Assert.Equal(trend, Riga(cfg, "242;").Split(';').Skip(2).Take(26));
             Assert.Equal("2500", Riga(cfg, "122;ANINP SCALE PAR;1;").Split(';')[6]);
             // limiti del loop 1 convertiti in °F e stretti al campo della termocoppia
             Assert.Equal("7520", Riga(cfg, "150;").Split(';')[2]);

@@ -1648,7 +1648,7 @@ namespace Cfg_x850
 			uint val = 0;
 			int n = 2;
 
-			for (int i = n; i < n + 24; i++)
+			for (int i = n; i < n + 26; i++)
 			{
 				val = 0;
 				uint.TryParse(s[i], out val);
