@@ -292,11 +292,16 @@ namespace Cfgx850.Tests
         [InlineData("A;B", true)]
         public void Loop_NomeRifiutato(string nome, bool rifiutato)
         {
-            GetLogicPrjManager prj = Comune.Apri(Comune.NuovaCartella(), "--type", "2850", "--mix", "1");
+            string cartella = Comune.NuovaCartella();
+            GetLogicPrjManager prj = Comune.Apri(cartella, "--type", "2850", "--mix", "1");
             LoopUserControl uc = ApriLoop(prj);
             Campo<TextBox>(uc, "textBox_LoopName").Text = nome;
             Assert.Equal(rifiutato, Campo<Control>(uc, "LoopName_ErrImg").Visible);
-            uc.FindForm().Close();
+            // un nome rifiutato non e' salvato: il 261 tiene i 16 nomi al loro posto
+            SalvaEChiudi(prj, uc);
+            string[] r261 = Riga(Righe(cartella, "cfg.csv"), "261;").TrimEnd(';').Split(';');
+            Assert.Equal(new[] { rifiutato ? "LOOP 1" : nome, "LOOP 16" }, new[] { r261[2], r261[17] });
+            Assert.Equal(18, r261.Length);
         }
     }
 }

@@ -605,6 +605,7 @@ namespace Cfg_x850
 
             // The check runs on every change, so the error image follows each keystroke.
             check_For_Valid_LoopName();
+            if (LoopName_ErrImg.Visible) multiLoop.loop[idx].I261_LOOP_NAME_STR = project.vp.cfgMng.cfg.I261_LOOP_NAME_STR[idx];
         }
 
         /// <summary>
