@@ -85,6 +85,8 @@ namespace Cfg_x850
         public void leggiPagine(string nomeFile)
         {
             string[] linee = new string[0];
+            // i componenti (cp_Progress) leggono le scritte dell'editor View: se non e' ancora stato creato se ne crea uno, chiuso subito (timer fermo)
+            if (VarGlo.getViewuserControl == null) new GetViewUserControl().Dispose();
             try
             {
                 linee = File.ReadAllLines(nomeFile.Replace('\\', Path.DirectorySeparatorChar), Encoding.GetEncoding("iso-8859-1"));

@@ -103,13 +103,14 @@ namespace Cfgx850.Tests
             Assert.True(Righe(c, "retained/cfg.csv").Length > 300);
         }
 
-        // J4 e J19: le pagine del progetto creato o aperto sono lette: Save dalla scheda Logic lascia custom_page.csv
-        // di A, e B aperto (dalla finestra) dopo A tiene le sue pagine
+        // J4 e J19: le pagine del progetto creato o aperto sono lette (anche la barra verticale, prima che la scheda View
+        // sia creata): Save dalla scheda Logic lascia custom_page.csv di A, e B aperto (dalla finestra) dopo A tiene le sue pagine
         [Fact]
         public void Salva_LasciaLePagineDelProgettoAperto()
         {
             string a = Comune.NuovaCartella(), b = Comune.NuovaCartella();
-            string[] led = { "135;LED;0;unused;X1;62;Y1;130;X2;92;Y2;160;TYPE;1;BACK COLOR;16711680;SEL BACK COLOR;65535;TEXT OFF;;TEXT ON;;TEXT COLOR;0;SEL TEXT COLOR;0;FONT;0;IMG;0;;IMGSEL;0;;STYLE;0;ORIGINALE_OFF;;ORIGINALE_ON;" };
+            string[] led = { "135;LED;0;unused;X1;62;Y1;130;X2;92;Y2;160;TYPE;1;BACK COLOR;16711680;SEL BACK COLOR;65535;TEXT OFF;;TEXT ON;;TEXT COLOR;0;SEL TEXT COLOR;0;FONT;0;IMG;0;;IMGSEL;0;;STYLE;0;ORIGINALE_OFF;;ORIGINALE_ON;",
+                "133;PROGRESS;0;unused;X1;186;Y1;145;X2;286;Y2;168;format;7;BAR COLOR;16711680;B COLOR;65535;MIN;0;MAX;0" };
             string[] bottone = { "132;BUTTON;9347;AI_01_HIGH;X1;62;Y1;30;X2;163;Y2;52;TYPE;1;T COLOR;65280;doppio;16711680;TOGGLE/MOM;1;doppio;255;B SEL COLOR;65535;Livello;0;TEXT OFF;;TEXT ON;;TEXT COLOR;65280;SEL TEXT COLOR;255;FONT;0;IMG;0;;IMGSEL;0;;STYLE;0;ORIGINALE_OFF;;ORIGINALE_ON;" };
             foreach (string c in new[] { a, b })
             {
@@ -120,6 +121,7 @@ namespace Cfgx850.Tests
                     .Concat(righe.Skip(p2).Take(p4 - p2)).Concat(c == a ? bottone : led).Concat(righe.Skip(p4)), Iso);
             }
             string[] pagineA = Righe(a, "retained/custom_page.csv"), pagineB = Righe(b, "retained/custom_page.csv");
+            VarGlo.getViewuserControl = null;
             GetLogicPrjManager prj = Comune.Apri(a);
             using (FinestraPrincipale f = new FinestraPrincipale(prj))
             {
