@@ -2651,11 +2651,10 @@ namespace Cfg_x850 {
                     }
                     programFirst = -1;
                     programSecond = -1;
-                    Int32.TryParse(programFirstCols, out programFirst);
+                    if (!Int32.TryParse(programFirstCols, out programFirst)) programFirst = -1;
                     Int32.TryParse(programSecondCols, out programSecond);
-                    // Rows whose first field is not numeric are dropped. TryParse failure leaves
-                    // 0, which lands in the case-0 branch. This includes the stored ";PROGRAM VER"
-                    // header, which is always re-added at the top.
+                    // Rows whose first field is not numeric are dropped. This includes the stored
+                    // ";PROGRAM VER" header, which is always re-added at the top.
                     if (programFirst != -1) {
                         if (programFirst <= 100) {
                             switch (programFirst) {
