@@ -184,7 +184,7 @@ namespace Cfgx850.Tests
             Assert.DoesNotContain(prj.vp.vars_Analog_IN.Cast<InfoVars>(), v => v.nome == "AI_02");
         }
 
-        // J8: importa una cartella di progetto con i suoi programmi; un 3850 con piu' di 2 MIX non passa
+        // J8: importa una cartella di progetto (3850 in una sessione 3850: resta 3850) con i suoi programmi; un 3850 con piu' di 2 MIX non passa
         [Fact]
         public void Importa_CartellaDiProgetto()
         {
@@ -200,6 +200,7 @@ namespace Cfgx850.Tests
             Assert.Contains("program_21_DA_B2.csv", prj.GetProgramsList());
             Assert.Equal(2u, prj.GetHardware("CFG").mix);
             Assert.Equal("mix=2", Righe(a, "hw.info")[1]);
+            Assert.Equal("type=3850", Righe(a, "hw.info")[0]);
             File.WriteAllLines(Path.Combine(b, ".working", "hw.info"), new[] { "type=3850", "mix=3" });
             Assert.False(prj.Import_IsHardwareOK(b));
         }

@@ -719,9 +719,9 @@ namespace Cfg_x850 {
             bool ris = CreateWorkingFolders(vp.temporaryUserPathAndFolderName, true);
             if (ris) {
                 VarGlo.DirectoryCopy(path, vp.temporaryUserPathAndFolderName, true);
-                // The imported type is flipped before it is read back into CFG. The two clamping
-                // steps then follow vp.CFG_TYPE, not the file.
-                TrasformTypeHardwareInInfo(vp.temporaryUserPathAndFolderName);
+                // The imported type, when it is not the session's, is flipped before it is read
+                // back into CFG. The two clamping steps then follow vp.CFG_TYPE, not the file.
+                if (ReadHardwareFromInfo(vp.temporaryUserPathAndFolderName).type != vp.CFG_TYPE) TrasformTypeHardwareInInfo(vp.temporaryUserPathAndFolderName);
                 InfoHWExtended ihwe = ReadHardwareFromInfo(vp.temporaryUserPathAndFolderName);
                 vp.CFG_NMIX = ihwe.info.mix;
                 vp.CFG_NEU16 = ihwe.info.u16;
