@@ -269,7 +269,7 @@ namespace Cfgx850.Tests
             }
         }
 
-        // J10: le tabelle di lingua incorporate, anche cambiando lingua; una lingua sconosciuta torna all'inglese
+        // J10: le tabelle di lingua incorporate, anche cambiando lingua (sempre tre lingue elencate); una lingua sconosciuta torna all'inglese
         [Theory]
         [InlineData("IT", "Annulla")]
         [InlineData("FR", "Annuler")]
@@ -282,6 +282,7 @@ namespace Cfgx850.Tests
             Assert.Equal(atteso, prj.vp.getString("logUC.dialog.cancel"));
             Assert.Equal("Cancel", prj.vp.LanguageDefault["logUC.dialog.cancel"]);
         }
+            Assert.Equal(3, prj.vp.Languages.Count);
 
         // J18: il cambio di hardware riscrive testi.csv: i moduli nuovi, e i PID solo se ci sono
         [Fact]

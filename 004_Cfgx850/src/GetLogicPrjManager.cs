@@ -2946,6 +2946,10 @@ namespace Cfg_x850 {
             ResourceSet resourceSet = Cfg_x850.Properties.Resources.ResourceManager.GetResourceSet(CultureInfo.CurrentCulture, true, true);
             List<DictionaryEntry> res = resourceSet.Cast<DictionaryEntry>().Select(obj => obj).ToList();
             CultureInfo c;
+            vp.Languages.Clear();
+            vp.LanguagesRes.Clear();
+            vp.LanguagesCustom.Clear();
+            vp.LanguagesCustomRes.Clear();
             foreach (DictionaryEntry v in res) {
                 nomeCorrente = (string)v.Key;
                 if ((v.Value is string) && (nomeCorrente.StartsWith("messages_"))) {
