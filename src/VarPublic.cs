@@ -47,7 +47,7 @@ namespace Cfg_x850
         public bool defaultProxy = false;
         public string defaultValueUser = "anonymous";
         public string defaultValuePassword = "";
-        public string defaultValueType = "";
+        public string defaultValueType = "Controller";
         public string defaultForceVersion = "";
         public UInt32 targetMaxVersion = 300;
         public UInt32 LevelDebug = 0;

@@ -236,7 +236,7 @@ namespace Cfgx850.Tests
             Assert.True(File.Exists(Path.Combine(a, "report.bck")));
         }
 
-        // J10: le impostazioni salvate da FormOptions in save_x850.ini tornano con GestisciParametri
+        // J10: le impostazioni salvate da FormOptions in save_x850.ini tornano con GestisciParametri; il riquadro "Controller" ha il suo titolo
         [Fact]
         public void Impostazioni_FormOptionsSalvaIniERilettura()
         {
@@ -251,6 +251,7 @@ namespace Cfgx850.Tests
                     f.connectPrj(prj);
                     f.Show();
                     f.LoadDefaultParameters();
+                    Assert.Equal("Controller", f.groupBoxController.Text);
                     f.cB_Print_Ladder.Checked = true;
                     f.cB_Print_Cross.Checked = false;
                     f.buttonSave.PerformClick();
