@@ -171,7 +171,7 @@ namespace Cfgx850.Tests
             f.Close();
         }
 
-        // J16: documentazione e riferimenti incrociati nel riquadro dei messaggi
+        // J16: documentazione (intestazione con l'indirizzo del target) e riferimenti incrociati nel riquadro dei messaggi
         [Fact]
         public void Documentazione_MostraIBlocchiEIRiferimenti()
         {
@@ -185,6 +185,7 @@ namespace Cfgx850.Tests
             Chiama(uc, "toolStripButtonPrintText_Click", uc, EventArgs.Empty);
             string[] righe = Campo<TextBox>(uc, "textBoxTrace").Lines;
             f.Close();
+            Assert.Contains("PROGRAM IP = " + prj.vp.addressIPtarget, righe);
             Assert.Contains(righe, r => r.StartsWith("| 1"));
             Assert.Contains(righe, r => r.StartsWith("| 2"));
             Assert.Contains(righe, r => r.Contains("DI_01"));

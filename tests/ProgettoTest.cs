@@ -282,8 +282,8 @@ namespace Cfgx850.Tests
             prj.SetLanguage(lingua, c);
             Assert.Equal(atteso, prj.vp.getString("logUC.dialog.cancel"));
             Assert.Equal("Cancel", prj.vp.LanguageDefault["logUC.dialog.cancel"]);
-        }
             Assert.Equal(3, prj.vp.Languages.Count);
+        }
 
         // J18: il cambio di hardware riscrive testi.csv: i moduli nuovi, e i PID solo se ci sono
         [Fact]

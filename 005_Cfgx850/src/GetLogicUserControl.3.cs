@@ -890,7 +890,7 @@ namespace Cfg_x850
 
             if (project.vp.opt_print_ladder)
             {
-                sp.programDocumentation("cercare");
+                sp.programDocumentation(project.vp.addressIPtarget);
                 lstr.AddRange(project.vp.ladder);
                 lstr.Add("");
             }
