@@ -160,7 +160,7 @@ namespace Cfgx850.Tests
             Assert.Equal(3850, prj.ReadHardwareFromInfo(c).type);
         }
 
-        // J6: duplica due programmi, legge e scrive i dati, cancella, rinumera dagli id del target
+        // J6: duplica due programmi, legge e scrive i dati (scritti due volte: una sola intestazione), cancella, rinumera dagli id del target
         [Fact]
         public void Programmi_DuplicaDatiCancellaRinumera()
         {
@@ -171,6 +171,9 @@ namespace Cfgx850.Tests
             Assert.Equal("", prj.DuplicateProgram("TERZO", "4", "MANCA", "5"));
             Assert.Contains("2;NAME;SECONDO", prj.GetProgramData("program_3_SECONDO.csv"));
             Assert.Contains("1;PROGRAM_NUMBER;3", prj.GetProgramData("program_3_SECONDO.csv"));
+            for (int i = 0; i < 2; i++)
+                prj.SetProgramData("program_3_SECONDO.csv", string.Join("\n", prj.GetProgramData("program_3_SECONDO.csv")));
+            Assert.Single(prj.GetProgramData("program_3_SECONDO.csv"), ";PROGRAM VER 2");
             prj.DeleteProgram("program_3_SECONDO.csv");
             Assert.DoesNotContain("program_3_SECONDO.csv", prj.GetProgramsList());
             // il target esegue PRIMO con il codice 5: il programma locale prende quel numero
@@ -216,7 +219,7 @@ namespace Cfgx850.Tests
             Assert.DoesNotContain(prj.vp.vars_Analog_IN.Cast<InfoVars>(), v => v.nome == "AI_02");
         }
 
-        // J8: importa una cartella di progetto con i suoi programmi; un 3850 con piu' di 2 MIX non passa
+        // J8: importa una cartella di progetto (3850 in una sessione 3850: resta 3850) con i suoi programmi; un 3850 con piu' di 2 MIX non passa
         [Fact]
         public void Importa_CartellaDiProgetto()
         {
@@ -232,6 +235,7 @@ namespace Cfgx850.Tests
             Assert.Contains("program_21_DA_B2.csv", prj.GetProgramsList());
             Assert.Equal(2u, prj.GetHardware("CFG").mix);
             Assert.Equal("mix=2", Righe(a, "hw.info")[1]);
+            Assert.Equal("type=3850", Righe(a, "hw.info")[0]);
             File.WriteAllLines(Path.Combine(b, ".working", "hw.info"), new[] { "type=3850", "mix=3" });
             Assert.False(prj.Import_IsHardwareOK(b));
         }
@@ -267,7 +271,7 @@ namespace Cfgx850.Tests
             Assert.True(File.Exists(Path.Combine(a, "report.bck")));
         }
 
-        // J10: le impostazioni salvate da FormOptions in save_x850.ini tornano con GestisciParametri
+        // J10: le impostazioni salvate da FormOptions in save_x850.ini tornano con GestisciParametri; il riquadro "Controller" ha il suo titolo
         [Fact]
         public void Impostazioni_FormOptionsSalvaIniERilettura()
         {
@@ -282,6 +286,7 @@ namespace Cfgx850.Tests
                     f.connectPrj(prj);
                     f.Show();
                     f.LoadDefaultParameters();
+                    Assert.Equal("Controller", f.groupBoxController.Text);
                     f.cB_Print_Ladder.Checked = true;
                     f.cB_Print_Cross.Checked = false;
                     f.buttonSave.PerformClick();
@@ -300,7 +305,7 @@ namespace Cfgx850.Tests
             }
         }
 
-        // J10: le tabelle di lingua incorporate, anche cambiando lingua; una lingua sconosciuta torna all'inglese
+        // J10: le tabelle di lingua incorporate, anche cambiando lingua (sempre tre lingue elencate); una lingua sconosciuta torna all'inglese
         [Theory]
         [InlineData("IT", "Annulla")]
         [InlineData("FR", "Annuler")]
@@ -312,6 +317,7 @@ namespace Cfgx850.Tests
             prj.SetLanguage(lingua, c);
             Assert.Equal(atteso, prj.vp.getString("logUC.dialog.cancel"));
             Assert.Equal("Cancel", prj.vp.LanguageDefault["logUC.dialog.cancel"]);
+            Assert.Equal(3, prj.vp.Languages.Count);
         }
 
         // J18: il cambio di hardware riscrive testi.csv: i moduli nuovi, e i PID solo se ci sono

@@ -721,9 +721,9 @@ namespace Cfg_x850 {
             bool ris = CreateWorkingFolders(vp.temporaryUserPathAndFolderName, true);
             if (ris) {
                 VarGlo.DirectoryCopy(path, vp.temporaryUserPathAndFolderName, true);
-                // The imported type is flipped before it is read back into CFG. The two clamping
-                // steps then follow vp.CFG_TYPE, not the file.
-                TrasformTypeHardwareInInfo(vp.temporaryUserPathAndFolderName);
+                // The imported type, when it is not the session's, is flipped before it is read
+                // back into CFG. The two clamping steps then follow vp.CFG_TYPE, not the file.
+                if (ReadHardwareFromInfo(vp.temporaryUserPathAndFolderName).type != vp.CFG_TYPE) TrasformTypeHardwareInInfo(vp.temporaryUserPathAndFolderName);
                 InfoHWExtended ihwe = ReadHardwareFromInfo(vp.temporaryUserPathAndFolderName);
                 vp.CFG_NMIX = ihwe.info.mix;
                 vp.CFG_NEU16 = ihwe.info.u16;
@@ -2654,11 +2654,10 @@ namespace Cfg_x850 {
                     }
                     programFirst = -1;
                     programSecond = -1;
-                    Int32.TryParse(programFirstCols, out programFirst);
+                    if (!Int32.TryParse(programFirstCols, out programFirst)) programFirst = -1;
                     Int32.TryParse(programSecondCols, out programSecond);
-                    // Rows whose first field is not numeric are dropped. TryParse failure leaves
-                    // 0, which lands in the case-0 branch. This includes the stored ";PROGRAM VER"
-                    // header, which is always re-added at the top.
+                    // Rows whose first field is not numeric are dropped. This includes the stored
+                    // ";PROGRAM VER" header, which is always re-added at the top.
                     if (programFirst != -1) {
                         if (programFirst <= 100) {
                             switch (programFirst) {
@@ -2950,6 +2949,10 @@ namespace Cfg_x850 {
             ResourceSet resourceSet = Cfg_x850.Properties.Resources.ResourceManager.GetResourceSet(CultureInfo.CurrentCulture, true, true);
             List<DictionaryEntry> res = resourceSet.Cast<DictionaryEntry>().Select(obj => obj).ToList();
             CultureInfo c;
+            vp.Languages.Clear();
+            vp.LanguagesRes.Clear();
+            vp.LanguagesCustom.Clear();
+            vp.LanguagesCustomRes.Clear();
             foreach (DictionaryEntry v in res) {
                 nomeCorrente = (string)v.Key;
                 if ((v.Value is string) && (nomeCorrente.StartsWith("messages_"))) {
