@@ -232,6 +232,32 @@ namespace Cfgx850.Tests
             Assert.True(File.Exists(Path.Combine(a, "report.bck")));
         }
 
+        // J9: due progetti in cartelle qualsiasi che differiscono in un programma, una variabile e un loop: il report li
+        // elenca tutti e tre e tiene il foglio di stile anche senza il percorso dell'xsl
+        [Fact]
+        public void Confronta_DueProgetti_ProgrammaVariabileLoopEFoglioDiStile()
+        {
+            string b = Comune.NuovaCartella();
+            GetLogicPrjManager prj = Comune.Apri(b);
+            prj.DuplicateProgram("COMUNE", "21", "TEMPLATE", "1");
+            string pb = Path.Combine(b, ".working", "program", "program_21_COMUNE.csv");
+            File.WriteAllText(pb, File.ReadAllText(pb).Replace("202;SAMPLE TIME;0", "202;SAMPLE TIME;5"));
+            File.WriteAllLines(Path.Combine(b, ".working", "retained", "testi.csv"), Righe(b, "retained/testi.csv").Select(l => l.Replace("12288;AI_01;", "12288;TEMP_FORNO;")), Iso);
+            File.WriteAllLines(Path.Combine(b, ".working", "retained", "cfg.csv"), Righe(b, "retained/cfg.csv").Select(l => l.Replace("150;HIS;9004;", "150;HIS;5000;")), Iso);
+            string a = Comune.NuovaCartella();
+            prj = Comune.Apri(a);
+            prj.DuplicateProgram("COMUNE", "21", "TEMPLATE", "1");
+            prj.vp.pathXslCompare = "";
+            string report = Path.Combine(a, "report.xml");
+            File.WriteAllText(report, "<?xml version=\"1.0\"?><?xml-stylesheet type=\"text/xsl\" href=\"Compare.xsl\"?><Report></Report>");
+            prj.AfterCompareParameters(report, 0, 1, b);
+            string xml = File.ReadAllText(report);
+            Assert.Contains("<?xml-stylesheet type='text/xsl' href='Compare.xsl' ?>", xml);
+            Assert.Contains("<Program Name=\"program_21_COMUNE.csv\">", xml);
+            Assert.Contains("<Drive Name=\"TEMP_FORNO\"", xml);
+            Assert.Contains("<Parameter Name=\"I150_HIS\">", xml);
+        }
+
         // J10: le impostazioni salvate da FormOptions in save_x850.ini tornano con GestisciParametri
         [Fact]
         public void Impostazioni_FormOptionsSalvaIniERilettura()

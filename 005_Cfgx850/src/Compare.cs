@@ -501,13 +501,13 @@ namespace Cfg_x850
 			{
 				if (fileAdmitted(file))
 				{
-					// The relative name is cut after ".tmp", so it starts with "\.working\". If a
-					// path has no ".tmp\.working\" segment, nomefile keeps the value from the
-					// previous file.
-					int position = file.FullName.Replace('/', '\\').LastIndexOf(".tmp\\.working\\");
+					// The relative name starts at the last "\.working\" of the path, whatever the
+					// project folder is called. If a path has no "\.working\" segment, nomefile
+					// keeps the value from the previous file.
+					int position = file.FullName.Replace('/', '\\').LastIndexOf("\\.working\\");
 					if (position > 0)
 					{
-						nomefile = file.FullName.Replace('/', '\\').Substring(position + 4);
+						nomefile = file.FullName.Replace('/', '\\').Substring(position);
 					}
 					VarGlo.vp.WriteString(" - " + nomefile,"Compare.txt");
 					
@@ -3582,8 +3582,8 @@ namespace Cfg_x850
 		
 		/// <summary>
 		/// Reads the xml-stylesheet attributes by parsing them as a dummy element, then replaces
-		/// href with a file URI to the compare XSL. Nothing is collected when the report has no
-		/// stylesheet or no XSL path is set.
+		/// href with a file URI to the compare XSL when an XSL path is set. Nothing is collected
+		/// when the report has no stylesheet.
 		/// </summary>
 		public void ExtractProcessingInstruction()
 		{
@@ -3592,7 +3592,7 @@ namespace Cfg_x850
 												 .Where(x => x.Name =="xml-stylesheet")
 												 .FirstOrDefault();
 			
-			if ((firstPi != null) && (project.vp.pathXslCompare != "" )) 
+			if (firstPi != null) 
 			{
 				
 				XmlElement xmlAttributes = (firstPi.OwnerDocument.ReadNode(XmlReader.Create(new StringReader("<pi " + firstPi.Value + "/>"))) as XmlElement);
@@ -3601,7 +3601,7 @@ namespace Cfg_x850
 				{
 					ProcessInfoAttribute AllAttributesOfTheXslProcessing = new ProcessInfoAttribute();
 					AllAttributesOfTheXslProcessing.name =xmlAttributes.Attributes[jj].Name;
-					if (AllAttributesOfTheXslProcessing.name == "href")
+					if ((AllAttributesOfTheXslProcessing.name == "href") && (project.vp.pathXslCompare != "" ))
 					{
 						AllAttributesOfTheXslProcessing.value="file://" + project.vp.pathXslCompare;
 					}
