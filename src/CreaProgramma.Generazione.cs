@@ -63,7 +63,7 @@ namespace Cfg_x850
 			aggiornaFileDefault(VarGlo.vp.CFG_PID);
 		}
 
-		// Cambio hardware: adatta testi.csv dalla vecchia alla nuova taglia e ricarica il cfg del progetto
+		// Cambio hardware: adatta testi.csv e cfg.csv dalla vecchia alla nuova taglia e ricarica il cfg del progetto
 		public void modificaFile(uint oldMix, uint oldU16, uint newMix, uint newU16, bool pid, bool getv, bool rec, bool getl, bool prg,
 		                         bool oldPid, uint oldCodeSw, uint newCodeSw)
 		{
@@ -73,12 +73,41 @@ namespace Cfg_x850
 			if (!Directory.Exists(retained))
 				return;
 			creaTesti(retained, oldMix, oldU16, newMix, newU16, oldPid, pid);
-			if (File.Exists(retained + "/cfg.csv"))
+			if (File.Exists(retained + "/cfg.csv")) {
+				aggiornaCfg(retained, oldMix, newMix);
 				cfgVarReload();
+			}
 			PREV_CFG_NMIX = CFG_NMIX;
 			PREV_CFG_EU16 = CFG_EU16;
 			PREV_CFG_PID_MAX_NUMBER = CFG_PID_MAX_NUMBER;
 			PREV_CFG_TA_MAX_NUMBER = CFG_TA_MAX_NUMBER;
+		}
+
+		// cfg.csv dell'utente (i canali che restano tengono i suoi valori) con i canali che l'hardware nuovo aggiunge come
+		// li calcola il generatore (elabora, creaCfg): le tarature delle uscite analogiche nuove e le virgole che il file non ha
+		private void aggiornaCfg(string retained, uint oldMix, uint newMix)
+		{
+			Encoding iso = Encoding.GetEncoding("iso-8859-1");
+			List<string> r = File.ReadAllLines(retained + "/cfg.csv", iso).ToList();
+			creaCfg(retained);
+			string[] generatore = File.ReadAllLines(retained + "/cfg.csv", iso);
+			for (uint i = oldMix * 2; i < newMix * 2; i++) {
+				Predicate<string> uscita = l => l.StartsWith("174;") && l.Split(';')[2] == i.ToString();
+				string riga = generatore.First(l => uscita(l));
+				int k = r.FindIndex(uscita);
+				if (k >= 0) r[k] = riga; else r.Add(riga);
+			}
+			if (!r.Contains("125;COMMA"))
+				r.Add("125;COMMA");
+			List<string> virgole = virgoleCfg(r).Select(v => v.Split(';')[0]).ToList();
+			r.InsertRange(r.IndexOf("125;COMMA") + 1, virgoleCfg(generatore).Where(v => !virgole.Contains(v.Split(';')[0])));
+			File.WriteAllLines(retained + "/cfg.csv", r.ToArray(), iso);
+		}
+
+		// Le righe indirizzo;virgole della sezione 125
+		private static IEnumerable<string> virgoleCfg(IEnumerable<string> righe)
+		{
+			return righe.SkipWhile(l => l != "125;COMMA").Skip(1).TakeWhile(l => l != "127;MEASURE UNIT" && l.Split(';').Length == 2);
 		}
 
 		// Riscrive i file che dipendono solo dall'hardware (testiDefault.csv e lingua.csv)
@@ -321,10 +350,10 @@ namespace Cfg_x850
 				r.Add(rigaCfg((235 + i).ToString(), orologi[i], new int[28]));
 			r.Add(rigaCfg("261", "LOOP_NAME_STR", Enumerable.Range(1, 16).Select(n => "LOOP " + n)) + ";");
 
-			// virgole e unita' di misura: per indirizzo, solo quelle impostate
+			// virgole e unita' di misura: per indirizzo, solo quelle impostate delle variabili con un nome (come le scrive il salvataggio)
 			List<string> virgole = new List<string>();
 			List<string> unita = new List<string>();
-			foreach (uint adr in indirizziCfg()) {
+			foreach (uint adr in indirizziCfg().Where(a => getVarName(a) != "")) {
 				uint comma = getVarComma(adr);
 				if (comma != 0)
 					virgole.Add(adr + ";" + comma);

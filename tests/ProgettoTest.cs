@@ -258,6 +258,28 @@ namespace Cfgx850.Tests
             Assert.Contains("<Parameter Name=\"I150_HIS\">", xml);
         }
 
+        // J9/J18: un progetto nuovo confrontato dalla finestra (che prima salva) con il progetto di default non ha
+        // differenze nei loop, nemmeno in quelli che l'hardware non ha
+        [Theory]
+        [InlineData("1")]
+        [InlineData("2")]
+        public void Confronta_NuovoConDefault_LoopUguali(string mix)
+        {
+            string c = Comune.NuovaCartella();
+            GetLogicPrjManager prj = Comune.Apri(c, "--mix", mix);
+            string report = Path.Combine(c, "report.xml");
+            File.WriteAllText(report, "<?xml version=\"1.0\"?><?xml-stylesheet type=\"text/xsl\" href=\"Compare.xsl\"?><Report></Report>");
+            using (FinestraPrincipale f = new FinestraPrincipale(prj))
+            {
+                f.Show();
+                Comune.Pompa();
+                prj.AfterCompareParameters(report, 0, 2, Path.Combine(Comune.NuovaCartella(), "default"));
+            }
+            string xml = File.ReadAllText(report);
+            int inizio = xml.IndexOf("<Loops>");
+            Assert.DoesNotContain("<Parameter", xml.Substring(inizio, xml.IndexOf("</Loops>") - inizio));
+        }
+
         // J10: le impostazioni salvate da FormOptions in save_x850.ini tornano con GestisciParametri
         [Fact]
         public void Impostazioni_FormOptionsSalvaIniERilettura()
@@ -305,16 +327,23 @@ namespace Cfgx850.Tests
             Assert.Equal("Cancel", prj.vp.LanguageDefault["logUC.dialog.cancel"]);
         }
 
-        // J18: il cambio di hardware riscrive testi.csv: i moduli nuovi, e i PID solo se ci sono
+        // J18: il cambio di hardware riscrive testi.csv: i moduli nuovi, e i PID solo se ci sono; in cfg.csv i canali nuovi
+        // prendono i valori del generatore (taratura delle uscite analogiche, virgole), quelli che restano tengono i valori dell'utente
         [Fact]
-        public void Generazione_CambioHardwareRiscriveTesti()
+        public void Generazione_CambioHardwareRiscriveTestiECfg()
         {
             string c = Comune.NuovaCartella();
             GetLogicPrjManager prj = Comune.Apri(c);
             Assert.Null(Riga(c, "retained/testi.csv", "12292"));
             Assert.StartsWith("12384;PID_01_PV", Riga(c, "retained/testi.csv", "12384"));
+            File.WriteAllLines(Path.Combine(c, ".working", "retained", "cfg.csv"), Righe(c, "retained/cfg.csv").Select(l => l == "12288;1" ? "12288;2" : l.Replace("PAR;0;-32767;32767;0;0", "PAR;0;-32767;32767;0;500")), Iso);
             prj.SetHardware(2, 0, true, false, true, true, true, 0);
             Assert.StartsWith("12292;AI_05", Riga(c, "retained/testi.csv", "12292"));
+            string[] cfg = Righe(c, "retained/cfg.csv");
+            Assert.Contains("174;ANOUT UNSCALE PAR;0;-32767;32767;0;500", cfg);
+            Assert.Contains("174;ANOUT UNSCALE PAR;3;-32767;32767;0;0", cfg);
+            Assert.Contains("12288;2", cfg);
+            Assert.Contains("12292;1", cfg);
             Assert.Null(Riga(c, "retained/testi.csv", "12384"));
             prj.SetHardware(1, 0, true, true, true, true, true, 0);
             Assert.Null(Riga(c, "retained/testi.csv", "12292"));
