@@ -271,6 +271,54 @@ namespace Cfgx850.Tests
             Assert.True(File.Exists(Path.Combine(a, "report.bck")));
         }
 
+        // J9: due progetti in cartelle qualsiasi che differiscono in un programma, una variabile e un loop: il report li
+        // elenca tutti e tre e tiene il foglio di stile anche senza il percorso dell'xsl
+        [Fact]
+        public void Confronta_DueProgetti_ProgrammaVariabileLoopEFoglioDiStile()
+        {
+            string b = Comune.NuovaCartella();
+            GetLogicPrjManager prj = Comune.Apri(b);
+            prj.DuplicateProgram("COMUNE", "21", "TEMPLATE", "1");
+            string pb = Path.Combine(b, ".working", "program", "program_21_COMUNE.csv");
+            File.WriteAllText(pb, File.ReadAllText(pb).Replace("202;SAMPLE TIME;0", "202;SAMPLE TIME;5"));
+            File.WriteAllLines(Path.Combine(b, ".working", "retained", "testi.csv"), Righe(b, "retained/testi.csv").Select(l => l.Replace("12288;AI_01;", "12288;TEMP_FORNO;")), Iso);
+            File.WriteAllLines(Path.Combine(b, ".working", "retained", "cfg.csv"), Righe(b, "retained/cfg.csv").Select(l => l.Replace("150;HIS;9004;", "150;HIS;5000;")), Iso);
+            string a = Comune.NuovaCartella();
+            prj = Comune.Apri(a);
+            prj.DuplicateProgram("COMUNE", "21", "TEMPLATE", "1");
+            prj.vp.pathXslCompare = "";
+            string report = Path.Combine(a, "report.xml");
+            File.WriteAllText(report, "<?xml version=\"1.0\"?><?xml-stylesheet type=\"text/xsl\" href=\"Compare.xsl\"?><Report></Report>");
+            prj.AfterCompareParameters(report, 0, 1, b);
+            string xml = File.ReadAllText(report);
+            Assert.Contains("<?xml-stylesheet type='text/xsl' href='Compare.xsl' ?>", xml);
+            Assert.Contains("<Program Name=\"program_21_COMUNE.csv\">", xml);
+            Assert.Contains("<Drive Name=\"TEMP_FORNO\"", xml);
+            Assert.Contains("<Parameter Name=\"I150_HIS\">", xml);
+        }
+
+        // J9/J18: un progetto nuovo confrontato dalla finestra (che prima salva) con il progetto di default non ha
+        // differenze nei loop, nemmeno in quelli che l'hardware non ha
+        [Theory]
+        [InlineData("1")]
+        [InlineData("2")]
+        public void Confronta_NuovoConDefault_LoopUguali(string mix)
+        {
+            string c = Comune.NuovaCartella();
+            GetLogicPrjManager prj = Comune.Apri(c, "--mix", mix);
+            string report = Path.Combine(c, "report.xml");
+            File.WriteAllText(report, "<?xml version=\"1.0\"?><?xml-stylesheet type=\"text/xsl\" href=\"Compare.xsl\"?><Report></Report>");
+            using (FinestraPrincipale f = new FinestraPrincipale(prj))
+            {
+                f.Show();
+                Comune.Pompa();
+                prj.AfterCompareParameters(report, 0, 2, Path.Combine(Comune.NuovaCartella(), "default"));
+            }
+            string xml = File.ReadAllText(report);
+            int inizio = xml.IndexOf("<Loops>");
+            Assert.DoesNotContain("<Parameter", xml.Substring(inizio, xml.IndexOf("</Loops>") - inizio));
+        }
+
         // J10: le impostazioni salvate da FormOptions in save_x850.ini tornano con GestisciParametri; il riquadro "Controller" ha il suo titolo
         [Fact]
         public void Impostazioni_FormOptionsSalvaIniERilettura()
@@ -320,16 +368,23 @@ namespace Cfgx850.Tests
             Assert.Equal(3, prj.vp.Languages.Count);
         }
 
-        // J18: il cambio di hardware riscrive testi.csv: i moduli nuovi, e i PID solo se ci sono
+        // J18: il cambio di hardware riscrive testi.csv: i moduli nuovi, e i PID solo se ci sono; in cfg.csv i canali nuovi
+        // prendono i valori del generatore (taratura delle uscite analogiche, virgole), quelli che restano tengono i valori dell'utente
         [Fact]
-        public void Generazione_CambioHardwareRiscriveTesti()
+        public void Generazione_CambioHardwareRiscriveTestiECfg()
         {
             string c = Comune.NuovaCartella();
             GetLogicPrjManager prj = Comune.Apri(c);
             Assert.Null(Riga(c, "retained/testi.csv", "12292"));
             Assert.StartsWith("12384;PID_01_PV", Riga(c, "retained/testi.csv", "12384"));
+            File.WriteAllLines(Path.Combine(c, ".working", "retained", "cfg.csv"), Righe(c, "retained/cfg.csv").Select(l => l == "12288;1" ? "12288;2" : l.Replace("PAR;0;-32767;32767;0;0", "PAR;0;-32767;32767;0;500")), Iso);
             prj.SetHardware(2, 0, true, false, true, true, true, 0);
             Assert.StartsWith("12292;AI_05", Riga(c, "retained/testi.csv", "12292"));
+            string[] cfg = Righe(c, "retained/cfg.csv");
+            Assert.Contains("174;ANOUT UNSCALE PAR;0;-32767;32767;0;500", cfg);
+            Assert.Contains("174;ANOUT UNSCALE PAR;3;-32767;32767;0;0", cfg);
+            Assert.Contains("12288;2", cfg);
+            Assert.Contains("12292;1", cfg);
             Assert.Null(Riga(c, "retained/testi.csv", "12384"));
             prj.SetHardware(1, 0, true, true, true, true, true, 0);
             Assert.Null(Riga(c, "retained/testi.csv", "12292"));
