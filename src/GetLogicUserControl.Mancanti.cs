@@ -58,7 +58,8 @@ namespace Cfg_x850
                 // cleared whether or not the save succeeded.
                 if (project.vp.saveRequest)
                 {
-                    if (Directory.Exists(project.vp.loadedProgramPath))
+                    // senza un programma scelto loadedProgramPath e' la cartella del progetto: niente da salvare
+                    if (project.vp.elementoSelezionato != "" && Directory.Exists(project.vp.loadedProgramPath))
                     {
                         if (project.logiche.programma.SaveProgram(false))
                         {
