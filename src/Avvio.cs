@@ -10,15 +10,28 @@ namespace Cfg_x850
     public static class Avvio
     {
         /// <summary>
-        /// Cfgx850.exe [--type 2850|3850] [--ip indirizzo] [--lang EN|IT|FR] [--mix n] [--eu16 n] cartella
+        /// Cfgx850.exe [--type 2850|3850] [--ip indirizzo] [--tgtmix n] [--tgteu16 n] [--lang EN|IT|FR] [--mix n] [--eu16 n] cartella
         /// </summary>
         [STAThread]
         public static int Main(string[] args)
         {
             Dictionary<string, string> impostazioni = LeggiArgomenti(args);
-            if (!impostazioni.ContainsKey("cartella"))
+            string errore = null;
+            try
             {
-                Console.Error.WriteLine("uso: Cfgx850.exe [--type 2850|3850] [--ip indirizzo] [--lang EN] [--mix n] [--eu16 n] cartella");
+                if (impostazioni.ContainsKey("cartella"))
+                    Directory.CreateDirectory(impostazioni["cartella"]);
+            }
+            catch (Exception e)
+            {
+                // una cartella che non si puo' creare finisce come una cartella mancante
+                errore = e.Message;
+            }
+            if (!impostazioni.ContainsKey("cartella") || errore != null)
+            {
+                if (errore != null)
+                    Console.Error.WriteLine(errore);
+                Console.Error.WriteLine("uso: Cfgx850.exe [--type 2850|3850] [--ip indirizzo] [--tgtmix n] [--tgteu16 n] [--lang EN] [--mix n] [--eu16 n] cartella");
                 return 2;
             }
             Application.EnableVisualStyles();
@@ -53,12 +66,15 @@ namespace Cfg_x850
         public static GetLogicPrjManager ApriProgetto(Dictionary<string, string> impostazioni)
         {
             string cartella = impostazioni["cartella"];
+            bool esiste = File.Exists(Path.Combine(cartella, ".working", "hw.info"));
+            impostazioniAvvio = impostazioni;
             GetLogicPrjManager prj = new GetLogicPrjManager();
             prj.SetLanguage(impostazioni["lang"], cartella);
-            prj.SetType(int.Parse(impostazioni["type"]), "");
+            // il tipo di un progetto che c'e' e' quello del suo hw.info; --type vale per un progetto nuovo
+            prj.SetType(esiste ? prj.ReadHardwareFromInfo(cartella).type : int.Parse(impostazioni["type"]), "");
             prj.SetIPAddress(impostazioni["ip"]);
             Directory.CreateDirectory(cartella);
-            if (File.Exists(Path.Combine(cartella, ".working", "hw.info")))
+            if (esiste)
             {
                 prj.Load(cartella);
                 InfoHWExtended hw = prj.ReadHardwareFromInfo(cartella);
@@ -69,10 +85,37 @@ namespace Cfg_x850
                 prj.New(cartella);
                 prj.SetHardware(uint.Parse(impostazioni["mix"]), uint.Parse(impostazioni["eu16"]), true, true, true, true, true, 0);
             }
-            string[] programmi = prj.GetProgramsList();
-            if (programmi != null && programmi.Length > 0)
-                prj.SetProgram(programmi[0]);
+            SelezionaProgramma(prj, null);
             return prj;
+        }
+
+        /// <summary>
+        /// Seleziona nel manager il programma dato o, se non c'e' o il codice lo nasconde
+        /// (check_Program_VisibleForEdit), il primo che il codice non nasconde; nessuno se non ce ne sono.
+        /// Torna i programmi che il codice non nasconde.
+        /// </summary>
+        public static List<string> SelezionaProgramma(GetLogicPrjManager prj, string scelto)
+        {
+            List<string> visibili = new List<string>();
+            foreach (string p in prj.GetProgramsList() ?? new string[0])
+                if (prj.check_Program_VisibleForEdit(p))
+                    visibili.Add(p);
+            prj.SetProgram(visibili.Contains(scelto) ? scelto : visibili.Count > 0 ? visibili[0] : "");
+            return visibili;
+        }
+
+        // le impostazioni dell'avvio: la finestra ne prende l'hardware del controllore
+        private static Dictionary<string, string> impostazioniAvvio;
+
+        /// <summary>
+        /// Come l'host prima di Connect e Upload: passa al manager l'hardware del controllore collegato
+        /// (--tgtmix, --tgteu16; di default quelli del progetto, come le opzioni).
+        /// </summary>
+        public static void HardwareDelControllore(GetLogicPrjManager prj)
+        {
+            InfoHW hw = prj.GetHardware("CFG");
+            string mix, eu16;
+            prj.InfoHardware(impostazioniAvvio.TryGetValue("tgtmix", out mix) ? uint.Parse(mix) : hw.mix, impostazioniAvvio.TryGetValue("tgteu16", out eu16) ? uint.Parse(eu16) : hw.u16, hw.rec, hw.pid, hw.prg, hw.getl, hw.getv, hw.codesw, true);
         }
     }
 }

@@ -2,6 +2,8 @@
 // e il menu con le chiamate che l'host fa al GetLogicPrjManager.
 using System;
 using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace Cfg_x850
@@ -12,17 +14,18 @@ namespace Cfg_x850
         private TabControl schede = new TabControl();
         private Control schermataAperta;
         private Func<bool> schermataDaSalvare;
+        private ToolStripComboBox programmi = new ToolStripComboBox();
 
         public FinestraPrincipale(GetLogicPrjManager prj)
         {
             this.prj = prj;
-            Text = "Cfg_x850 - " + prj.vp.temporaryUserPathAndFolderName;
+            Aggiorna(prj.vp.elementoSelezionato);
             Width = 1400;
             Height = 900;
             MenuStrip menu = new MenuStrip();
             ToolStripMenuItem progetto = new ToolStripMenuItem("Project");
-            progetto.DropDownItems.Add("New", null, (s, e) => { string c = ScegliCartella(); if (c != null) { ChiudiSchermata(); prj.New(c); prj.SetHardware(1, 0, true, true, true, true, true, 0); MostraSchermata(); } });
-            progetto.DropDownItems.Add("Open", null, (s, e) => { string c = ScegliCartella(); if (c != null) { ChiudiSchermata(); prj.Load(c); InfoHWExtended hw = prj.ReadHardwareFromInfo(c); prj.InfoHardware(hw.info.mix, hw.info.u16, hw.info.rec, hw.info.pid, hw.info.prg, hw.info.getl, hw.info.getv, hw.info.codesw, false); MostraSchermata(); } });
+            progetto.DropDownItems.Add("New", null, (s, e) => { string c = ScegliCartella(); if (c != null) { ChiudiSchermata(); prj.New(c); prj.SetHardware(1, 0, true, true, true, true, true, 0); Aggiorna(null); MostraSchermata(); } });
+            progetto.DropDownItems.Add("Open", null, (s, e) => ApriCartella(ScegliCartella()));
             progetto.DropDownItems.Add("Save", null, (s, e) => prj.Save());
             progetto.DropDownItems.Add("Import", null, (s, e) => Importa());
             progetto.DropDownItems.Add("Compare", null, (s, e) => Confronta());
@@ -30,12 +33,21 @@ namespace Cfg_x850
             FormOptions opzioni = null;
             progetto.DropDownItems.Add("Options", null, (s, e) => { if (opzioni == null) { opzioni = new FormOptions(); opzioni.connectPrj(prj); } opzioni.LoadDefaultParameters(); opzioni.Show(this); });
             ToolStripMenuItem target = new ToolStripMenuItem("Target");
-            target.DropDownItems.Add("Connect", null, (s, e) => { ChiudiSchermata(); prj.ConnectToTarget(false); MostraSchermata(); });
+            target.DropDownItems.Add("Connect", null, (s, e) => { ChiudiSchermata(); Avvio.HardwareDelControllore(prj); Connesso(prj.ConnectToTarget(false)); Aggiorna(prj.vp.elementoSelezionato); MostraSchermata(); });
             target.DropDownItems.Add("Disconnect", null, (s, e) => prj.DisconnectToTarget());
-            target.DropDownItems.Add("Upload (target to PC)", null, (s, e) => { ChiudiSchermata(); Esito(prj.Upload(), "Upload"); MostraSchermata(); });
+            target.DropDownItems.Add("Upload (target to PC)", null, (s, e) => { ChiudiSchermata(); Avvio.HardwareDelControllore(prj); Esito(prj.Upload(), "Upload"); Aggiorna(null); MostraSchermata(); });
             target.DropDownItems.Add("Download (PC to target)", null, (s, e) => { prj.Save(); Esito(prj.Download(), "Download"); });
+            // i programmi come li da' l'host: la scelta riapre la schermata sul programma; Duplicate e Delete
+            ToolStripMenuItem programma = new ToolStripMenuItem("Program");
+            programma.DropDownItems.Add("Duplicate", null, (s, e) => { string nome = ChiediNome(); string errore = nome == null ? null : Duplica(nome); if (errore != null) MessageBox.Show(this, errore, Text); });
+            programma.DropDownItems.Add("Delete", null, (s, e) => { if (programmi.SelectedItem != null) { ChiudiSchermata(); prj.DeleteProgram((string)programmi.SelectedItem); Aggiorna(null); MostraSchermata(); } });
+            programmi.DropDownStyle = ComboBoxStyle.DropDownList;
+            programmi.Width = 250;
+            programmi.SelectedIndexChanged += (s, e) => { if (programmi.SelectedItem != null && (string)programmi.SelectedItem != prj.vp.elementoSelezionato) { ChiudiSchermata(); prj.SetProgram((string)programmi.SelectedItem); MostraSchermata(); } };
             menu.Items.Add(progetto);
             menu.Items.Add(target);
+            menu.Items.Add(programma);
+            menu.Items.Add(programmi);
             foreach (string nome in new string[] { "Logic", "View", "PID loops", "Hardware I/O", "Setup", "Trends", "FTP client", "Energy", "Users", "Clock" })
                 schede.TabPages.Add(nome);
             schede.Dock = DockStyle.Fill;
@@ -88,6 +100,86 @@ namespace Cfg_x850
             schede.SelectedTab.Controls.Add(schermata);
         }
 
+        /// <summary>
+        /// Titolo sulla cartella del progetto e lista dei programmi che il codice non nasconde; nel manager il
+        /// programma dato o, se non c'e', il primo della lista.
+        /// </summary>
+        private void Aggiorna(string scelto)
+        {
+            Text = "Cfg_x850 - " + prj.vp.temporaryUserPathAndFolderName;
+            programmi.Items.Clear();
+            programmi.Items.AddRange(Avvio.SelezionaProgramma(prj, scelto).ToArray());
+            programmi.SelectedItem = prj.vp.elementoSelezionato;
+        }
+
+        // Open: il tipo del progetto e' quello del suo hw.info
+        private void ApriCartella(string c)
+        {
+            if (c == null)
+                return;
+            ChiudiSchermata();
+            InfoHWExtended hw = prj.ReadHardwareFromInfo(c);
+            prj.SetType(hw.type, "");
+            prj.Load(c);
+            prj.InfoHardware(hw.info.mix, hw.info.u16, hw.info.rec, hw.info.pid, hw.info.prg, hw.info.getl, hw.info.getv, hw.info.codesw, false);
+            Aggiorna(null);
+            MostraSchermata();
+        }
+
+        /// <summary>
+        /// Il modo scelto nel Sync: con 10 ("Exit and preset new HW configuration") il progetto prende
+        /// l'hardware del controllore; con 0 l'utente sa se il controllore non ha risposto.
+        /// </summary>
+        private void Connesso(int modo)
+        {
+            if (modo == 10)
+            {
+                InfoHW hw = prj.GetHardware("TGT");
+                prj.SetHardware(hw.mix, hw.u16, hw.rec, hw.pid, hw.prg, hw.getl, hw.getv, hw.codesw);
+            }
+            if (modo == 0)
+                Esito(Pinga.ping(prj.vp.addressIPtarget) && new Ftp("ftp://" + prj.vp.addressIPtarget, prj.vp.defaultValueUser, prj.vp.defaultValuePassword, prj).risponde(), "Connect");
+        }
+
+        // "program_7_ZONE_CFG_7.csv" -> { "7", "ZONE_CFG_7" }, come il manager divide i nomi dei programmi
+        private static string[] NumeroENome(string programma)
+        {
+            return Path.GetFileNameWithoutExtension(programma).Substring(8).Split(new[] { '_' }, 2);
+        }
+
+        /// <summary>
+        /// Duplica il programma scelto (il modello se nessuno e' scelto) con il nome dato e il primo numero
+        /// libero, e sceglie il nuovo; torna il motivo se il nome non va (le regole dei nomi di SelectName, o gia' usato).
+        /// </summary>
+        private string Duplica(string nome)
+        {
+            string[] elenco = prj.GetProgramsList();
+            if (!Regex.IsMatch(nome, "^[a-zA-Z0-9_°]{1,16}$"))
+                return "Not a valid program name: " + nome;
+            if (elenco.Any(p => NumeroENome(p)[1] == nome))
+                return "A program named " + nome + " already exists";
+            string[] sorgente = NumeroENome((string)programmi.SelectedItem ?? "program_1_TEMPLATE.csv");
+            string numero = (1 + elenco.Max(p => int.Parse(NumeroENome(p)[0]))).ToString();
+            ChiudiSchermata();
+            Aggiorna(Path.GetFileName(prj.DuplicateProgram(nome, numero, sorgente[1], sorgente[0])));
+            MostraSchermata();
+            return null;
+        }
+
+        // Il nome del nuovo programma; null se l'utente annulla
+        private string ChiediNome()
+        {
+            using (Form dialogo = new Form { Text = "Duplicate: name of the new program", Width = 360, Height = 110, StartPosition = FormStartPosition.CenterParent })
+            {
+                TextBox nome = new TextBox { Dock = DockStyle.Top };
+                Button ok = new Button { Text = "OK", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+                dialogo.Controls.Add(nome);
+                dialogo.Controls.Add(ok);
+                dialogo.AcceptButton = ok;
+                return dialogo.ShowDialog(this) == DialogResult.OK ? nome.Text.Trim() : null;
+            }
+        }
+
         // L'host dice all'utente quando il target non ha risposto
         private void Esito(bool riuscito, string operazione)
         {
@@ -114,6 +206,7 @@ namespace Cfg_x850
             }
             ChiudiSchermata();
             prj.Import_Execution(cartella);
+            Aggiorna(null);
             MostraSchermata();
         }
 

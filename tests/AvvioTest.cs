@@ -1,10 +1,39 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Cfg_x850;
 using Xunit;
 
 namespace Cfgx850.Tests
 {
-    public class AvvioTest
+    public class AvvioTest : IClassFixture<Bersagli>
     {
+        readonly Bersagli bersagli;
+
+        public AvvioTest(Bersagli b)
+        {
+            bersagli = b;
+        }
+
+        // Un clic su una voce del menu della finestra; ogni dialogo modale che si apre intanto riceve la risposta seguente
+        private static void Menu(Form f, string voce, params Action<Form>[] risposte)
+        {
+            Queue<Action<Form>> coda = new Queue<Action<Form>>(risposte);
+            Form ultimo = null;
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) => { Form d = Application.OpenForms.Cast<Form>().LastOrDefault(x => x != f && x.Visible && x.Modal); if (d != null && d != ultimo && coda.Count > 0) { ultimo = d; coda.Dequeue()(d); } };
+            t.Start();
+            f.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripItem>()).First(i => i.Text == voce).PerformClick();
+            t.Dispose();
+        }
+
+        private static string[] HwInfo(string cartella)
+        {
+            return File.ReadAllLines(Path.Combine(cartella, ".working", "hw.info"));
+        }
+
         [Fact]
         public void NuovoProgettoDallAvvio_ScriveWorkingEHwInfo()
         {
@@ -15,6 +44,83 @@ namespace Cfgx850.Tests
             string[] hw = File.ReadAllLines(Path.Combine(cartella, ".working", "hw.info"));
             Assert.Contains("type=2850", hw);
             Assert.Contains("mix=2", hw);
+        }
+
+        // J6 nella finestra: la lista ha i programmi che il codice non nasconde; Duplicate con un nome (uno gia' usato
+        // o non valido e' rifiutato), la scelta riapre la schermata Logic sul programma, Delete
+        [Fact]
+        public void Finestra_ProgrammiScelti_DuplicatiECancellati()
+        {
+            GetLogicPrjManager prj = Comune.Apri(Comune.NuovaCartella());
+            // i programmi di default sono tutti nascosti: nessuno e' scelto
+            Assert.Equal("", prj.vp.elementoSelezionato);
+            using (FinestraPrincipale f = new FinestraPrincipale(prj))
+            {
+                f.Show();
+                Comune.Pompa();
+                ToolStripComboBox programmi = Comune.Campo<ToolStripComboBox>(f, "programmi");
+                Assert.Null(Comune.Chiama(f, "Duplica", "PRIMO"));
+                Assert.Null(Comune.Chiama(f, "Duplica", "SECONDO"));
+                Assert.NotNull(Comune.Chiama(f, "Duplica", "PRIMO"));
+                Assert.NotNull(Comune.Chiama(f, "Duplica", "NO;ME"));
+                Assert.Equal(new[] { "program_15_PRIMO.csv", "program_16_SECONDO.csv" }, programmi.Items.Cast<string>().OrderBy(p => p));
+                Assert.Equal("\\program_16_SECONDO", prj.vp.programFolder());
+                programmi.SelectedItem = "program_15_PRIMO.csv";
+                Assert.Equal("\\program_15_PRIMO", prj.vp.programFolder());
+                Menu(f, "Delete");
+                Assert.Equal(new[] { "program_16_SECONDO.csv" }, programmi.Items.Cast<string>());
+                Assert.Equal("program_16_SECONDO.csv", prj.vp.elementoSelezionato);
+                Assert.False(File.Exists(Path.Combine(prj.vp.temporaryUserPathAndFolderName, ".working", "program", "program_15_PRIMO.csv")));
+            }
+        }
+
+        // Regole dell'avvio: una cartella che non si crea esce con 2; un progetto riaperto (avvio e Open) tiene il suo tipo;
+        // l'hardware del controllore (--tgtmix, di default quello del progetto) va al manager prima di Connect e Upload,
+        // e "Exit and preset new HW configuration" lo porta nel progetto; Connect senza controllore lo dice
+        [Fact]
+        public void Avvio_TipoRiapertoEHardwareDelControllore()
+        {
+            string file = Path.Combine(Comune.NuovaCartella(), "file");
+            File.WriteAllText(file, "");
+            Assert.Equal(2, Avvio.Main(new[] { Path.Combine(file, "x") }));
+
+            string c = Comune.NuovaCartella();
+            Comune.Apri(c, "--type", "2850", "--mix", "2");
+            Comune.Apri(c);
+            Assert.Equal("type=2850", HwInfo(c)[0]);
+            foreach (string f in Directory.GetFiles(Path.Combine(c, ".working", "retained")))
+                File.Copy(f, bersagli.Percorso("data/retained/" + Path.GetFileName(f)), true);
+            using (FinestraPrincipale f = new FinestraPrincipale(Comune.Apri(Comune.NuovaCartella(), "--ip", Bersagli.Indirizzo)))
+            {
+                f.Show();
+                Comune.Chiama(f, "ApriCartella", c);
+                Assert.Contains(c, f.Text);
+                bool uguali = false;
+                Form messaggio = null;
+                bersagli.Ferma();
+                try
+                {
+                    Menu(f, "Connect", d => { uguali = Comune.Campo<bool>(d, "comparison_cfg_tgt"); Comune.Chiama(d, "buttonCancel_Click", d, EventArgs.Empty); }, d => { messaggio = d; d.Close(); });
+                }
+                finally
+                {
+                    bersagli.Avvia();
+                }
+                Assert.True(uguali);
+                Assert.Equal(f.Text, messaggio.Text);
+            }
+            using (FinestraPrincipale f = new FinestraPrincipale(Comune.Apri(c, "--ip", Bersagli.Indirizzo)))
+            {
+                f.Show();
+                Menu(f, "Upload (target to PC)");
+            }
+            Assert.Equal(new[] { "type=2850", "mix=2" }, HwInfo(c).Take(2));
+            using (FinestraPrincipale f = new FinestraPrincipale(Comune.Apri(c, "--ip", Bersagli.Indirizzo, "--tgtmix", "1")))
+            {
+                f.Show();
+                Menu(f, "Connect", d => Comune.Chiama(d, "buttonAlign_Click", d, EventArgs.Empty));
+            }
+            Assert.Equal("mix=1", HwInfo(c)[1]);
         }
     }
 }

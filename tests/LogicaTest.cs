@@ -20,6 +20,8 @@ namespace Cfgx850.Tests
             f = new Form { Width = 1400, Height = 900 };
             GetLogicUserControl uc = new GetLogicUserControl { Dock = DockStyle.Fill };
             f.Controls.Add(uc);
+            // il programma che questi test modificano, scelto come lo sceglie l'host
+            prj.SetProgram("program_13_ZONE_CFG_5.csv");
             uc.set_GetLogicPrjManager(prj);
             uc.set_EmbeddedMode(true);
             f.Show();
