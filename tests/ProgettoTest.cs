@@ -240,13 +240,12 @@ namespace Cfgx850.Tests
             Assert.False(prj.Import_IsHardwareOK(b));
         }
 
-        // J9: confronto con un'altra cartella e con il progetto di default nel report XML del modello con il foglio di stile
+        // J9: confronto con un'altra cartella e con il progetto di default nel report XML del modello con il foglio di stile, due volte
         [Theory]
         [InlineData(1)]
         [InlineData(2)]
         public void Confronta_ScriveIlReportXml(int con)
         {
-            // le cartelle dell'host finiscono in .tmp: il confronto dei file taglia i nomi da li'
             string b = Path.Combine(Comune.NuovaCartella(), "b.tmp");
             GetLogicPrjManager prj = Comune.Apri(b, "--mix", "2");
             prj.DuplicateProgram("SOLO_B", "20", "TEMPLATE", "1");
@@ -269,6 +268,9 @@ namespace Cfgx850.Tests
                 Assert.Contains("COMUNE", xml);
             }
             Assert.True(File.Exists(Path.Combine(a, "report.bck")));
+            // un secondo confronto con la stessa cartella di default (come dalla finestra) lascia il progetto com'era
+            prj.AfterCompareParameters(report, 0, con, con == 1 ? b : Path.GetDirectoryName(a) + "/default.tmp");
+            Assert.True(File.Exists(Path.Combine(a, ".working", "program", "program_21_COMUNE.csv")));
         }
 
         // J9: due progetti in cartelle qualsiasi che differiscono in un programma, una variabile e un loop: il report li

@@ -1291,7 +1291,7 @@ namespace Cfg_x850 {
                     DirectoryInfo di = Directory.CreateDirectory(folder);
                 } else {
                     // An existing folder is emptied only when clear is set.
-                    if (clear) ris = CleanFolder(folderName, null);
+                    if (clear) ris = cleanGenericFolder(folder, null);
                 }
             }
             return ris;
