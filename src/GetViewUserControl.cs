@@ -267,11 +267,12 @@ namespace Cfg_x850
             cercaTastiUndoRedo_KeyUp(sender, e);
         }
 
-        // il ';' separa i campi di custom_page.csv: non entra nelle scritte
+        // il ';' separa i campi di custom_page.csv: non entra nelle scritte. Invio ha gia' applicato la
+        // scritta (KeyDown): uscendo dalla casella non va riapplicata ai componenti selezionati dopo
         private void testoOFF_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == ';') e.Handled = true;
-            else inseritoQualcosainTextBox = true;
+            else inseritoQualcosainTextBox = e.KeyChar != '\r';
         }
 
         // uscendo da una casella modificata il valore viene applicato come con Invio

@@ -112,6 +112,36 @@ namespace Cfgx850.Tests
             Assert.Equal(righe, RighePagina(cartella, 2));
         }
 
+        // Il testo confermato con Invio va al solo testo selezionato: allineandone poi due, ognuno tiene il suo
+        [Fact]
+        public void TestoConInvio_AllineandoOgniTestoTieneIlSuo()
+        {
+            GetLogicPrjManager prj = Comune.Apri(Comune.NuovaCartella(), "--type", "3850");
+            Form f;
+            GetViewUserControl uc = Schermata(prj, out f);
+            GestorePagine g = VarGlo.gestoreVarGloPagine;
+            Inserisci(uc, "buttonInserisciText_Click", 60, 30);
+            Inserisci(uc, "buttonInserisciText_Click", 60, 130);
+            TextBox casella = Campo<TextBox>(uc, "testoOFF");
+            foreach (int y in new[] { 130, 30 })
+            {
+                Seleziona(50, y - 10, 300, y + 40);
+                Pompa(5);
+                // scritto da tastiera: un tasto, poi Invio (KeyDown e KeyPress '\r', come li manda la casella)
+                casella.Focus();
+                casella.Text = "T" + y;
+                Chiama(uc, "testoOFF_KeyPress", casella, new KeyPressEventArgs('T'));
+                Chiama(uc, "testoOFF_KeyDown", casella, new KeyEventArgs(Keys.Return));
+                Chiama(uc, "testoOFF_KeyPress", casella, new KeyPressEventArgs('\r'));
+            }
+            Seleziona(50, 20, 300, 170);
+            Pompa(5);
+            Chiama(uc, "allineaSX_Click", uc, EventArgs.Empty);
+            Pompa(5);
+            Assert.Equal(new[] { "T30", "T130" }, g.elementiSelezionati.Cast<Componente>().OrderBy(c => c.getPosY()).Select(c => c.getTestoOFF()));
+            f.Close();
+        }
+
         // Risponde ai dialoghi modali aperti da nuovaImmagine: il file nel dialogo di apertura, OK ai messaggi
         static Timer RispondiDialoghi(string file, List<string> messaggi)
         {
