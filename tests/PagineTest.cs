@@ -205,20 +205,30 @@ namespace Cfgx850.Tests
             Assert.Equal(accettata ? 0 : 1, messaggi.Count);
         }
 
-        // Trascinato oltre il bordo il LED si ferma dentro la pagina del modello; una larghezza oltre il bordo e' rifiutata
+        // Trascinato oltre il bordo il LED si ferma dentro la pagina del modello; una X oltre il bordo lo ferma allo
+        // stesso punto, dove resta riaperto il progetto; una larghezza oltre il bordo e' rifiutata
         [Theory]
         [InlineData("2850", 449, 241)]
         [InlineData("3850", 769, 449)]
         public void Spostamento_RestaNellaPaginaDelModello(string tipo, int xMax, int yMax)
         {
-            GetLogicPrjManager prj = Comune.Apri(Comune.NuovaCartella(), "--type", tipo);
+            string cartella = Comune.NuovaCartella();
+            GetLogicPrjManager prj = Comune.Apri(cartella, "--type", tipo);
             Form f;
             GetViewUserControl uc = Schermata(prj, out f);
             GestorePagine g = VarGlo.gestoreVarGloPagine;
             Inserisci(uc, "buttonInserisciLed_Click", 200, 100);
             Seleziona(190, 90, 300, 200);
-            g.moveSelected(1000, 1000);
+            g.modificaPosizioneDimensione(1000, 0);
+            int x = ((Componente)g.elementiSelezionati[0]).getPosX();
+            Assert.True(prj.Save());
+            f.Close();
+            uc = Schermata(Comune.Apri(cartella, "--type", tipo), out f);
+            g = VarGlo.gestoreVarGloPagine;
+            Seleziona(190, 90, 1000, 200);
             Componente led = (Componente)g.elementiSelezionati[0];
+            Assert.Equal(new[] { xMax, xMax }, new[] { x, led.getPosX() });
+            g.moveSelected(1000, 1000);
             Assert.Equal(new[] { xMax, yMax }, new[] { led.getPosX(), led.getPosY() });
             g.modificaPosizioneDimensione(100, 2);
             Assert.Equal(30, led.getLarghezza());

@@ -742,7 +742,7 @@ namespace Cfg_x850 {
         pannello.Location = new System.Drawing.Point(posX, pannello.Location.Y);
         ritorno = true;
       } else {
-        maxX = VarGlo.maxX() - getLarghezza();
+        maxX = VarGlo.maxX() - getLarghezza() - 1;
         if (maxX <= minimoXsottocomponenti)
           maxX = minimoXsottocomponenti;
         pannello.Location = new System.Drawing.Point(maxX, pannello.Location.Y);
