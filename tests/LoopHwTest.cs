@@ -192,8 +192,15 @@ namespace Cfgx850.Tests
             CfgHwDigital di1 = Campo<CfgHwDigital>(uc, "cfgHwMDigitalIN1");
             AlDialogo<SelectName>(d => { Campo<TextBox>(d, "textBox1").Text = "START_BTN"; Chiama(d, "buttonOk_Click", null, EventArgs.Empty); });
             Chiama(Campo<ClampNameSelect>(di1, "scLbl_Name"), "Select_Click_DoubleClick");
-            AlDialogo<FormUpdateLimits>(d => Chiama(d, "buttonUpdateOk_Click", null, EventArgs.Empty));
+            string[] pulsanti = null;
+            AlDialogo<FormUpdateLimits>(d =>
+            {
+                pulsanti = Enumerable.Range(1, 16).Select(i => Campo<CheckBox>(d, "cButt_AI_" + i.ToString("00")).Text).ToArray();
+                Chiama(d, "buttonUpdateOk_Click", null, EventArgs.Empty);
+            });
             SalvaEChiudi(prj, uc);
+            // il dialogo dei limiti nomina ogni ingresso col suo numero, scelto o no
+            Assert.Equal(Enumerable.Range(1, 16).Select(i => "AI " + i.ToString("00")), pulsanti);
 
             string[] cfg = Righe(cartella, "cfg.csv");
             Assert.Equal("17", Riga(cfg, "241;").Split(';')[2]);

@@ -362,7 +362,7 @@ namespace Cfg_x850
             this.cButt_AI_04.OffValue = 0;
             this.cButt_AI_04.OnBackColor = System.Drawing.SystemColors.Control;
             this.cButt_AI_04.OnForeColor = System.Drawing.SystemColors.ControlText;
-            this.cButt_AI_04.OnText = "AI 01";
+            this.cButt_AI_04.OnText = "AI 04";
             this.cButt_AI_04.OnValue = 1;
             this.cButt_AI_04.Size = new System.Drawing.Size(55, 30);
             this.cButt_AI_04.TabIndex = 43;
