@@ -167,9 +167,17 @@ namespace Cfgx850.Tests
             Assert.Equal(new[] { "300", "1500" }, new[] { r209[4], r209[10] });
             Assert.Equal("40", Riga(cartella, "cfg.csv", 211).Split(';')[6]);
             Assert.Equal("400", Riga(cartella, "cfg.csv", 213).Split(';')[6]);
-            EnergyUserControl riaperta = new EnergyUserControl();
-            using (Mostra(riaperta, prj))
-                Assert.Equal(1500, Campo<EnergyDigitalOutput>(riaperta, "energyDO_2").getValues()[0]);
+            // riaperta in ogni lingua: il valore scritto e le righe dei loop col loro numero
+            foreach (string lingua in new[] { "IT", "FR", "EN" })
+            {
+                prj.SetLanguage(lingua, cartella);
+                EnergyUserControl riaperta = new EnergyUserControl();
+                using (Mostra(riaperta, prj))
+                {
+                    Assert.Equal(1500, Campo<EnergyDigitalOutput>(riaperta, "energyDO_2").getValues()[0]);
+                    Assert.Contains(" 5", Campo<Label>(Campo<EnergyLoop>(riaperta, "energyLoop05"), "lbl_Loop").Text);
+                }
+            }
         }
 
         // utenti di default, un utente aggiunto, salvataggio cifrato in user.db e rilettura
