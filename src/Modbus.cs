@@ -34,6 +34,7 @@ namespace Cfg_x850
         StatusStrip statusStrip = null;
         TextBox tbTrace = null;
         int statoMostrato = -1;
+        int statoTracciato = -1;
 
         /// <summary>
         /// Lega il client alla finestra delle logiche (stato nella barra, messaggi nel trace) e lo
@@ -259,10 +260,12 @@ namespace Cfg_x850
             stream = null;
         }
 
-        // stato: 0 non connesso, 1 connesso, 2 in linea
+        // stato: 0 non connesso, 1 connesso, 2 in linea; nel trace solo i cambi di stato (i tentativi
+        // ripetuti a collegamento caduto non lo riempiono)
         void traccia(int stato)
         {
-            if (tbTrace == null) return;
+            if (tbTrace == null || stato == statoTracciato) return;
+            statoTracciato = stato;
             string testo = "Modbus " + VarGlo.vp.addressIPtarget + ":" + PORTA + " " + VarGlo.vp.getString("modbus.status." + stato) + "\r\n";
             if (tbTrace.InvokeRequired) tbTrace.BeginInvoke((MethodInvoker)delegate { tbTrace.AppendText(testo); });
             else tbTrace.AppendText(testo);
