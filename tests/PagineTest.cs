@@ -112,6 +112,36 @@ namespace Cfgx850.Tests
             Assert.Equal(righe, RighePagina(cartella, 2));
         }
 
+        // Il testo confermato con Invio va al solo testo selezionato: allineandone poi due, ognuno tiene il suo
+        [Fact]
+        public void TestoConInvio_AllineandoOgniTestoTieneIlSuo()
+        {
+            GetLogicPrjManager prj = Comune.Apri(Comune.NuovaCartella(), "--type", "3850");
+            Form f;
+            GetViewUserControl uc = Schermata(prj, out f);
+            GestorePagine g = VarGlo.gestoreVarGloPagine;
+            Inserisci(uc, "buttonInserisciText_Click", 60, 30);
+            Inserisci(uc, "buttonInserisciText_Click", 60, 130);
+            TextBox casella = Campo<TextBox>(uc, "testoOFF");
+            foreach (int y in new[] { 130, 30 })
+            {
+                Seleziona(50, y - 10, 300, y + 40);
+                Pompa(5);
+                // scritto da tastiera: un tasto, poi Invio (KeyDown e KeyPress '\r', come li manda la casella)
+                casella.Focus();
+                casella.Text = "T" + y;
+                Chiama(uc, "testoOFF_KeyPress", casella, new KeyPressEventArgs('T'));
+                Chiama(uc, "testoOFF_KeyDown", casella, new KeyEventArgs(Keys.Return));
+                Chiama(uc, "testoOFF_KeyPress", casella, new KeyPressEventArgs('\r'));
+            }
+            Seleziona(50, 20, 300, 170);
+            Pompa(5);
+            Chiama(uc, "allineaSX_Click", uc, EventArgs.Empty);
+            Pompa(5);
+            Assert.Equal(new[] { "T30", "T130" }, g.elementiSelezionati.Cast<Componente>().OrderBy(c => c.getPosY()).Select(c => c.getTestoOFF()));
+            f.Close();
+        }
+
         // Risponde ai dialoghi modali aperti da nuovaImmagine: il file nel dialogo di apertura, OK ai messaggi
         static Timer RispondiDialoghi(string file, List<string> messaggi)
         {
@@ -175,20 +205,30 @@ namespace Cfgx850.Tests
             Assert.Equal(accettata ? 0 : 1, messaggi.Count);
         }
 
-        // Trascinato oltre il bordo il LED si ferma dentro la pagina del modello; una larghezza oltre il bordo e' rifiutata
+        // Trascinato oltre il bordo il LED si ferma dentro la pagina del modello; una X oltre il bordo lo ferma allo
+        // stesso punto, dove resta riaperto il progetto; una larghezza oltre il bordo e' rifiutata
         [Theory]
         [InlineData("2850", 449, 241)]
         [InlineData("3850", 769, 449)]
         public void Spostamento_RestaNellaPaginaDelModello(string tipo, int xMax, int yMax)
         {
-            GetLogicPrjManager prj = Comune.Apri(Comune.NuovaCartella(), "--type", tipo);
+            string cartella = Comune.NuovaCartella();
+            GetLogicPrjManager prj = Comune.Apri(cartella, "--type", tipo);
             Form f;
             GetViewUserControl uc = Schermata(prj, out f);
             GestorePagine g = VarGlo.gestoreVarGloPagine;
             Inserisci(uc, "buttonInserisciLed_Click", 200, 100);
             Seleziona(190, 90, 300, 200);
-            g.moveSelected(1000, 1000);
+            g.modificaPosizioneDimensione(1000, 0);
+            int x = ((Componente)g.elementiSelezionati[0]).getPosX();
+            Assert.True(prj.Save());
+            f.Close();
+            uc = Schermata(Comune.Apri(cartella, "--type", tipo), out f);
+            g = VarGlo.gestoreVarGloPagine;
+            Seleziona(190, 90, 1000, 200);
             Componente led = (Componente)g.elementiSelezionati[0];
+            Assert.Equal(new[] { xMax, xMax }, new[] { x, led.getPosX() });
+            g.moveSelected(1000, 1000);
             Assert.Equal(new[] { xMax, yMax }, new[] { led.getPosX(), led.getPosY() });
             g.modificaPosizioneDimensione(100, 2);
             Assert.Equal(30, led.getLarghezza());
