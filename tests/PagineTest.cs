@@ -205,7 +205,7 @@ namespace Cfgx850.Tests
             Assert.Equal(accettata ? 0 : 1, messaggi.Count);
         }
 
-        // Trascinato oltre il bordo il LED si ferma dentro la pagina del modello; una X oltre il bordo lo ferma allo
+        // Trascinato oltre il bordo il LED si ferma dentro la pagina del modello; una X o una Y oltre il bordo lo ferma allo
         // stesso punto, dove resta riaperto il progetto; una larghezza oltre il bordo e' rifiutata
         [Theory]
         [InlineData("2850", 449, 241)]
@@ -220,14 +220,16 @@ namespace Cfgx850.Tests
             Inserisci(uc, "buttonInserisciLed_Click", 200, 100);
             Seleziona(190, 90, 300, 200);
             g.modificaPosizioneDimensione(1000, 0);
+            g.modificaPosizioneDimensione(1000, 1);
             int x = ((Componente)g.elementiSelezionati[0]).getPosX();
+            int y = ((Componente)g.elementiSelezionati[0]).getPosY();
             Assert.True(prj.Save());
             f.Close();
             uc = Schermata(Comune.Apri(cartella, "--type", tipo), out f);
             g = VarGlo.gestoreVarGloPagine;
-            Seleziona(190, 90, 1000, 200);
+            Seleziona(190, 90, 1000, 1000);
             Componente led = (Componente)g.elementiSelezionati[0];
-            Assert.Equal(new[] { xMax, xMax }, new[] { x, led.getPosX() });
+            Assert.Equal(new[] { xMax, xMax, yMax, yMax }, new[] { x, led.getPosX(), y, led.getPosY() });
             g.moveSelected(1000, 1000);
             Assert.Equal(new[] { xMax, yMax }, new[] { led.getPosX(), led.getPosY() });
             g.modificaPosizioneDimensione(100, 2);

@@ -762,7 +762,7 @@ namespace Cfg_x850 {
         pannello.Location = new System.Drawing.Point(pannello.Location.X, posY);
         ritorno = true;
       } else {
-        maxY = VarGlo.maxY() - getAltezza();
+        maxY = VarGlo.maxY() - getAltezza() - 1;
         if (maxY <= minimoYsottocomponenti)
           maxY = minimoYsottocomponenti;
         pannello.Location = new System.Drawing.Point(pannello.Location.X, maxY);
