@@ -160,7 +160,7 @@ namespace Cfgx850.Tests
             Assert.Equal(3850, prj.ReadHardwareFromInfo(c).type);
         }
 
-        // J6: duplica due programmi, legge e scrive i dati (scritti due volte: una sola intestazione), cancella, rinumera dagli id del target
+        // J6: duplica due programmi, legge e scrive i dati (scritti due volte: una sola intestazione e una sola riga MAC), cancella, rinumera dagli id del target
         [Fact]
         public void Programmi_DuplicaDatiCancellaRinumera()
         {
@@ -174,6 +174,7 @@ namespace Cfgx850.Tests
             for (int i = 0; i < 2; i++)
                 prj.SetProgramData("program_3_SECONDO.csv", string.Join("\n", prj.GetProgramData("program_3_SECONDO.csv")));
             Assert.Single(prj.GetProgramData("program_3_SECONDO.csv"), ";PROGRAM VER 2");
+            Assert.Single(prj.GetProgramData("program_3_SECONDO.csv"), r => r.StartsWith("11;MAC;"));
             prj.DeleteProgram("program_3_SECONDO.csv");
             Assert.DoesNotContain("program_3_SECONDO.csv", prj.GetProgramsList());
             // il target esegue PRIMO con il codice 5: il programma locale prende quel numero

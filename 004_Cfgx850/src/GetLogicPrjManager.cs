@@ -2663,9 +2663,11 @@ namespace Cfg_x850 {
                             switch (programFirst) {
                                 case 0:
                                     programNew.Add(s);
-                                    // Every row 0 is followed by a MAC row reset to all zeros. Any
-                                    // MAC row the editor sends is handled as an ordinary row.
+                                    // Every row 0 is followed by a MAC row reset to all zeros. The
+                                    // MAC row the editor sends is dropped, so the file keeps one.
                                     programNew.Add("11;MAC;00:00:00:00:00:00;");
+                                    break;
+                                case 11: //MAC;
                                     break;
                                 case 13: //BASE TIMEOUT;
                                 case 14: //INTEGRAL TIMEOUT;
