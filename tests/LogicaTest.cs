@@ -298,7 +298,8 @@ namespace Cfgx850.Tests
             g.CurrentCell = r.Cells[0];
         }
 
-        // J14: rinomina (il programma e testi.csv usano il nuovo nome) e cancella (sparisce) dal menu della griglia
+        // J12/J14: il nome non si scrive nella griglia (le colonne restano di sola lettura); rinomina (il programma
+        // e testi.csv usano il nuovo nome) e cancella (sparisce) dal menu della griglia
         [Fact]
         public void VariabileRinominataECancellata_NeiFileSalvati()
         {
@@ -313,6 +314,7 @@ namespace Cfgx850.Tests
             Assert.Equal(Campo<System.Data.DataSet>(uc, "dataSetVars").Tables[0].Rows.Count, Campo<DataGridView>(uc, "adGridVars").Rows.Count);
             Ingresso1(prj.logiche._logiche[0], "START_CMD");
             RigaVariabile(uc, "START_CMD");
+            Assert.False(Campo<DataGridView>(uc, "adGridVars").BeginEdit(true));
             Rispondi(d =>
             {
                 if (VarGlo.vp.ShowNewVarRequest) Chiama(d, "OnActivated", EventArgs.Empty);

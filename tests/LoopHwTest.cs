@@ -162,6 +162,26 @@ namespace Cfgx850.Tests
             uc.FindForm().Close();
         }
     
+        // J20: il nome di un loop scritto e lasciato cambiando scheda (senza Save) e' salvato dalla finestra
+        [Fact]
+        public void J20_NomeLoopLasciatoCambiandoScheda()
+        {
+            string cartella = Comune.NuovaCartella();
+            GetLogicPrjManager prj = Comune.Apri(cartella, "--type", "2850", "--mix", "2");
+            using (FinestraPrincipale f = new FinestraPrincipale(prj))
+            {
+                f.Show();
+                TabControl schede = Campo<TabControl>(f, "schede");
+                schede.SelectedIndex = 2;
+                Comune.Pompa();
+                Campo<TextBox>(Campo<LoopUserControl>(f, "schermataAperta"), "textBox_LoopName").Text = "FORNO_1";
+                Comune.Pompa();
+                schede.SelectedIndex = 9;
+                Comune.Pompa();
+            }
+            Assert.Equal("FORNO_1", Riga(Righe(cartella, "cfg.csv"), "261;").Split(';')[2]);
+        }
+
         [Fact]
         public void J21_IngressiImpostatiSalvatiERiaperti()
         {

@@ -403,6 +403,9 @@ namespace Cfg_x850
                 // variables go through the variable forms and context menu instead.
                 adGridVars.Columns[i].ReadOnly = true;
             }
+            // The grid is read-only as well, since rebinding it (inizializzaGriglia, or Mono on
+            // creating its handle) regenerates the columns without the setting above.
+            adGridVars.ReadOnly = true;
 
             // Bit 1 of CFG_CODE_SW switches on the CFR mode: with it set, columns 13 and 14 of the
             // variable grid are shown and CFR_Active is raised; otherwise they stay hidden. Column

@@ -590,11 +590,11 @@ namespace Cfg_x850
         // 03 TEST SU MODIFICA NOME LOOP
         private void textBox_LoopName_TextChanged(object sender, EventArgs e)
         {
-            // The name is compared with the loop at the binding source position; retyping the
-            // stored name clears the modified flag again.
+            // The name is compared with the loop's stored name (the binding has already written the
+            // text into the loop); retyping the stored name clears the modified flag again.
             int idx = bsLoop.Position;
 
-            if (multiLoop.loop[idx].I261_LOOP_NAME_STR != textBox_LoopName.Text)
+            if (project.vp.cfgMng.cfg.I261_LOOP_NAME_STR[idx] != textBox_LoopName.Text)
             {
                 VarGlo.DatiLoopModificati = true;
             }
