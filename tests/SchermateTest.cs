@@ -293,6 +293,83 @@ namespace Cfgx850.Tests
             Assert.Equal("FORNO_1", Riga(cartella, "cfg.csv", 261).Split(';')[2]);
         }
 
+        // il primo dialogo modale che si apre: lo si compila, poi l'utente preme il pulsante (null: la X della finestra);
+        // dopo ShowDialog la finestra principale risponde di nuovo ai clic
+        private static void Premi(Form f, string pulsante, Action<Form> compila, Action apri)
+        {
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal && x.Visible);
+                if (d == null)
+                    return;
+                t.Stop();
+                try
+                {
+                    compila(d);
+                    if (pulsante == null)
+                        d.Close();
+                    else
+                        Campo<Button>(d, pulsante).PerformClick();
+                }
+                catch (Exception ex) { Console.WriteLine(ex); d.Close(); }
+            };
+            t.Start();
+            apri();
+            t.Dispose();
+            Assert.True(f.Enabled);
+        }
+
+        // J7/J14/J15/J21 sotto Mono: nuova variabile, vai a, allarme e limiti finiscono col DialogResult del pulsante senza
+        // lasciare disattivata la finestra principale; il chiamante legge cio' che il dialogo ha scelto e lo riapre
+        [Fact]
+        public void Dialoghi_DopoOkLaFinestraPrincipaleRispondeAncora()
+        {
+            GetLogicPrjManager prj = Progetto(out string cartella, 0);
+            File.AppendAllLines(Path.Combine(cartella, ".working", "retained", "cfg.csv"), new[] { "241;IO_CONFIG;" + string.Concat(Enumerable.Repeat("0;", 24)) });
+            prj = Comune.Apri(cartella);
+            using (FinestraPrincipale f = new FinestraPrincipale(prj))
+            {
+                f.Show();
+                Comune.Pompa();
+                GetLogicUserControl uc = Campo<GetLogicUserControl>(f, "schermataAperta");
+                // senza window manager il dialogo non riceve Activated: lo si attiva come farebbe il sistema
+                Premi(f, "buttonVarOk", d =>
+                {
+                    Comune.Chiama(d, "OnActivated", EventArgs.Empty);
+                    Campo<DataGridView>(d, "grigliaNuovaVariabile").Rows[0].Cells[0].Value = "LAMP";
+                }, () => Comune.Chiama(uc, "toolSMI_AddVariable_Click", uc, EventArgs.Empty));
+                Assert.Contains(Campo<DataGridView>(uc, "adGridVars").Rows.Cast<DataGridViewRow>(), r => (string)r.Cells[0].Value == "LAMP");
+                // due blocchi nuovi, poi "vai a" dalla barra sceglie il secondo
+                for (int i = 0; i < 2; i++)
+                {
+                    Comune.Chiama(uc, "buttonNewLogic_Click", uc, EventArgs.Empty);
+                    Comune.Chiama(uc, "newLogicAction", 0u);
+                }
+                Premi(f, "buttonFBOk", d => ((FormGoTo)d).domainUpDown_FB.SelectedIndex = 1, () => Comune.Chiama(uc, "toolStripButtonGoTo_Click", uc, EventArgs.Empty));
+                Assert.Equal(2, prj.logiche.LogicaSelezionata);
+                // riaperto, chiuso dalla X della finestra: nessun salto, anche dopo l'OK di prima
+                uc.Selected(1);
+                Premi(f, null, d => ((FormGoTo)d).domainUpDown_FB.SelectedIndex = 1, () => Comune.Chiama(uc, "toolStripButtonGoTo_Click", uc, EventArgs.Empty));
+                Assert.Equal(1, prj.logiche.LogicaSelezionata);
+                Campo<Alarm>(uc, "selectedAlarm").Clone(VarGlo.variabili().alarmList.list[2]);
+                Premi(f, "buttonAlarmOk", d =>
+                {
+                    Comune.Chiama(d, "OnActivated", EventArgs.Empty);
+                    Campo<CheckBox>(d, "ckB_Inserted").Checked = true;
+                    Campo<TextBox>(d, "txtB_Name").Text = "OVERTEMP";
+                }, () => Comune.Chiama(uc, "toolSMI_Modify_Click", uc, EventArgs.Empty));
+                Assert.Equal("OVERTEMP", Campo<DataGridView>(uc, "dataGridUserAlarms").Rows[2].Cells[2].Value);
+                // hardware: AI1 (PV del loop 1) cambia tipo, il salvataggio chiede se aggiornarne i limiti
+                Campo<TabControl>(f, "schede").SelectedIndex = 3;
+                Comune.Pompa();
+                CfgHwUserControl hw = Campo<CfgHwUserControl>(f, "schermataAperta");
+                Campo<int[]>(hw, "elencoTypeClampAI")[0] = 17;
+                Premi(f, "buttonUpdateOk", d => { }, () => Comune.Chiama(hw, "DataModification"));
+                Assert.True(Campo<bool[]>(hw, "updateButton")[0]);
+            }
+        }
+
         [Fact]
         public void Orologi_DueSettimaneScritteIn233_240ERiaperte()
         {

@@ -93,6 +93,9 @@ namespace Cfg_x850
         private void FormGoTo_Shown(object sender, EventArgs e)
         {
             isShowing = true;
+            // Mono keeps the last DialogResult into the next ShowDialog: a close box after an
+            // earlier OK must not read as OK.
+            DialogResult = DialogResult.None;
             // A negative startIndex leaves the up-down control as it is; a non-negative one must
             // be a valid item index.
             if (startIndex >= 0)
@@ -114,9 +117,11 @@ namespace Cfg_x850
         private void FormGoTo_FormClosed(object sender, FormClosedEventArgs e)
         {
             isShowing = false;
-            // Closing clears both flags, so the next Shown event starts with no confirmed
-            // selection.
-            SelectionOK = false;
+            // Closing clears isShowing, and SelectionOK unless OK ended the dialog: the caller
+            // reads it after ShowDialog. The up-down loses its selection first (its handler clears
+            // SelectionOK), since Mono keeps the index through the caller's Items.Clear().
+            domainUpDown_FB.SelectedIndex = -1;
+            SelectionOK = DialogResult == DialogResult.OK;
         }
 
 
@@ -133,9 +138,9 @@ namespace Cfg_x850
 
             SelectionOK = false;
 
-            // Cancel hides the form rather than closing it, so the same instance can be shown
-            // again.
-            this.Hide();
+            // Cancel ends the dialog with its DialogResult: the modal form is hidden, not disposed,
+            // so the same instance can be shown again.
+            this.DialogResult = DialogResult.Cancel;
         }
 
 
@@ -159,7 +164,7 @@ namespace Cfg_x850
                 // selectedIndex 4.
                 selectedIndex = (int)domainUpDown_FB.SelectedItem - 1;
 
-                this.Hide();
+                this.DialogResult = DialogResult.OK;
             }
         }
 

@@ -93,8 +93,8 @@ namespace Cfg_x850{
 			if (project.vp.ShowNewAlarmRequest == true)
 			{
 				project.vp.ShowNewAlarmRequest = false;
-				// OK must not close the dialog by itself; it hides the form only when validation
-				// passes.
+				// OK must not close the dialog by itself; it ends the dialog with OK only when
+				// validation passes.
 				buttonAlarmOk.DialogResult = System.Windows.Forms.DialogResult.None;
 				isActivated=true;
 			}
@@ -279,7 +279,7 @@ namespace Cfg_x850{
 			{
 				// close
 				isActivated=false;
-				Hide();
+				DialogResult=DialogResult.OK;
 			}
 			
 		}

@@ -305,7 +305,7 @@ namespace Cfg_x850
 
         private void buttonVarCancel_Click(object sender, EventArgs e)
         {
-            Hide();
+            DialogResult = DialogResult.Cancel;
         }
 
         private void buttonVarInsert_Click(object sender, EventArgs e)
@@ -433,7 +433,7 @@ namespace Cfg_x850
                         VarGlo.DatiLogiModificati = true; // ! 2.1.6a
                         if (hide)
                         {
-                            Hide();
+                            DialogResult = DialogResult.OK;
                         }
                         else
                         {

@@ -175,9 +175,9 @@ namespace Cfg_x850
                     acceptUpdate[ind] = false;
                 }
             }
-            // Hide instead of Close keeps the instance and its arrays so the caller can read the
-            // result afterwards.
-            this.Hide();
+            // Ending with a DialogResult hides the modal form without disposing it, so the caller
+            // can read the result afterwards.
+            this.DialogResult = DialogResult.OK;
         }
 
         private void buttonUpdateCancel_Click(object sender, EventArgs e)
@@ -187,7 +187,7 @@ namespace Cfg_x850
             {
                 acceptUpdate[ind] = false;
             }
-            this.Hide();
+            this.DialogResult = DialogResult.Cancel;
         }
 
         #endregion
