@@ -36,7 +36,9 @@ namespace Cfg_x850
             target.DropDownItems.Add("Connect", null, (s, e) => { ChiudiSchermata(); Avvio.HardwareDelControllore(prj); Connesso(prj.ConnectToTarget(false)); Aggiorna(prj.vp.elementoSelezionato); MostraSchermata(); });
             target.DropDownItems.Add("Disconnect", null, (s, e) => prj.DisconnectToTarget());
             target.DropDownItems.Add("Upload (target to PC)", null, (s, e) => { ChiudiSchermata(); Avvio.HardwareDelControllore(prj); Esito(prj.Upload(), "Upload"); Aggiorna(null); MostraSchermata(); });
-            target.DropDownItems.Add("Download (PC to target)", null, (s, e) => { prj.Save(); Esito(prj.Download(), "Download"); });
+            // il Download salva la schermata aperta, poi puo' rinumerare i programmi come il target ("NOME|vecchio|nuovo"):
+            // allora la lista e la schermata vanno sul nuovo nome del programma scelto
+            target.DropDownItems.Add("Download (PC to target)", null, (s, e) => { prj.Save(); Esito(prj.Download(), "Download"); if (prj.isProgramRenamed()) { ChiudiSchermata(); Aggiorna(prj.GetRenumeratingPrograms().Select(r => r.Split('|')).Where(r => prj.vp.elementoSelezionato == "program_" + r[1] + "_" + r[0] + ".csv").Select(r => "program_" + r[2] + "_" + r[0] + ".csv").FirstOrDefault() ?? prj.vp.elementoSelezionato); MostraSchermata(); } });
             // i programmi come li da' l'host: la scelta riapre la schermata sul programma; Duplicate e Delete
             ToolStripMenuItem programma = new ToolStripMenuItem("Program");
             programma.DropDownItems.Add("Duplicate", null, (s, e) => { string nome = ChiediNome(); string errore = nome == null ? null : Duplica(nome); if (errore != null) MessageBox.Show(this, errore, Text); });
@@ -79,7 +81,10 @@ namespace Cfg_x850
                 return;
             switch (schede.SelectedIndex)
             {
-                case 0: { GetLogicUserControl uc = new GetLogicUserControl(); Apri(uc, uc.IsToSave); uc.set_GetLogicPrjManager(prj); uc.set_EmbeddedMode(true); break; }
+                case 0:
+                    // la schermata Logic modifica il programma scelto: senza un programma la scheda dice come sceglierne uno
+                    if (prj.vp.elementoSelezionato == "") { Apri(new Label { Text = "No program chosen: choose one in the list or make one with Program > Duplicate" }, () => false); break; }
+                    { GetLogicUserControl uc = new GetLogicUserControl(); Apri(uc, uc.IsToSave); uc.set_GetLogicPrjManager(prj); uc.set_EmbeddedMode(true); break; }
                 case 1: { GetViewUserControl uc = new GetViewUserControl(); Apri(uc, uc.IsToSave); uc.set_GetLogicPrjManager(prj); uc.set_EmbeddedMode(true); break; }
                 case 2: { LoopUserControl uc = new LoopUserControl(); Apri(uc, uc.IsToSave); uc.set_GetLogicPrjManager(prj); uc.set_EmbeddedMode(true); break; }
                 case 3: { CfgHwUserControl uc = new CfgHwUserControl(); Apri(uc, uc.IsToSave); uc.set_GetLogicPrjManager(prj); uc.set_EmbeddedMode(true); break; }
@@ -117,6 +122,11 @@ namespace Cfg_x850
         {
             if (c == null)
                 return;
+            if (!File.Exists(Path.Combine(c, ".working", "hw.info")))
+            {
+                MessageBox.Show(this, c + " holds no project", Text);
+                return;
+            }
             ChiudiSchermata();
             InfoHWExtended hw = prj.ReadHardwareFromInfo(c);
             prj.SetType(hw.type, "");
@@ -218,9 +228,8 @@ namespace Cfg_x850
         {
             string altra = ScegliCartella();
             string report = Path.Combine(prj.vp.temporaryUserPathAndFolderName, "compare.xml");
-            // il confronto scrive nel report che l'host gli passa: un modello con il foglio di stile e la radice
-            if (!File.Exists(report))
-                File.WriteAllText(report, "<?xml version=\"1.0\"?><?xml-stylesheet type=\"text/xsl\" href=\"Compare.xsl\"?><Report></Report>");
+            // il confronto scrive nel report che l'host gli passa: a ogni confronto un modello con il foglio di stile e la radice
+            File.WriteAllText(report, "<?xml version=\"1.0\"?><?xml-stylesheet type=\"text/xsl\" href=\"Compare.xsl\"?><Report></Report>");
             prj.AfterCompareParameters(report, 0, altra == null ? 2 : 1, altra ?? Path.Combine(Path.GetTempPath(), "cfgx850_default.tmp"));
         }
     }

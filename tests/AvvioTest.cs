@@ -20,13 +20,18 @@ namespace Cfgx850.Tests
         // Un clic su una voce del menu della finestra; ogni dialogo modale che si apre intanto riceve la risposta seguente
         private static void Menu(Form f, string voce, params Action<Form>[] risposte)
         {
+            Rispondi(() => f.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripItem>()).First(i => i.Text == voce).PerformClick(), risposte);
+        }
+
+        // Un'azione della finestra; ogni dialogo modale che si apre intanto riceve la risposta seguente
+        private static void Rispondi(Action azione, params Action<Form>[] risposte)
+        {
             Queue<Action<Form>> coda = new Queue<Action<Form>>(risposte);
             Form ultimo = null;
             Timer t = new Timer { Interval = 100 };
-            t.Tick += (s, e) => { Form d = Application.OpenForms.Cast<Form>().LastOrDefault(x => x != f && x.Visible && x.Modal); if (d != null && d != ultimo && coda.Count > 0) { ultimo = d; coda.Dequeue()(d); } };
+            t.Tick += (s, e) => { Form d = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && x.Modal); if (d != null && d != ultimo && coda.Count > 0) { ultimo = d; coda.Dequeue()(d); } };
             t.Start();
-            f.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripItem>()).First(i => i.Text == voce).PerformClick();
-            t.Dispose();
+            try { azione(); } finally { t.Dispose(); }
         }
 
         private static string[] HwInfo(string cartella)
@@ -46,8 +51,9 @@ namespace Cfgx850.Tests
             Assert.Contains("mix=2", hw);
         }
 
-        // J6 nella finestra: la lista ha i programmi che il codice non nasconde; Duplicate con un nome (uno gia' usato
-        // o non valido e' rifiutato), la scelta riapre la schermata Logic sul programma, Delete
+        // J6 nella finestra: la lista ha i programmi che il codice non nasconde; senza un programma scelto la scheda Logic
+        // dice di sceglierne o duplicarne uno; Duplicate con un nome (uno gia' usato o non valido e' rifiutato) apre la
+        // schermata Logic, la scelta la riapre sul programma, Delete
         [Fact]
         public void Finestra_ProgrammiScelti_DuplicatiECancellati()
         {
@@ -59,7 +65,9 @@ namespace Cfgx850.Tests
                 f.Show();
                 Comune.Pompa();
                 ToolStripComboBox programmi = Comune.Campo<ToolStripComboBox>(f, "programmi");
+                Assert.Contains("Program > Duplicate", Comune.Campo<Control>(f, "schermataAperta").Text);
                 Assert.Null(Comune.Chiama(f, "Duplica", "PRIMO"));
+                Assert.IsType<GetLogicUserControl>(Comune.Campo<Control>(f, "schermataAperta"));
                 Assert.Null(Comune.Chiama(f, "Duplica", "SECONDO"));
                 Assert.NotNull(Comune.Chiama(f, "Duplica", "PRIMO"));
                 Assert.NotNull(Comune.Chiama(f, "Duplica", "NO;ME"));
@@ -74,7 +82,8 @@ namespace Cfgx850.Tests
             }
         }
 
-        // Regole dell'avvio: una cartella che non si crea esce con 2; un progetto riaperto (avvio e Open) tiene il suo tipo;
+        // Regole dell'avvio: una cartella che non si crea o un valore che il codice non sa usare esce con 2 (la cartella
+        // resta com'era); un progetto riaperto (avvio e Open) tiene il suo tipo;
         // l'hardware del controllore (--tgtmix, di default quello del progetto) va al manager prima di Connect e Upload,
         // e "Exit and preset new HW configuration" lo porta nel progetto; Connect senza controllore lo dice
         [Fact]
@@ -83,6 +92,9 @@ namespace Cfgx850.Tests
             string file = Path.Combine(Comune.NuovaCartella(), "file");
             File.WriteAllText(file, "");
             Assert.Equal(2, Avvio.Main(new[] { Path.Combine(file, "x") }));
+            foreach (string[] valore in new[] { new[] { "--mix", "abc" }, new[] { "--mix", "5" }, new[] { "--type", "1234" } })
+                Assert.Equal(2, Avvio.Main(valore.Concat(new[] { Path.Combine(file + ".nuova", valore[1]) }).ToArray()));
+            Assert.False(Directory.Exists(file + ".nuova"));
 
             string c = Comune.NuovaCartella();
             Comune.Apri(c, "--type", "2850", "--mix", "2");
@@ -121,6 +133,62 @@ namespace Cfgx850.Tests
                 Menu(f, "Connect", d => Comune.Chiama(d, "buttonAlign_Click", d, EventArgs.Empty));
             }
             Assert.Equal("mix=1", HwInfo(c)[1]);
+        }
+
+        // Open su una cartella senza progetto: la finestra lo dice e il progetto aperto resta
+        [Fact]
+        public void Finestra_ApriCartellaSenzaProgetto_IlProgettoResta()
+        {
+            string c = Comune.NuovaCartella();
+            using (FinestraPrincipale f = new FinestraPrincipale(Comune.Apri(c)))
+            {
+                f.Show();
+                Form messaggio = null;
+                Rispondi(() => Comune.Chiama(f, "ApriCartella", Comune.NuovaCartella()), d => { messaggio = d; d.Close(); });
+                Assert.Equal("Cfg_x850 - " + c, messaggio.Text);
+                Assert.Equal("Cfg_x850 - " + c, f.Text);
+            }
+        }
+
+        // Download con il programma scelto che il target ha con un altro numero (FAN|5|16, Yes alla rinumerazione): la lista
+        // e la schermata Logic vanno sul nuovo file e una modifica si salva solo li'
+        [Fact]
+        public void Finestra_DownloadCheRinumera_ListaESchermataSulNuovoFile()
+        {
+            GetLogicPrjManager prj = Comune.Apri(Comune.NuovaCartella(), "--ip", Bersagli.Indirizzo);
+            prj.DuplicateProgram("FAN", "5", "TEMPLATE", "1");
+            string cartella = Path.Combine(prj.vp.temporaryUserPathAndFolderName, ".working", "program");
+            File.WriteAllLines(bersagli.Percorso("data/service/execprog2.csv"), new[] { "e;16;FAN;0" });
+            using (FinestraPrincipale f = new FinestraPrincipale(prj))
+            {
+                f.Show();
+                Comune.Pompa();
+                Menu(f, "Download (PC to target)", d => d.DialogResult = DialogResult.Yes);
+                File.Delete(bersagli.Percorso("data/service/execprog2.csv"));
+                Assert.Equal("program_16_FAN.csv", Comune.Campo<ToolStripComboBox>(f, "programmi").SelectedItem);
+                GetLogicUserControl uc = Comune.Campo<GetLogicUserControl>(f, "schermataAperta");
+                Comune.Chiama(uc, "buttonNewLogic_Click", uc, EventArgs.Empty);
+                Comune.Chiama(uc, "newLogicAction", 3u);
+                Comune.Chiama(uc, "timer1_Tick", uc, EventArgs.Empty);
+                Menu(f, "Save");
+            }
+            Assert.Equal(new[] { "program_16_FAN.csv" }, Directory.GetFiles(cartella, "*FAN*").Select(Path.GetFileName));
+            Assert.Contains(File.ReadAllLines(Path.Combine(cartella, "program_16_FAN.csv")), r => r.StartsWith("111;"));
+        }
+
+        // Due Compare di fila con il progetto di default: il secondo report e' come il primo (ogni sezione una volta)
+        [Fact]
+        public void Finestra_DueConfronti_OgniSezioneUnaVolta()
+        {
+            string c = Comune.NuovaCartella();
+            using (FinestraPrincipale f = new FinestraPrincipale(Comune.Apri(c)))
+            {
+                f.Show();
+                Menu(f, "Compare", d => d.Close());
+                string primo = File.ReadAllText(Path.Combine(c, "compare.xml"));
+                Menu(f, "Compare", d => d.Close());
+                Assert.Equal(primo, File.ReadAllText(Path.Combine(c, "compare.xml")));
+            }
         }
     }
 }
