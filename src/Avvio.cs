@@ -16,9 +16,12 @@ namespace Cfg_x850
         public static int Main(string[] args)
         {
             Dictionary<string, string> impostazioni = LeggiArgomenti(args);
-            // i valori che il codice sa usare: i tipi 2850 e 3850; fino a 4 mix (CreaProgramma tara 8 uscite analogiche, 2 per mix)
+            // i valori che il codice sa usare: i tipi 2850 e 3850; fino a 4 mix (CreaProgramma tara 8 uscite analogiche, 2 per mix); numeri gli altri
             uint mix;
             string errore = impostazioni["type"] != "2850" && impostazioni["type"] != "3850" ? "--type " + impostazioni["type"] + ": not 2850 or 3850" : !uint.TryParse(impostazioni["mix"], out mix) || mix > 4 ? "--mix " + impostazioni["mix"] + ": not 0 to 4" : null;
+            foreach (string k in new[] { "eu16", "tgtmix", "tgteu16" })
+                if (errore == null && impostazioni.ContainsKey(k) && !uint.TryParse(impostazioni[k], out mix))
+                    errore = "--" + k + " " + impostazioni[k] + ": not a number";
             try
             {
                 if (impostazioni.ContainsKey("cartella") && errore == null)

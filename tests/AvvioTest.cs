@@ -92,7 +92,7 @@ namespace Cfgx850.Tests
             string file = Path.Combine(Comune.NuovaCartella(), "file");
             File.WriteAllText(file, "");
             Assert.Equal(2, Avvio.Main(new[] { Path.Combine(file, "x") }));
-            foreach (string[] valore in new[] { new[] { "--mix", "abc" }, new[] { "--mix", "5" }, new[] { "--type", "1234" } })
+            foreach (string[] valore in new[] { new[] { "--mix", "abc" }, new[] { "--mix", "5" }, new[] { "--type", "1234" }, new[] { "--eu16", "x" } })
                 Assert.Equal(2, Avvio.Main(valore.Concat(new[] { Path.Combine(file + ".nuova", valore[1]) }).ToArray()));
             Assert.False(Directory.Exists(file + ".nuova"));
 
