@@ -112,9 +112,10 @@ namespace Cfgx850.Tests
             Assert.Equal(righe, RighePagina(cartella, 2));
         }
 
-        // Il testo confermato con Invio va al solo testo selezionato: allineandone poi due, ognuno tiene il suo
+        // Il testo confermato con Invio va al solo testo selezionato: allineandone poi due, ognuno tiene il suo; quello scritto
+        // senza Invio non passa all'altro testo, ne' il suo prende la scritta del primo ricaricata nella casella dal rettangolo
         [Fact]
-        public void TestoConInvio_AllineandoOgniTestoTieneIlSuo()
+        public void TestoConESenzaInvio_AllineandoOgniTestoTieneIlSuo()
         {
             GetLogicPrjManager prj = Comune.Apri(Comune.NuovaCartella(), "--type", "3850");
             Form f;
@@ -134,8 +135,14 @@ namespace Cfgx850.Tests
                 Chiama(uc, "testoOFF_KeyDown", casella, new KeyEventArgs(Keys.Return));
                 Chiama(uc, "testoOFF_KeyPress", casella, new KeyPressEventArgs('\r'));
             }
+            Seleziona(50, 120, 300, 170);
+            Pompa(5);
+            casella.Text = "Tank3";
+            Chiama(uc, "testoOFF_KeyPress", casella, new KeyPressEventArgs('3'));
             Seleziona(50, 20, 300, 170);
             Pompa(5);
+            // il click su Allinea a sinistra: il fuoco lascia la casella, poi il gestore del bottone
+            Campo<Button>(uc, "allineaSX").Focus();
             Chiama(uc, "allineaSX_Click", uc, EventArgs.Empty);
             Pompa(5);
             Assert.Equal(new[] { "T30", "T130" }, g.elementiSelezionati.Cast<Componente>().OrderBy(c => c.getPosY()).Select(c => c.getTestoOFF()));

@@ -146,6 +146,8 @@ namespace Cfg_x850
                     // The flag is cleared before refilling, so later calls skip the rebuild until
                     // the element changes or the flag is raised again.
                     VarGlo.gestoreVarGloPagine.aggiornaPannelloProprieta = false;
+                    // le caselle ricaricate non tengono piu' quello che vi si era scritto senza Invio
+                    inseritoQualcosainTextBox = false;
 
                     if (this_c != null)
                     {
