@@ -332,6 +332,7 @@ namespace Cfgx850.Tests
             {
                 f.Show();
                 Comune.Pompa();
+                Comune.Chiama(f, "Duplica", "FORNO");
                 GetLogicUserControl uc = Campo<GetLogicUserControl>(f, "schermataAperta");
                 // senza window manager il dialogo non riceve Activated: lo si attiva come farebbe il sistema
                 Premi(f, "buttonVarOk", d =>
