@@ -371,6 +371,36 @@ namespace Cfgx850.Tests
             }
         }
 
+        // J13/J14: sotto Mono la rotella arriva come MouseEventArgs semplice; la schermata Logic e le tendine di un blocco,
+        // senza e con il blocco a fuoco (con Shift), non la segnano gestita e non lanciano InvalidCastException
+        [Fact]
+        public void Rotella_MouseEventArgsSempliceSullaSchermataLogic()
+        {
+            GetLogicPrjManager prj = Progetto(out _, 0);
+            using (FinestraPrincipale f = new FinestraPrincipale(prj))
+            {
+                f.Show();
+                Comune.Pompa();
+                Comune.Chiama(f, "Duplica", "FORNO");
+                GetLogicUserControl uc = Campo<GetLogicUserControl>(f, "schermataAperta");
+                Comune.Chiama(uc, "buttonNewLogic_Click", uc, EventArgs.Empty);
+                Comune.Chiama(uc, "newLogicAction", 0u);
+                Comune.Pompa();
+                LogicaBase blocco = prj.logiche._logiche[0];
+                MouseEventArgs e = new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120);
+                foreach (bool fuoco in new[] { false, true })
+                {
+                    prj.logiche.focusOn_LOGIC_BLOCK = fuoco;
+                    prj.vp.Shift = fuoco;
+                    Comune.Chiama(uc, "tabControl1_MouseWheel", uc, e);
+                    Comune.Chiama(uc, "scrollLogics_FromExt", uc, e);
+                    Comune.Chiama(blocco, "_comboBoxInput_1_MouseWheel", blocco, e);
+                    Comune.Chiama(blocco, "_comboBoxOut_1_MouseWheel", blocco, e);
+                }
+                prj.vp.Shift = false;
+            }
+        }
+
         [Fact]
         public void Orologi_DueSettimaneScritteIn233_240ERiaperte()
         {

@@ -153,7 +153,7 @@ namespace Cfg_x850
             int delta = e.Delta;
             if (this.project.vp.Shift || this.project.vp.Ctrl || !VarGlo.getLogicPrjManager.logiche.focusOn_LOGIC_BLOCK)
             {
-                ((HandledMouseEventArgs) e).Handled = true;
+                if (e is HandledMouseEventArgs) ((HandledMouseEventArgs) e).Handled = true;
             }
             else
             {
@@ -171,16 +171,16 @@ namespace Cfg_x850
         }
 
         /// <summary>
-        /// Same as the wheel handler, for controls that forward their wheel events. The caller must
-        /// pass HandledMouseEventArgs, or the cast in the first branch throws. Unlike the wheel
-        /// handler, this keeps the current multi-selection.
+        /// Same as the wheel handler, for controls that forward their wheel events. A plain
+        /// MouseEventArgs (as Mono hands) is not marked handled. Unlike the wheel handler, this
+        /// keeps the current multi-selection.
         /// </summary>
         public void scrollLogics_FromExt(object sender, MouseEventArgs e)
         {
             int delta = e.Delta;
             if (this.project.vp.Shift || this.project.vp.Ctrl || !VarGlo.getLogicPrjManager.logiche.focusOn_LOGIC_BLOCK)
             {
-                ((HandledMouseEventArgs) e).Handled = true;
+                if (e is HandledMouseEventArgs) ((HandledMouseEventArgs) e).Handled = true;
             }
             else if (delta >= 0)
             {

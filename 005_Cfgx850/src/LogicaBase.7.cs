@@ -932,19 +932,19 @@ namespace Cfg_x850
         // ***** MOUSE WHEELS ******
         private void _comboBoxInput_1_MouseWheel(object sender, MouseEventArgs e)
         {
-            // Wheel events are always marked handled so the combo never changes selection by
-            // scrolling; in focus mode the wheel scrolls the logic list instead.
+            // Wheel events are marked handled (not the plain MouseEventArgs Mono hands) so the combo
+            // never changes selection by scrolling; in focus mode the wheel scrolls the logic list instead.
             if (VarGlo.getLogicPrjManager.logiche.focusOn_LOGIC_BLOCK)
             {
                 // e2 refers to the same object as e, so the forwarded event already carries
-                // Handled set to true.
+                // Handled set to true, if it has it.
                 MouseEventArgs e2 = e;
-                ((HandledMouseEventArgs)e).Handled = true;
+                if (e is HandledMouseEventArgs) ((HandledMouseEventArgs)e).Handled = true;
                 VarGlo.getlogicUserControl.scrollLogics_FromExt(sender, e2);
             }
             else
             {
-                ((HandledMouseEventArgs)e).Handled = true;
+                if (e is HandledMouseEventArgs) ((HandledMouseEventArgs)e).Handled = true;
             }
         }
 
@@ -953,12 +953,12 @@ namespace Cfg_x850
             if (VarGlo.getLogicPrjManager.logiche.focusOn_LOGIC_BLOCK)
             {
                 MouseEventArgs e2 = e;
-                ((HandledMouseEventArgs)e).Handled = true;
+                if (e is HandledMouseEventArgs) ((HandledMouseEventArgs)e).Handled = true;
                 VarGlo.getlogicUserControl.scrollLogics_FromExt(sender, e2);
             }
             else
             {
-                ((HandledMouseEventArgs)e).Handled = true;
+                if (e is HandledMouseEventArgs) ((HandledMouseEventArgs)e).Handled = true;
             }
         }
 
@@ -967,12 +967,12 @@ namespace Cfg_x850
             if (VarGlo.getLogicPrjManager.logiche.focusOn_LOGIC_BLOCK)
             {
                 MouseEventArgs e2 = e;
-                ((HandledMouseEventArgs)e).Handled = true;
+                if (e is HandledMouseEventArgs) ((HandledMouseEventArgs)e).Handled = true;
                 VarGlo.getlogicUserControl.scrollLogics_FromExt(sender, e2);
             }
             else
             {
-                ((HandledMouseEventArgs)e).Handled = true;
+                if (e is HandledMouseEventArgs) ((HandledMouseEventArgs)e).Handled = true;
             }
         }
 
@@ -981,12 +981,12 @@ namespace Cfg_x850
             if (VarGlo.getLogicPrjManager.logiche.focusOn_LOGIC_BLOCK)
             {
                 MouseEventArgs e2 = e;
-                ((HandledMouseEventArgs)e).Handled = true;
+                if (e is HandledMouseEventArgs) ((HandledMouseEventArgs)e).Handled = true;
                 VarGlo.getlogicUserControl.scrollLogics_FromExt(sender, e2);
             }
             else
             {
-                ((HandledMouseEventArgs)e).Handled = true;
+                if (e is HandledMouseEventArgs) ((HandledMouseEventArgs)e).Handled = true;
             }
         }
 
@@ -995,12 +995,12 @@ namespace Cfg_x850
             if (VarGlo.getLogicPrjManager.logiche.focusOn_LOGIC_BLOCK)
             {
                 MouseEventArgs e2 = e;
-                ((HandledMouseEventArgs)e).Handled = true;
+                if (e is HandledMouseEventArgs) ((HandledMouseEventArgs)e).Handled = true;
                 VarGlo.getlogicUserControl.scrollLogics_FromExt(sender, e2);
             }
             else
             {
-                ((HandledMouseEventArgs)e).Handled = true;
+                if (e is HandledMouseEventArgs) ((HandledMouseEventArgs)e).Handled = true;
             }
         }
 
@@ -1009,12 +1009,12 @@ namespace Cfg_x850
             if (VarGlo.getLogicPrjManager.logiche.focusOn_LOGIC_BLOCK)
             {
                 MouseEventArgs e2 = e;
-                ((HandledMouseEventArgs)e).Handled = true;
+                if (e is HandledMouseEventArgs) ((HandledMouseEventArgs)e).Handled = true;
                 VarGlo.getlogicUserControl.scrollLogics_FromExt(sender, e2);
             }
             else
             {
-                ((HandledMouseEventArgs)e).Handled = true;
+                if (e is HandledMouseEventArgs) ((HandledMouseEventArgs)e).Handled = true;
             }
         }
     }
