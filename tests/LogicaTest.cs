@@ -255,6 +255,22 @@ namespace Cfgx850.Tests
             Assert.Equal(12, prj.vp.alarmLoopList.list[1].Thr);
         }
 
+        // J15: un allarme attivato entra nella griglia delle variabili con Cfr/Audit/Note a false: la sua riga si disegna
+        [Fact]
+        public void AllarmeAttivato_RigaDelleVariabiliConCFRFalse()
+        {
+            GetLogicPrjManager prj = Comune.Apri(Comune.NuovaCartella());
+            Form f;
+            GetLogicUserControl uc = Schermata(prj, out f);
+            Campo<Alarm>(uc, "selectedAlarm").Clone(VarGlo.variabili().alarmList.list[2]);
+            Chiama(uc, "toolSMI_Add_Click", uc, EventArgs.Empty);
+            Campo<TabControl>(uc, "tabControl1").SelectedTab = Campo<TabPage>(uc, "tabPage2Variable");
+            Pompa();
+            DataGridViewRow al = Campo<DataGridView>(uc, "adGridVars").Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "AL3");
+            Assert.Equal(new object[] { false, false, false }, al.Cells.Cast<DataGridViewCell>().Skip(12).Select(c => c.Value));
+            f.Close();
+        }
+
         // J14: filtro delle logiche per variabile: usata (elenco dei blocchi che la trattano) o non usata (filtro tolto)
         [Theory]
         [InlineData("DI_01", new[] { 1 }, true)]

@@ -2041,8 +2041,8 @@ namespace Cfg_x850 {
 			bool trovato = false;
 			int rigaInserimento = -1;
 			DataRow tabellaInsert = dataSetVars.Tables[0].NewRow();
-			// This row has only 12 values, so the three CFR columns keep their defaults.
-			tabellaInsert.ItemArray = new object[] {v.nome, "", v.indirizzo, v.indirizzo_assoluto,v.comma(),v.unit,v.tipo, v.tipoint, "", "", v.descrizione, v.noModifiable};
+			// The three CFR columns start false, as for a variable not set for CFR.
+			tabellaInsert.ItemArray = new object[] {v.nome, "", v.indirizzo, v.indirizzo_assoluto,v.comma(),v.unit,v.tipo, v.tipoint, "", "", v.descrizione, v.noModifiable, false, false, false};
 
 			//N.B. di default nella grigla la variabili vengono inserite in base all'indirizzo
 			//anche se effettivamente i dati potenzialmente possono essere anche in disordine
