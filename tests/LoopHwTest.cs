@@ -256,6 +256,33 @@ namespace Cfgx850.Tests
             Assert.Equal("7520", Riga(cfg, "150;").Split(';')[2]);
         }
     
+        // J21: a ogni Save il dialogo dei limiti offre scelto l'ingresso appena cambiato e Yes ne aggiorna il loop
+        [Fact]
+        public void J21_LimitiOffertiAOgniSalvataggio()
+        {
+            string cartella = Comune.NuovaCartella();
+            Comune.Apri(cartella, "--type", "2850", "--mix", "2");
+            AggiungiRecord241(cartella);
+            GetLogicPrjManager prj = Comune.Apri(cartella);
+            CfgHwUserControl uc = ApriHw(prj);
+            Campo<BusComplete>(uc, "busComplete1").Controls.OfType<Button>().First(b => (int)b.Tag == 1).PerformClick();
+            Campo<TabControl>(uc, "tabC_FMIX").SelectedIndex = 1;
+            Campo<RadioButton>(uc, "radioB_Temp2").Checked = true;
+            Application.DoEvents();
+            foreach (int n in new[] { 1, 2 })
+            {
+                AlDialogo<SelectTypeInp>(d => { d.IndexSelected = 17; Chiama(d, "buttonOk_Click", null, EventArgs.Empty); });
+                Chiama(Campo<ClampLabelSelect>(Campo<CfgHwAnalog>(uc, "cfgHwMAnalogIN" + n), "scLbl_Type"), "Select_Click_DoubleClick", null, EventArgs.Empty);
+                bool? lasciato = null;
+                AlDialogo<FormUpdateLimits>(d => { lasciato = Campo<CheckBox>(d, "cButt_AI_0" + n).Checked; Chiama(d, "buttonUpdateOk_Click", null, EventArgs.Empty); });
+                prj.Save();
+                Assert.False(lasciato);
+                // HIS del loop n stretto al campo della termocoppia T (752.0 °F)
+                Assert.Equal("7520", Riga(Righe(cartella, "cfg.csv"), "150;").Split(';')[1 + n]);
+            }
+            uc.FindForm().Close();
+        }
+
         // il giro della gestione del cfg come lo fa la schermata dei loop: leggi, ai loop, dai loop, scrivi
         private static CfgFileManagement GiroCfg(GetLogicPrjManager prj, Action<CfgFile> modifica)
         {

@@ -90,12 +90,9 @@ namespace Cfg_x850
                     c = cButt_AI_16; break;
             }
             c.Enabled = stato;
-            if (!c.Enabled)
-            {
-                // A disabled input is forced to checked, which makes the OK handler exclude it
-                // while the user cannot undo that.
-                c.Checked = true;
-            }
+            // A disabled input is forced to checked, which makes the OK handler exclude it
+            // while the user cannot undo that; an enabled one starts unchecked, offered.
+            c.Checked = !stato;
         }
 
 
