@@ -18,7 +18,7 @@ namespace Cfg_x850
             Dictionary<string, string> impostazioni = LeggiArgomenti(args);
             // i valori che il codice sa usare: i tipi 2850 e 3850; fino a 4 mix (CreaProgramma tara 8 uscite analogiche, 2 per mix); numeri gli altri
             uint mix;
-            string errore = impostazioni["type"] != "2850" && impostazioni["type"] != "3850" ? "--type " + impostazioni["type"] + ": not 2850 or 3850" : !uint.TryParse(impostazioni["mix"], out mix) || mix > 4 ? "--mix " + impostazioni["mix"] + ": not 0 to 4" : null;
+            string errore = impostazioni.ContainsValue(null) ? args[args.Length - 1] + ": no value" : impostazioni["type"] != "2850" && impostazioni["type"] != "3850" ? "--type " + impostazioni["type"] + ": not 2850 or 3850" : !uint.TryParse(impostazioni["mix"], out mix) || mix > 4 ? "--mix " + impostazioni["mix"] + ": not 0 to 4" : null;
             foreach (string k in new[] { "eu16", "tgtmix", "tgteu16" })
                 if (errore == null && impostazioni.ContainsKey(k) && !uint.TryParse(impostazioni[k], out mix))
                     errore = "--" + k + " " + impostazioni[k] + ": not a number";
@@ -36,7 +36,7 @@ namespace Cfg_x850
             {
                 if (errore != null)
                     Console.Error.WriteLine(errore);
-                Console.Error.WriteLine("uso: Cfgx850.exe [--type 2850|3850] [--ip indirizzo] [--tgtmix n] [--tgteu16 n] [--lang EN] [--mix n] [--eu16 n] cartella");
+                Console.Error.WriteLine("uso: Cfgx850.exe [--type 2850|3850] [--ip indirizzo] [--tgtmix n] [--tgteu16 n] [--lang EN|IT|FR] [--mix n] [--eu16 n] cartella");
                 return 2;
             }
             Application.EnableVisualStyles();
@@ -56,8 +56,8 @@ namespace Cfg_x850
             impostazioni["eu16"] = "0";
             for (int i = 0; i < args.Length; i++)
             {
-                if (args[i].StartsWith("--") && i + 1 < args.Length)
-                    impostazioni[args[i].Substring(2)] = args[++i];
+                if (args[i].StartsWith("--"))
+                    impostazioni[args[i].Substring(2)] = i + 1 < args.Length ? args[++i] : null;
                 else
                     impostazioni["cartella"] = Path.GetFullPath(args[i]);
             }

@@ -82,8 +82,9 @@ namespace Cfgx850.Tests
             }
         }
 
-        // Regole dell'avvio: una cartella che non si crea o un valore che il codice non sa usare esce con 2 (la cartella
-        // resta com'era); un progetto riaperto (avvio e Open) tiene il suo tipo;
+        // Regole dell'avvio: una cartella che non si crea, un valore che il codice non sa usare o che manca (l'opzione data
+        // per ultima non e' la cartella) esce con 2 (la cartella resta com'era); un progetto riaperto (avvio e Open) tiene
+        // il suo tipo;
         // l'hardware del controllore (--tgtmix, di default quello del progetto) va al manager prima di Connect e Upload,
         // e "Exit and preset new HW configuration" lo porta nel progetto; Connect senza controllore lo dice
         [Fact]
@@ -94,6 +95,13 @@ namespace Cfgx850.Tests
             Assert.Equal(2, Avvio.Main(new[] { Path.Combine(file, "x") }));
             foreach (string[] valore in new[] { new[] { "--mix", "abc" }, new[] { "--mix", "5" }, new[] { "--type", "1234" }, new[] { "--eu16", "x" } })
                 Assert.Equal(2, Avvio.Main(valore.Concat(new[] { Path.Combine(file + ".nuova", valore[1]) }).ToArray()));
+            // un'opzione data per ultima senza valore non e' la cartella (la finestra che ci si aprirebbe, il timer la chiude)
+            using (Timer t = new Timer { Interval = 500, Enabled = true })
+            {
+                t.Tick += (s, e) => Application.Exit();
+                foreach (string opzione in new[] { "--mix", "--ip" })
+                    Assert.Equal(2, Avvio.Main(new[] { file + ".nuova", opzione }));
+            }
             Assert.False(Directory.Exists(file + ".nuova"));
 
             string c = Comune.NuovaCartella();
