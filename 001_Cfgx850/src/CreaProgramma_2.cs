@@ -1160,7 +1160,7 @@ namespace Cfg_x850
             }
             else
             {
-                for (UInt32 index = AIT_TC_C; index <= AIT_TC_L; index++) { set_var_name((UInt32)VVVV_PID_SOGLIA_ALLARME + index, ""); }
+                for (UInt32 index = 20; index <= 23; index++) { set_var_name((UInt32)VVVV_PID_SOGLIA_ALLARME + index, ""); }
                 set_var_name(VVVV_FUNCTIONALITY_PID_MANUAL + 5, "");
                 set_var_name(VVVV_PID_SP + 5, "");
                 set_var_name(VVVV_CONTATORE_ENERGIA_EROGATA_PID_H + 5, "");
