@@ -183,10 +183,10 @@ namespace Cfg_x850
             }
             // The list is sorted before the index lookup, so the index refers to the sorted order.
             listOriginal.Sort();
-            int index = listOriginal.IndexOf(targetVarIn);
-            // This is the same list instance, not a copy. FindAll builds a new list, so filtering
-            // never changes listOriginal.
-            listFiltered = listOriginal;
+            // With an empty box this is the same list instance; otherwise the preset text filters
+            // it. FindAll builds a new list, so filtering never changes listOriginal.
+            listFiltered = (tB_filter.Text != "") ? listOriginal.FindAll(this.MyFilter) : listOriginal;
+            int index = listFiltered.IndexOf(targetVarIn);
             CaricaListaInFinestra(index);
         }
         private void CaricaListaInFinestra(int index)
@@ -289,7 +289,10 @@ namespace Cfg_x850
             // empty string instead.
             project.vp.SelectedVar = "unused";
             DialogResult = DialogResult.OK;
-            VarGlo.getlogicUserControl.focusPerTastiera();
+            if (VarGlo.getlogicUserControl != null)
+            {
+                VarGlo.getlogicUserControl.focusPerTastiera();
+            }
         }
         private void tB_filter_KeyUp(object sender, KeyEventArgs e)
         {
