@@ -61,14 +61,22 @@ namespace Cfg_x850
 
         /// <summary>
         /// Closes the handles left by requestListDetailed, the only method that keeps ftpReader
-        /// open. If that method was never called, or its request failed, the fields are still null
-        /// and these calls throw.
+        /// open. A handle that is still null, as when that method was never called, is skipped.
         /// </summary>
         public void disconnect()
         {
-            this.ftpReader.Close();
-            this.ftpStream.Close();
-            this.ftpResponse.Close();
+            if (this.ftpReader != null)
+            {
+                this.ftpReader.Close();
+            }
+            if (this.ftpStream != null)
+            {
+                this.ftpStream.Close();
+            }
+            if (this.ftpResponse != null)
+            {
+                this.ftpResponse.Close();
+            }
             this.ftpRequest = null;
         }
 
@@ -76,9 +84,10 @@ namespace Cfg_x850
         {
             try
             {
-                // This request gets no credentials, passive or proxy settings, so the library
-                // defaults apply, unlike the other methods.
+                // This request gets no passive or proxy settings, so the library defaults apply,
+                // unlike the other methods.
                 this.ftpRequest = (FtpWebRequest)WebRequest.Create(host + "/" + dir);
+                this.ftpRequest.Credentials = new NetworkCredential(user, pass);
                 this.ftpRequest.Method = WebRequestMethods.Ftp.ListDirectoryDetails;
                 this.ftpResponse = (FtpWebResponse)this.ftpRequest.GetResponse();
                 this.ftpStream = this.ftpResponse.GetResponseStream();
@@ -325,8 +334,8 @@ namespace Cfg_x850
         }
 
         /// <summary>
-        /// Returns the server reply text unparsed, null if the read failed, or "" if the request
-        /// failed.
+        /// Returns the reply's LastModified value as text, null if the read failed, or "" if the
+        /// request failed.
         /// </summary>
         public string getFileCreatedDateTime(string fileName)
         {
@@ -347,6 +356,7 @@ namespace Cfg_x850
                 try
                 {
                     fileInfo = sr.ReadToEnd();
+                    fileInfo = this.ftpResponse.LastModified.ToString();
                 }
                 catch (Exception ex) { VarGlo.tracciaEccezioni("Ftp:getFileCreatedDateTime 1 fileName = " + fileName + "\r\n"); tbTrace.Text += " 013 " + ex.ToString() + "\r\n"; }
 
@@ -641,6 +651,7 @@ namespace Cfg_x850
             SortedList dirFiles = new SortedList();
             SortedList dirDirs = new SortedList();
 
+            string localBase = localDir;
             localDir = localDir + "/" + dir;
 
 
@@ -667,8 +678,8 @@ namespace Cfg_x850
                     if (!nomeElementoValido(file))
                         continue;
                     // The trailing "/" makes the next level's paths contain "//". The recursion
-                    // passes localDir + "/" + file, and the call then appends dir again.
-                    this.downloadDir(dir + "/" + file + "/", localDir + "/" + file, true);
+                    // passes the base folder, and the call then appends the extended dir.
+                    this.downloadDir(dir + "/" + file + "/", localBase, true);
                 }
             }
         }
