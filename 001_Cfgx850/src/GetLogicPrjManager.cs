@@ -599,6 +599,8 @@ namespace Cfg_x850
                 VarGlo.ViewIsToSave = false;
             }
 
+            vp.saveExecuted = false;
+            vp.saveTerminated = false;
             switch (vp.UserControlOnVideo)
             {
                 case 0:
@@ -606,7 +608,7 @@ namespace Cfg_x850
                     break;
                 // Each case raises saveRequest and pumps Windows messages until the open control
                 // sets saveTerminated. This blocks the caller and must run on the UI thread, or
-                // the loop never ends. saveTerminated is not reset here, unlike in SaveAndExit.
+                // the loop never ends. Both flags are reset before the switch, as in SaveAndExit.
                 case 1:
                     // programma logiche
                     vp.saveRequest = true;
@@ -690,15 +692,15 @@ namespace Cfg_x850
             VarGlo.uploadInCorso = true;
             WriteString(vp.temporaryUserPathAndFolderName() + "\\Log.txt", "From GF_eXpress - Upload From Target ()", false);
 
-            // The post-processing runs only when the copy succeeded, but afterUpload and the page
-            // reload always run. The page reload needs the global page manager to exist.
+            // The post-processing runs only when the copy succeeded, but afterUpload always runs.
+            // The page reload runs only when the global page manager exists.
             Boolean ris = uploadAllFromTargetToPc(vp.temporaryUserPathAndFolderName());
             if (ris)
             {
                 duringUploadAllFromTargetToPc(vp.temporaryUserPathAndFolderName());
             }
             afterUploadAllFromTargetToPc();
-            VarGlo.gestoreVarGloPagine.leggiPagine(VarGlo.vp.temporaryUserPathAndFolderName() + "\\.working" + @"\retained/custom_page.csv");
+            if (VarGlo.gestoreVarGloPagine != null) VarGlo.gestoreVarGloPagine.leggiPagine(VarGlo.vp.temporaryUserPathAndFolderName() + "\\.working" + @"\retained/custom_page.csv");
             VarGlo.CloseSplash();
             VarGlo.uploadInCorso = false;
 
@@ -1098,9 +1100,7 @@ namespace Cfg_x850
                 {
                     if (clear)
                     {
-                        // CleanFolder resolves folderName against the current project path in vp,
-                        // not against CompletePath.
-                        result = CleanFolder(folderName, null);
+                        result = cleanGenericFolder(tempPath, null);
                     }
                 }
             }
@@ -2035,7 +2035,7 @@ namespace Cfg_x850
                 WriteString(UserPathAnFolderName + "\\Log.txt", "  Ping OK - trasferimento in corso ? " + vp.downloadAllRun, false);
                 if (!vp.downloadAllRun)
                 {
-                    vp.downloadAllRun = false;
+                    vp.downloadAllRun = true;
                     // All local working folders are wiped before the copy, so local edits are lost
                     // even if the copy then fails.
                     resultTemp = CreateWorkingFolders(UserPathAnFolderName, true);
@@ -2124,9 +2124,6 @@ namespace Cfg_x850
                         }
                         result = true;
                     }
-                    // Once the ping succeeds, the result is true even if the working folders could
-                    // not be prepared.
-                    result = true;
                 }
             }
             else
@@ -2455,7 +2452,7 @@ namespace Cfg_x850
                     }
                     primoVal = -1;
                     secondoVal = -1;
-                    int.TryParse(primo, out primoVal);
+                    if (!int.TryParse(primo, out primoVal)) primoVal = -1;
                     int.TryParse(secondo, out secondoVal);
 
                     if (primoVal != -1)
