@@ -77,9 +77,9 @@ namespace Cfg_x850
             clearFilter.Text = project.vp.getString("logUC.left.clear");
             comboBoxFiltroLabel.Text = project.vp.getString("logUC.left.filter");
 
-            // This overwrites the clearFilter text set two lines above, so the earlier key never
-            // shows.
-            clearFilter.Text = project.vp.getString("logUC.left.logUC.left.directonlineon");
+            // The direct-online button first takes the "on" text, then the "off" text, which is
+            // the one that stays.
+            buttonDirectOnLine.Text = project.vp.getString("logUC.left.logUC.left.directonlineon");
             buttonDirectOnLine.Text = project.vp.getString("logUC.left.logUC.left.directonlineoff");
             buttonInsertLogic.Text = project.vp.getString("logUC.left.inserlogic");
             buttonNewLogic.Text = project.vp.getString("logUC.left.newlogic");
