@@ -665,9 +665,16 @@ namespace Cfg_x850
                     {
                         VarGlo.vp.spegniTaskModbus = true;
                     }
-                    // Return codes: 0 is never returned; 1 means a running task was found and no
+                    // Return codes: 0 is never returned; 1 means a running task did not stop and no
                     // new one was started; 2 means a new Modbus cycle task was started.
-                    res1 = 1;
+                    if (VarGlo.vp.taskModbus.IsCompleted == false)
+                    {
+                        res1 = 1;
+                    }
+                    else
+                    {
+                        VarGlo.vp.spegniTaskModbus = false;
+                    }
                 }
             }
             if(res1 == 0)
@@ -815,9 +822,9 @@ namespace Cfg_x850
         public void RefreshingListVars()
         {
             int indexList = 0;
-            // Removing while counting up skips every other key, because the list shrinks and the
-            // next key shifts into index i. Some entries survive into the clone.
-            for (int i = 0; i < project.vp.listFBForModbus_pre.Count; i++)
+            // Removing while counting down visits every key, because the list shrinks only
+            // behind index i.
+            for (int i = project.vp.listFBForModbus_pre.Count - 1; i >= 0; i--)
             {
                 indexList = Convert.ToInt32(project.vp.listFBForModbus_pre.GetKey(i));
                 RemoveToListVars(indexList);
