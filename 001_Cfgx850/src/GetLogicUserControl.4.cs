@@ -416,7 +416,16 @@ namespace Cfg_x850
                         + istruz.ingressiBool[2].ToString() + ";"
                         + istruz.input[2].ToString() + ";"
                         + istruz.commaInput[2].ToString() + ";"
-                        + istruz.inputValueCost(2)[3].ToString() + ";"
+                        + istruz.inputValueCost(2) + ";"
+                        + istruz.input_negato[2].ToString() + ";"
+                        + istruz.inputCostante[2].ToString() + "[##]";
+                    MyF.WriteLine(MyS);
+
+                    // input 4
+                    // i[##]input_visible;input_conSegnale;inputCostante;id;comma;valore;negato;costante[##]
+                    MyS = i + "[##]inp4[##]"
+                        + istruz.input_visible[3].ToString() + ";"
+                        + istruz.ingressiBool[3].ToString() + ";"
                         + istruz.ingressiBool[3].ToString() + ";"
                         + istruz.input[3].ToString() + ";"
                         + istruz.commaInput[3].ToString() + ";"
@@ -567,7 +576,7 @@ namespace Cfg_x850
                 this.textBoxTrace.Text = this.textBoxTrace.Text + f.ToString() + "\n";
                 posInList = -1;
             }
-            Istruzione instr = (Istruzione)project.logiche.programma.istruzioni[posInList];
+            Istruzione instr = posInList > -1 ? (Istruzione)project.logiche.programma.istruzioni[posInList] : null;
 
             // All "modify" groups start disabled. Only the group matching the block's own type is
             // enabled below, so a block can be retyped only within its group.
@@ -580,6 +589,7 @@ namespace Cfg_x850
             this.toolStripMenuItemModifyF0000.Enabled = false;
 
 
+            if (instr != null)
             switch (instr.tipo)
             {
                 case VarGlo.TIPO_ADD:
