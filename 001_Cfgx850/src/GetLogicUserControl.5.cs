@@ -739,13 +739,15 @@ namespace Cfg_x850
                 }
                 else
                 {
-                    // CloseSplash leaves splash null, which is why the later call is guarded.
+                    // CloseSplash leaves splash null, so a new splash is created after it.
                     CloseSplash();
+                    splash = new SplashForm();
+                    splash.connect(project);
                 }
 
                 // A Thread object can be started only once, so a new one is created unless the
-                // previous one has not yet stopped.
-                if (splashThread == null || splashThread.ThreadState == System.Threading.ThreadState.Stopped)
+                // previous one was never started.
+                if (splashThread == null || (splashThread.ThreadState & System.Threading.ThreadState.Unstarted) == 0)
                 {
                     splashThread = new Thread(new ThreadStart(InitializeSplash));
                 }
@@ -763,6 +765,12 @@ namespace Cfg_x850
 		{
 			if (splash != null)
 			{
+				// Wait until the form's handle belongs to the splash thread, so KillMe can reach it
+				// through Invoke.
+				while (!splash.InvokeRequired && splashThread != null && splashThread.IsAlive)
+				{
+					Thread.Sleep(1);
+				}
 				// The form belongs to the splash thread, so KillMe must be marshalled there with
 				// Invoke.
 				if (splash.InvokeRequired)
@@ -786,7 +794,8 @@ namespace Cfg_x850
 			// This gets the line under the caret from the double click and acts on that trace
 			// line.
 			int durataLinea = textBoxTrace.GetLineFromCharIndex(textBoxTrace.SelectionStart);
-			EventiSuTrace(textBoxTrace.Lines[durataLinea]);
+			if (durataLinea >= 0 && durataLinea < textBoxTrace.Lines.Length)
+				EventiSuTrace(textBoxTrace.Lines[durataLinea]);
 		}
 
 		private void EventiSuTrace(string line)
@@ -906,6 +915,17 @@ namespace Cfg_x850
 
                     case 408:
                         //  Test se possibile effettuare il deploy (Label per FBs e configurazioni)
+                        project.vp.Deploy_Sequence_Error = project.vp.Deploy_Sequence_Value;
+                        project.vp.Deploy_Sequence_Value = 888;
+                        break;
+
+                    case 418:
+                    case 419:
+                    case 420:
+                    case 421:
+                    case 422:
+                    case 423:
+                        //  Test label NON ha avuto successo
                         project.vp.Deploy_Sequence_Error = project.vp.Deploy_Sequence_Value;
                         project.vp.Deploy_Sequence_Value = 888;
                         break;
