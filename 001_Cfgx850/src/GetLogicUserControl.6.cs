@@ -106,6 +106,8 @@ namespace Cfg_x850
                     {
                         if (project.logiche.programma.SaveProgram(false))
                         {
+                            try
+                            {
                             // With an empty program name there is no program file to copy, and
                             // only the two retained csv files are copied.
                             if (project.vp.loadedProgramName != "")
@@ -114,8 +116,8 @@ namespace Cfg_x850
                                 pathUtilizzato = project.vp.loadedProgramPath;
                                 pathFile = pathUtilizzato + @"\" + cartella;
                                 // The copy overwrites the file in the .working program folder. If
-                                // the source file is missing, File.Copy throws, and that would
-                                // skip the flag updates below.
+                                // the source file is missing, File.Copy throws, and the catch
+                                // below leaves saveExecuted unset.
                                 System.IO.File.Copy(pathFile, project.vp.temporaryUserPathAndFolderName() + @"\.working\program\" + cartella, true);
                             }
 
@@ -132,6 +134,11 @@ namespace Cfg_x850
                             System.IO.File.Copy(pathFile, project.vp.temporaryUserPathAndFolderName() + @"\.working\retained\" + cartella, true);
 
                             project.vp.saveExecuted = true;
+                            }
+                            catch
+                            {
+                                VarGlo.tracciaEccezioni("GetLogicUserControl:timer1_Tick\r\n");
+                            }
                         }
                     }
                     else
@@ -499,7 +506,7 @@ namespace Cfg_x850
                     // its real index, so the view keeps the same logic after the filter is
                     // removed. An out-of-range position ends up in the catch, which resets the
                     // view to the first logic.
-                    int indiceLogica = (int)project.logiche.elencoLogicheFiltrate[project.logiche.LogicaSelezionata];
+                    int indiceLogica = (int)project.logiche.elencoLogicheFiltrate[project.logiche.LogicaSelezionata - 1];
                     project.logiche.primaLogicaMostrata_AggiornaScrollBar(indiceLogica);
                     project.logiche.LogicaSelezionata = project.logiche.PrimaLogicaMostrata + 1;
                 }
@@ -564,7 +571,7 @@ namespace Cfg_x850
             {
                 // Clicking the row header opens the rename dialog unless column 10 contains "*".
                 // The fields are joined with '#' in the order column 0, 4, 2, 9, 11.
-                if (grigliaElencoVariabiliGlobali.Rows[rowIndex].Cells[10].Value.ToString() != "*")
+                if (rowIndex != -1 && grigliaElencoVariabiliGlobali.Rows[rowIndex].Cells[10].Value.ToString() != "*")
                 {
                     String riga = "#Rename#"+
                                   grigliaElencoVariabiliGlobali.Rows[rowIndex].Cells[0].Value +
