@@ -56,9 +56,9 @@ namespace Cfg_x850
 
         /// <summary>
         /// Returned to the hosting container through IObjectSafety, so a COM or script host sees
-        /// the control as marked for untrusted callers and data.
+        /// the control as not marked safe for untrusted callers or data.
         /// </summary>
-        ObjectSafetyOptions m_options = ObjectSafetyOptions.INTERFACESAFE_FOR_UNTRUSTED_CALLER | ObjectSafetyOptions.INTERFACESAFE_FOR_UNTRUSTED_DATA;
+        ObjectSafetyOptions m_options = (ObjectSafetyOptions)0;
 
         private IContainer components = null;
 
