@@ -751,8 +751,8 @@ namespace Cfg_x850
                     VarGlo.gestoreVarGloPagine.cursorePosY = e.Y + VarGlo.getViewuserControl.getPanelPaginaScrollY();
                     // Resize deltas are measured from the press point. The resize calls receive
                     // the full offset on every move.
-                    int mod_x = VarGlo.gestoreVarGloPagine.cursorePosX - VarGlo.gestoreVarGloPagine.mousePremutoPrevPosX;
-                    int mod_y = VarGlo.gestoreVarGloPagine.cursorePosY - VarGlo.gestoreVarGloPagine.mousePremutoPrevPosY;
+                    int mod_x = e.X - VarGlo.gestoreVarGloPagine.mousePremutoPrevPosX;
+                    int mod_y = e.Y - VarGlo.gestoreVarGloPagine.mousePremutoPrevPosY;
                     int mod_dim;
 
                     switch (VarGlo.resizeInCorso)
