@@ -182,15 +182,16 @@ namespace Cfg_x850
         private System.Windows.Forms.Label chiHaFocus;
         
         /// <summary>
-        /// The finalizer runs on the GC thread, so closing the simulator here happens at an
-        /// unpredictable time and off the UI thread.
+        /// The simulator is closed on the UI thread when the control's window handle is destroyed,
+        /// but not when the handle is only being recreated.
         /// </summary>
-        ~GetViewUserControl()
+        protected override void OnHandleDestroyed(EventArgs e)
         {
-            if (project != null && project.simulatore != null )
+            if (!RecreatingHandle && project != null && project.simulatore != null )
             {
                 project.simulatore.Close();
             }
+            base.OnHandleDestroyed(e);
         }
 
         public bool getVisibilitaPanelBackgroundPage()
