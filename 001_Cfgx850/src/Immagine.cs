@@ -33,6 +33,7 @@ namespace Cfg_x850
         public Immagine(string nome, string path, string NomeImmagineOriginale, Componente creatore)
         {
             name = nome;
+            padre = creatore;
             byte[] buffer = System.IO.File.ReadAllBytes(path);
 
             fileSize = buffer.Length;
@@ -334,7 +335,7 @@ namespace Cfg_x850
             {
                 for (int c = 0; c < byteMancanti; c++)
                 {
-                    checksum += contenuto[pos + byteMancanti];
+                    checksum += contenuto[pos * 4 + c];
                     checksum <<= 1;
                 }
             }
@@ -393,7 +394,7 @@ namespace Cfg_x850
                     fileImmaginenomeCompleto = temporaryPath + nomeImmagineOriginale;
 
                     FileStream fs = new System.IO.FileStream(fileImmaginenomeCompleto, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                    Image myImage = Image.FromStream(fs);
+                    Image myImage = new Bitmap(Image.FromStream(fs));
                     fs.Close();
 
                     bufferedGraphics.Graphics.DrawImage(myImage, 0, 0);
@@ -445,8 +446,8 @@ namespace Cfg_x850
                     sw.WriteByte(0x00); //Compression = 0
 
                     // The format dword (bytes 01 01 00 00) is folded into the running checksum as
-                    // 0x01 + 0x01 * 16 = 17.
-                    checksum += 0x01 + 0x01 * 16;
+                    // 0x01 + 0x01 * 256 = 257.
+                    checksum += 0x01 + 0x01 * 256;
                     checksum = (checksum << 1) | (checksum >> 31);
 
                     sw.WriteByte(0x00);
