@@ -204,7 +204,7 @@ namespace Cfg_x850
                         // previous selection stays.
                         index = _comboBoxInput1.Items.IndexOf(display);
                         if (index != -1) _comboBoxInput1.SelectedIndex = index;
-                        myData.commaInput[0] = variabile.comma();
+                        myData.commaInput[0] = variabile != null ? variabile.comma() : 0;
                     }
                     break;
                 case 2:
@@ -218,7 +218,7 @@ namespace Cfg_x850
                     {
                         index = _comboBoxInput2.Items.IndexOf(display);
                         if (index != -1) _comboBoxInput2.SelectedIndex = index;
-                        myData.commaInput[1] = variabile.comma();
+                        myData.commaInput[1] = variabile != null ? variabile.comma() : 0;
                     }
 
                     break;
@@ -232,7 +232,7 @@ namespace Cfg_x850
                     {
                         index = _comboBoxInput3.Items.IndexOf(display);
                         if (index != -1) _comboBoxInput3.SelectedIndex = index;
-                        myData.commaInput[2] = variabile.comma();
+                        myData.commaInput[2] = variabile != null ? variabile.comma() : 0;
                     }
                     break;
                 case 4:
@@ -245,7 +245,7 @@ namespace Cfg_x850
                     {
                         index = _comboBoxInput4.Items.IndexOf(display);
                         if (index != -1) _comboBoxInput4.SelectedIndex = index;
-                        myData.commaInput[3] = variabile.comma();
+                        myData.commaInput[3] = variabile != null ? variabile.comma() : 0;
                     }
                     break;
             }
@@ -793,6 +793,7 @@ namespace Cfg_x850
                     {
                         // The input then holds 0x8000 + commaIndex, which is a reference into the
                         // constants list instead of the value itself.
+                        commaIndex = project.vp.list_costanti.Count;
                         myData.input[0] = (uint)(0x8000 + commaIndex);
                         addToGrid(commaIndex, value);
 
@@ -823,6 +824,7 @@ namespace Cfg_x850
 
                         if (calculate)
                         {
+                            commaIndex = project.vp.list_costanti.Count;
                             myData.input[1] = (uint)(0x8000 + commaIndex);
                             addToGrid(commaIndex, value);
                         }
@@ -851,6 +853,7 @@ namespace Cfg_x850
 
                         if (calculate)
                         {
+                            commaIndex = project.vp.list_costanti.Count;
                             myData.input[2] = (uint)(0x8000 + commaIndex);
                             addToGrid(commaIndex, value);
 
@@ -881,6 +884,7 @@ namespace Cfg_x850
 
                         if (calculate)
                         {
+                            commaIndex = project.vp.list_costanti.Count;
                             myData.input[3] = (uint)(0x8000 + commaIndex);
                             addToGrid(commaIndex, value);
 
