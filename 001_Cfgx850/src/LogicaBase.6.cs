@@ -402,8 +402,8 @@ namespace Cfg_x850
 
 		void _buttonOut2_negato_Click(object sender, EventArgs e)
 		{
-			// This checks the first output's type, the same as the first output's handler.
-			if (myData.usciteBool[0])
+			// This checks the second output's type, the same rule that shows this button.
+			if (secondaUscitaBool)
 			{
 				VarGlo.undoRedoLogiche.azione(UndoRedoLogicheAzioni.MODIFICA, _numeroLogica.Text, myData);
 				myData.out2_negato = !myData.out2_negato;
