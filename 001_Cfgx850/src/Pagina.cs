@@ -282,7 +282,8 @@ namespace Cfg_x850
     public void duplicaElencoComponenti()
     {
       this.elencoEditDaSistemare.Clear();
-      this.elencoEditDaSistemare = (SortedList) this.elencoComponenti.Clone();
+      for (int index = 0; index < this.elencoComponenti.Count; ++index)
+        this.elencoEditDaSistemare.Add((object) index, this.elencoComponenti[index]);
       this.elencoStringheDaSistemare.Clear();
       this.elencoStringheDaSistemare = (SortedList) this.elencoStringhe.Clone();
     }
