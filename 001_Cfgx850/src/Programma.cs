@@ -572,11 +572,11 @@ namespace Cfg_x850
             }
 
             // The old backups are deleted first and the current files are renamed to .bck.
-            // File.Move throws if a source file is missing, and that exception is not caught here.
+            // A current file that does not exist yet is not moved.
             File.Delete(nameEnd);
             File.Delete(name56);
-            File.Move(socName, nameEnd);
-            File.Move(PlcName, name56);
+            if (File.Exists(socName)) File.Move(socName, nameEnd);
+            if (File.Exists(PlcName)) File.Move(PlcName, name56);
 
             if (VarGlo.vp.EmbeddedMode())
             {
@@ -1079,13 +1079,14 @@ namespace Cfg_x850
 
             // lettura contenuto file attuale
             project.vp.lista111_actual.Clear();
+            List<string> saved111 = saving.Where(s => s.StartsWith("111;1;")).ToList();
 
             for (int i=0; i<project.vp.numeroIstruzioni; i++)
             {
-                // Only the fixed prefix of each local line is rebuilt here, so split fields beyond
-                // index 4 do not exist in it. errorCompare111 reads index 5, and a failure there
-                // is not caught.
+                // Each local line is taken from the 111 lines last built by CheckProgram. Without
+                // them, only the fixed prefix is available.
                 temp = "111;1;" + (i+1)+ ";1;13;";
+                if (i < saved111.Count) temp = saved111[i];
                 project.vp.lista111_actual.Add(temp);
 
                 actualFileString = temp;
