@@ -335,6 +335,8 @@ namespace Cfg_x850
             string ns = "";
 
             Line221Inserted = false;
+            if (contentsCfgCsv == null)
+                contentsCfgCsv = new string[0];
             for (int i = 0; i < contentsCfgCsv.Length; i++)
             {
                 ns = Aggiorna(contentsCfgCsv[i]);
@@ -397,7 +399,8 @@ namespace Cfg_x850
                 File.Delete(vs + bck);
             }
 
-            File.Copy(vs + csv, vs + bck);
+            if (File.Exists(vs + csv))
+                File.Copy(vs + csv, vs + bck);
 
             File.WriteAllLines(vs + csv, fileCfgNew.ToArray(), Encoding.GetEncoding("iso-8859-1"));
         }
