@@ -364,10 +364,10 @@ namespace Cfg_x850
                 {
                     // The element index is the address modulo 256. FW_Alarm uses the upper half of
                     // the same PRO_ALARM array. Example: address 3 becomes PRO_ALARM[259].
-                    // indirizziBaseModbus has no FW_Alarm key, so the cast throws
-                    // NullReferenceException, which is logged, and the method goes on with base 0.
+                    // indirizziBaseModbus has no FW_Alarm key, so FW_Alarm takes the Alarm base
+                    // of the same PRO_ALARM array.
                     case tipoVar.Alarm: adr_base = (uint)indirizziBaseModbus[tipo]; nomeOggetto = "PRO_ALARM[" + (indirizzo % 256) + "]"; break;
-                    case tipoVar.FW_Alarm: adr_base = (uint)indirizziBaseModbus[tipo]; nomeOggetto = "PRO_ALARM[" + (256 + indirizzo % 256) + "]"; break;
+                    case tipoVar.FW_Alarm: adr_base = (uint)indirizziBaseModbus[tipoVar.Alarm]; nomeOggetto = "PRO_ALARM[" + (256 + indirizzo % 256) + "]"; break;
                     case tipoVar.Analog_IN: adr_base = (uint)indirizziBaseModbus[tipo]; nomeOggetto = "PRO_ANALOG_IN[" + (indirizzo % 256) + "]"; break;
                     case tipoVar.Analog_OUT: adr_base = (uint)indirizziBaseModbus[tipo]; nomeOggetto = "PRO_ANALOG_OUT[" + (indirizzo % 256) + "]"; break;
                     case tipoVar.Digital_IN: adr_base = (uint)indirizziBaseModbus[tipo]; nomeOggetto = "PRO_DIGITAL_IN[" + (indirizzo % 256) + "]"; break;
@@ -1217,8 +1217,8 @@ namespace Cfg_x850
             {
                 VarGlo.tracciaEccezioni("Variabili:LoadInitialization\r\n");
             }
-            // project is taken again from VarGlo, so this works even before connect. al_Image,
-            // al_Fw_Alarm and the custom page lists are not cleared.
+            // project is taken again from VarGlo, so this works even before connect. al_Image
+            // and the custom page lists are not cleared.
             project = VarGlo.getLogicPrjManager;
             project.vp.al_Undefined.Clear();
             project.vp.al_Digital_OUT.Clear();
@@ -1238,6 +1238,7 @@ namespace Cfg_x850
             project.vp.al_Ret_Real.Clear();
             project.vp.al_Program.Clear();
             project.vp.al_Ret_Func.Clear();
+            project.vp.al_Fw_Alarm.Clear();
             project.vp.fileTesti.Clear();
         }
         /// <summary>
@@ -1968,6 +1969,7 @@ namespace Cfg_x850
                     if (scritta == "")
                     {
                         flagAggiungiScrittura = true;
+                        varGlo.scrittaInLinee = "";
                     }
                     else
                     {
@@ -1982,10 +1984,8 @@ namespace Cfg_x850
                     }
                     if (flagAggiungiScrittura)
                     {
-                        // The text is appended to the stored variable and copied into the cell, so
-                        // the cell and varGlo.scrittaInLinee must start out the same.
-                        // CancellaRiferimentiScritturaLetturaGrigliaVariabili clears only the
-                        // cells.
+                        // The text is appended to the stored variable and copied into the cell; an
+                        // empty cell empties varGlo.scrittaInLinee first, so both start out the same.
                         varGlo.scrittaInLinee += s1;
                         grigliaElencoVariabiliGlobali.Rows[r].Cells[5].Value = varGlo.scrittaInLinee;
                     }
@@ -2016,6 +2016,7 @@ namespace Cfg_x850
                     if (scritta == "")
                     {
                         flagAggiungiScrittura = true;
+                        varGlo.usataInLinee = "";
                     }
                     else
                     {
