@@ -96,6 +96,7 @@ namespace Cfg_x850
             // Index 17 is B COLOR and index 21 is B SEL COLOR.
             setBackColorInTaltavioFormat(descrizione[17]);
             setForeColorInTaltavioFormat(descrizione[21]);
+            coloreSfondoON_B_SEL_COLOR = VarGlo.gestoreVarGloPagine.taltavioToColor(descrizione[21]);
             setEditLevel(descrizione[23]);
             systemTipo = descrizione[13];
 
@@ -165,9 +166,8 @@ namespace Cfg_x850
                         // B COLOR is taken from the panel background.
                         sw.Write(";B COLOR;" + VarGlo.gestoreVarGloPagine.colorToTaltavio(pannello.BackColor));
                         sw.Write(";T SEL COLOR;" + VarGlo.gestoreVarGloPagine.colorToTaltavio(scrittaForeONcolor));
-                        // B SEL COLOR is written from the same field as T COLOR, so the two are
-                        // always saved equal.
-                        sw.Write(";B SEL COLOR;" + VarGlo.gestoreVarGloPagine.colorToTaltavio(scrittaBackOFFcolor));
+                        // B SEL COLOR is written from the value read at index 21.
+                        sw.Write(";B SEL COLOR;" + VarGlo.gestoreVarGloPagine.colorToTaltavio(coloreSfondoON_B_SEL_COLOR));
                         sw.Write(";Livello;" + getEditLevel());
 
                         // The TEXT OFF and TEXT ON labels are always written with the stored text,
@@ -315,8 +315,8 @@ namespace Cfg_x850
                 t3DFlat = "Flat";
         }
         /// <summary>
-        /// setForeColor and setTextOffColor set the same field, and salvaSuFile writes that field
-        /// as both T COLOR and B SEL COLOR.
+        /// setForeColor and setTextOffColor set the same field, which salvaSuFile writes as
+        /// T COLOR.
         /// </summary>
         public override void setForeColor(Color colore)
         {
