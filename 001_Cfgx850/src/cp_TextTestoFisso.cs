@@ -65,8 +65,8 @@ namespace Cfg_x850
         }
 
         /// <summary>
-        /// Writes the variable field as a literal 0 and puts testoFisso in field 3. A ';' inside
-        /// the text would move every later field when the line is read back.
+        /// Writes the variable field as a literal 0 and puts testoFisso in field 3. ';' and line
+        /// breaks are left out of the text so later fields stay in place when the line is read back.
         /// </summary>
         public override bool salvaSuFile(StreamWriter sw, bool salvaImmagine)
         {
@@ -74,7 +74,7 @@ namespace Cfg_x850
             try
             {
                 sw.Write("131;EDIT;0;");
-                sw.Write(testoFisso);
+                sw.Write((testoFisso ?? "").Replace(";", "").Replace("\r", "").Replace("\n", ""));
                 sw.Write(($";X1;{getPosX()};Y1;{getPosY()};X2;{getPosX() + getLarghezza()};Y2;" + (getPosY() + getAltezza()).ToString()));
                 // "type;6" is what marks this line as a fixed text label.
                 sw.Write(";type;6");
