@@ -80,8 +80,7 @@ namespace Cfg_x850
                 al_ImmaginiOriginali.Add(key, immagine);
         }
         /// <summary>
-        /// Same largest-image rule as add, but with no null check on the old image and no deletion
-        /// of its stored file.
+        /// Same largest-image rule as add, but with no deletion of the old image's stored file.
         /// </summary>
         public void addPlk(string key, string file)
         {
@@ -95,8 +94,8 @@ namespace Cfg_x850
                 {
                     Immagine immVecchia = (Immagine)al_ImmaginiOriginali[key];
                     int dimensioneNuova = imm.myImage.Size.Height * imm.myImage.Size.Width;
-                    int dimensioneVecchia = immVecchia.myImage.Size.Height * immVecchia.myImage.Size.Width;
-                    if (dimensioneNuova > dimensioneVecchia)
+                    int dimensioneVecchia = immVecchia.myImage == null ? 0 : immVecchia.myImage.Size.Height * immVecchia.myImage.Size.Width;
+                    if (immVecchia.myImage == null || dimensioneNuova > dimensioneVecchia)
                         al_ImmaginiOriginali.Remove(key);
                     else
                         aggiungi = false;
