@@ -141,9 +141,9 @@ namespace Cfg_x850
                 // On failure TryParse leaves 0, so text such as "-5" or "1.2" stores 0 as the
                 // number while inputValueCost still receives the text.
                 UInt32.TryParse(str, out uvalue);
-                // The undo step and the store happen only when the number differs, so a new text
-                // that parses to the same number as before is not stored.
-                if (uvalue != myData.input[quale])
+                // The undo step and the store happen when the number or the text differs, so a text
+                // such as "-5" is stored even when the number stays the same.
+                if (uvalue != myData.input[quale] || str != myData.inputValueCost(quale))
                     {
                     // This undo step also carries the entry of undoRedoAzionisti for the same
                     // input index.
