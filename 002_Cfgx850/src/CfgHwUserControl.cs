@@ -147,7 +147,7 @@ namespace Cfg_x850
             INTERFACE_USES_SECURITY_MANAGER = 0x00000008, // Object knows to use IInternetHostSecurityManager
         }
 
-        private ObjectSafetyOptions m_options = ObjectSafetyOptions.INTERFACESAFE_FOR_UNTRUSTED_CALLER | ObjectSafetyOptions.INTERFACESAFE_FOR_UNTRUSTED_DATA;
+        private ObjectSafetyOptions m_options = 0;
 
         private List<string> originalHwCfgCsv = new List<string>();
         private List<string> notModifiedHwCfgCsv = new List<string>();
@@ -564,7 +564,10 @@ namespace Cfg_x850
             List<string> csInfo = new List<string>();
 
             // trasferia modifiche da controlli a elenchi
-            GetParameters(SelectedSlotIndex);
+            if (SelectedSlotIndex > 0)
+            {
+                GetParameters(SelectedSlotIndex);
+            }
 
             csInfo.AddRange(notModifiedHwCfgCsv);
 
@@ -1283,7 +1286,10 @@ namespace Cfg_x850
                 if (tipolongita > 8)
                 {
                     elencoUnitAninp[i] = unita;
-                    VarGlo.vp.elencoVarsCfgHw[elencoIndirizziAninp[i]].unita = unita;
+                    if (VarGlo.vp.elencoVarsCfgHw.ContainsKey(elencoIndirizziAninp[i]))
+                    {
+                        VarGlo.vp.elencoVarsCfgHw[elencoIndirizziAninp[i]].unita = unita;
+                    }
                 }
             }
         }
