@@ -100,11 +100,11 @@ namespace Cfg_x850.Code
                 trovato = false;
 
             // When an active split output was never added to the map, the indexer yields null and
-            // the cast to int throws.
+            // the output is treated as having no loop.
             if (trovato)
             {
                 res = true;
-                int pid = (int)elencoUsciteAbbinateAPid[(int)numeroUscita];
+                int pid = (int?)elencoUsciteAbbinateAPid[(int)numeroUscita] ?? 0;
                 if (pid != 0)
                 {
                     // Loop numbers are 1-based; an odd loop (even 0-based index) in cascade mode
@@ -138,7 +138,7 @@ namespace Cfg_x850.Code
         {
             int res = 0;
             if (contains(numeroUscita))
-                res = (int)elencoUsciteAbbinateAPid[(int)numeroUscita];
+                res = (int?)elencoUsciteAbbinateAPid[(int)numeroUscita] ?? 0;
 
             return res;
         }
@@ -146,7 +146,7 @@ namespace Cfg_x850.Code
         {
             int res = 0;
             if (contains(numeroUscita))
-                res = (int)elencoUsciteAbbinateAPid[numeroUscita];
+                res = (int?)elencoUsciteAbbinateAPid[numeroUscita] ?? 0;
 
             return res;
         }
