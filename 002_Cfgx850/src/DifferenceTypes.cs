@@ -5,19 +5,19 @@ using System.IO;
 namespace Cfg_x850
 {
     /// <summary>
-    /// Two files are equal when their names match, even in different directories, but the hash also
-    /// folds in the parent directory name, so equal files can hash apart and hash-based set
-    /// operations may treat them as distinct.
+    /// Two files are equal when their names match, even in different directories, and the hash
+    /// uses only the file name, so equal files always hash alike in hash-based set
+    /// operations.
     /// </summary>
     internal class FilesListCompare : IEqualityComparer<FileInfo>
     {
         /// <summary>
-        /// A file in a root directory has a null Directory parent name chain only if Directory
-        /// itself is null; the caller must pass files that have a parent directory.
+        /// Only the file name is hashed, matching Equals, so the parent directory is not
+        /// consulted.
         /// </summary>
         public int GetHashCode(FileInfo fi)
         {
-            string key = string.Format("{0}/{1}", fi.Directory.Name, fi.Name);
+            string key = fi.Name;
             return key.GetHashCode();
         }
 
