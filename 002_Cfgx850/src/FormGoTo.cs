@@ -48,6 +48,7 @@ namespace Cfg_x850
 
 		private void FormGoTo_Shown(object sender, EventArgs e)
 		{
+			if (!this.Visible) return;
 			isShowing = true;
 			// startIndex must index domainUpDown_FB.Items; a negative value skips the preset.
 			if (startIndex >= 0)
@@ -227,7 +228,7 @@ namespace Cfg_x850
 			this.Text = "Go To . . .";
 			this.TopMost = true;
 			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormGoTo_FormClosed);
-			this.Shown += new System.EventHandler(this.FormGoTo_Shown);
+			this.VisibleChanged += new System.EventHandler(this.FormGoTo_Shown);
 			this.ResumeLayout(false);
 		}
 
