@@ -223,8 +223,16 @@ namespace Cfg_x850
                         var.noModifiable
                         );
                     // The combo cell needs one of its items as its value, so the type name is
-                    // looked up by the type code used as an index.
-                    grigliaNuovaVariabile.Rows[0].Cells[6].Value = ((DataGridViewComboBoxCell)this.grigliaNuovaVariabile.Rows[0].Cells[6]).Items[(int)var.tipo];
+                    // looked up by its position in the list, which equals the type code except
+                    // for the last three entries.
+                    int tipoIndex = (int)var.tipo;
+                    if (var.tipo == tipoVar.Ret_Func_Register)
+                        tipoIndex = 16;
+                    else if (var.tipo == tipoVar.Func_2)
+                        tipoIndex = 17;
+                    else if (var.tipo == tipoVar.Ret_Func_Register_2)
+                        tipoIndex = 18;
+                    grigliaNuovaVariabile.Rows[0].Cells[6].Value = ((DataGridViewComboBoxCell)this.grigliaNuovaVariabile.Rows[0].Cells[6]).Items[tipoIndex];
                     grigliaNuovaVariabile.Rows[0].Cells[7].Value = (int)var.tipo;
 
                     if (var.tipo == tipoVar.Real || var.tipo == tipoVar.Register ||
