@@ -836,6 +836,8 @@ namespace Cfg_x850
                 case (int)Function.Energia:
                 case (int)Function.Clock:
                 case (int)Function.Trend:
+                    vp.saveExecuted = false;
+                    vp.saveTerminated = false;
                     vp.saveRequest = true;
                     // This busy-waits on the UI thread, pumping messages until the active control
                     // sets saveTerminated. If the control never answers, the call never returns.
@@ -1097,6 +1099,7 @@ namespace Cfg_x850
                 vp.CFG_PRG = infoExt.info.prg;
                 vp.CFG_GET_L = infoExt.info.getl;
                 vp.CFG_GET_V = infoExt.info.getv;
+                vp.CFG_CODE_SW = infoExt.info.codesw;
                 // Runs after the CFG_ values are loaded. CFG_TYPE itself is not updated from the
                 // file here.
                 ModifySingleData(vp.temporaryUserPathAndFolderName);
@@ -1772,9 +1775,7 @@ namespace Cfg_x850
             Boolean risultato = true;
             if (folderName != "")
             {
-                // When clearing, CleanFolder resolves folderName under
-                // temporaryUserPathAndFolderName, not CompletePath, so the two must be the same
-                // folder.
+                // When clearing, the folder is cleaned under CompletePath.
                 string percorso = CompletePath + "/" + folderName;
                 if (!System.IO.Directory.Exists(percorso))
                 {
@@ -1785,7 +1786,7 @@ namespace Cfg_x850
                     if (clear)
                     {
                         // Ripulisco file e cartelle e passo 
-                        risultato = CleanFolder(folderName, null);
+                        risultato = cleanGenericFolder(percorso, null);
                     }
                 }
             }
@@ -2705,9 +2706,9 @@ namespace Cfg_x850
             vp.uploadAllRun = false;
             WriteString(vp.temporaryUserPathAndFolderName + "\\Log.txt", "Risultato UploadAll: " + risultato, false);
 
-            if (risultato)
+            if (risultato && VarGlo.gestoreVarGloPagine != null)
             {
-              // Assumes a page manager exists whenever the download succeeded.
+              // Runs only when a page manager exists.
               VarGlo.gestoreVarGloPagine.save_CP_Store_Request_OnWrite();
               VarGlo.gestoreVarGloPagine.checkFor_GridValue_Focus();
             }
@@ -2784,7 +2785,7 @@ namespace Cfg_x850
                 // limitazioni introdotte per problema di trasferimenti simultanei
                 if (!vp.downloadAllRun)
                 {
-                    vp.downloadAllRun = false;
+                    vp.downloadAllRun = true;
                     // Ho potuto fare ping per cui creo le cartelle
                     if (CreateWorkingFolders(UserPathAnFolderName, true))
                     {
@@ -2882,9 +2883,8 @@ namespace Cfg_x850
 
                         risultato = true;
                     }
-                    // Returns true even when folder creation failed, so the sync flags are reset
-                    // without any transfer.
-                    risultato = true;
+                    // risultato stays false when folder creation failed, so no sync flags are
+                    // reset.
                 }
             }
             else
@@ -2920,7 +2920,7 @@ namespace Cfg_x850
             vp.downloadAllRun = false;
             WriteString(UserPathAnFolderName + "\\Log.txt", "Risultato DownloadAll: " + risultato, false);
 
-            if (risultato)
+            if (risultato && VarGlo.gestoreVarGloPagine != null)
             {
                 if (!VarGlo.gestoreVarGloPagine.skipStore_ForCompare)
                 {
