@@ -413,19 +413,21 @@ namespace Cfg_x850
 	            	{
 		            	VarGlo.vp.spegniTaskModbus = true;
 	            	}
-	            	// When an old task was still running on entry, restit is 1 and no new cycle is
-	            	// started, even if the old task ended during the spin.
-	            	restit = 1;
+	            	// When the old task is still running after the spin, restit is 1 and no new
+	            	// cycle is started.
+	            	if(!VarGlo.vp.taskModbus.IsCompleted)
+	            		restit = 1;
 	            }
             }
             
 			if(restit == 0)
 			{
+            	VarGlo.vp.spegniTaskModbus = false;
             	tokenSourceModbus = new CancellationTokenSource();
             	tokenModbus = tokenSourceModbus.Token;
 
-            	// Returns 2 when a new cycle task was started, 1 when an existing one was running
-            	// on entry, and 0 is never returned.
+            	// Returns 2 when a new cycle task was started, 1 when an existing one was still
+            	// running after the wait, and 0 is never returned.
             	VarGlo.vp.taskModbus = Task.Factory.StartNew(() => modbus.modbusCycle(), tokenModbus);
 				restit = 2;
             }
@@ -505,9 +507,9 @@ namespace Cfg_x850
         public void RefreshingListVars()
         {
             int key = 0;
-            // Removing by key shrinks listFBForModbus_pre while i grows, so only about every other
-            // entry is removed; the clone then copies what is left.
-            for (int i = 0; i < project.vp.listFBForModbus_pre.Count; i++)
+            // The loop runs from the last entry down, so removing by key skips no entry; the
+            // clone then copies what is left.
+            for (int i = project.vp.listFBForModbus_pre.Count - 1; i >= 0; i--)
             {
                 key = (int)project.vp.listFBForModbus_pre.GetKey(i);
                 RemoveToListVars(key);
@@ -604,9 +606,9 @@ namespace Cfg_x850
             #endregion
             
             #region Selecting on RightClick
-            // If the parsed value was 0 or blank, posInList is -1 here and this indexer throws
-            // before the posInList > -1 guard below is reached.
-            Istruzione istruzione = (Istruzione)project.logiche.programma.istruzioni[posInList];
+            // If the parsed value was 0 or blank, posInList is -1 here: no instruction is read and
+            // no modify group is enabled.
+            Istruzione istruzione = posInList > -1 ? (Istruzione)project.logiche.programma.istruzioni[posInList] : null;
             #region [Popolamento del menu contestuale della sola logica cliccata]
 			toolStripMenuItemModifyMATSP.Enabled = false;
 			toolStripMenuItemModifyMATEM.Enabled = false;
@@ -616,6 +618,7 @@ namespace Cfg_x850
 			toolStripMenuItemModifyCOMPR.Enabled = false;
 			toolStripMenuItemModifyF0000.Enabled = false;
 			toolStripMenuItemModifyCARBON.Enabled = false;
+			if (istruzione != null)
 			switch(istruzione.tipo)
 			{
 				case P_ADD	:
