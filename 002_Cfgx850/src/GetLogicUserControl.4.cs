@@ -865,24 +865,21 @@ namespace Cfg_x850
 
 		/// <summary>
 		/// An existing splash is closed before a new thread is started, so only one splash is
-		/// visible. A thread object is created again only when none exists or the last one has
-		/// stopped, because a Thread cannot be started twice.
+		/// visible. A thread object is created again unless the current one has never been
+		/// started, because a Thread cannot be started twice.
 		/// </summary>
 		public void StartSplash(string text)
 		{
             try
             {
-                if (splash == null)
-                {
-                    splash = new SplashForm();
-                    splash.connect(project);
-                }
-                else
+                if (splash != null)
                 {
                     CloseSplash();
                 }
+                splash = new SplashForm();
+                splash.connect(project);
 
-                if (splashThread == null || splashThread.ThreadState == System.Threading.ThreadState.Stopped)
+                if (splashThread == null || splashThread.ThreadState != System.Threading.ThreadState.Unstarted)
                 {
                     splashThread = new System.Threading.Thread(InitializeSplash);
                 }
@@ -909,6 +906,12 @@ namespace Cfg_x850
 		{
 			if ((splash != null))
 			{
+				// Wait until the form's handle belongs to the splash thread, so KillMe can reach it
+				// through Invoke.
+				while (!splash.InvokeRequired && splashThread != null && splashThread.IsAlive)
+				{
+					System.Threading.Thread.Sleep(1);
+				}
 				if (splash.InvokeRequired)
 				{
 					splash.Invoke(new EventHandler(splash.KillMe));
@@ -1052,6 +1055,12 @@ namespace Cfg_x850
 							break;
 						}
 					case 408: //---------------------------------------------------------------------
+					case 418: //---------------------------------------------------------------------
+					case 419: //---------------------------------------------------------------------
+					case 420: //---------------------------------------------------------------------
+					case 421: //---------------------------------------------------------------------
+					case 422: //---------------------------------------------------------------------
+					case 423: //---------------------------------------------------------------------
 						{
 							project.vp.Deploy_Sequence_Error = project.vp.Deploy_Sequence_Value;
 							project.vp.Deploy_Sequence_Value = 888; //ADDING ERROR
