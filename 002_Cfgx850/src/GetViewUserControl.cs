@@ -302,12 +302,12 @@ namespace Cfg_x850
                                             {
                                                 percorsoOrigine = percorsoFile;
                                                 percorsoDestinazione = cartellaImmagini + nomeFile;
-                                                // Before copying, the first file in the folder with
-                                                // the same base name is deleted, whatever its
-                                                // extension. For example, "pump.bmp" is removed
-                                                // before "pump.png" is copied. File.Copy without
-                                                // overwrite would throw if the destination already
-                                                // existed.
+                                                File.Copy(percorsoOrigine, percorsoDestinazione + ".tmp", true);
+                                                // Before the copy is moved into place, the first file
+                                                // in the folder with the same base name is deleted,
+                                                // whatever its extension. For example, "pump.bmp" is
+                                                // removed before "pump.png" is moved in. File.Move
+                                                // would throw if the destination already existed.
                                                 foreach (string fileEsistente in Directory.GetFiles(cartellaImmagini))
                                                 {
                                                     string nomeEsistente = Path.GetFileName(fileEsistente);
@@ -326,7 +326,7 @@ namespace Cfg_x850
                                                         break;
                                                     }
                                                 }
-                                                File.Copy(percorsoOrigine, percorsoDestinazione);
+                                                File.Move(percorsoDestinazione + ".tmp", percorsoDestinazione);
                                                 // The entry is removed before it is added because
                                                 // Dictionary.Add throws on an existing key. This
                                                 // replaces the stored size and format with the new
@@ -351,8 +351,10 @@ namespace Cfg_x850
                                                 MessageBox.Show(VarGlo.vp.getString("msgbox.imgExtUnsupp"), VarGlo.vp.getString("msgbox.imgFileNotValidCap"), MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                                             }
                                         }
-                                        catch
+                                        catch (Exception ex)
                                         {
+                                            VarGlo.tracciaEccezioni("nuovaImmagine\r\n");
+                                            MessageBox.Show(ex.Message, VarGlo.vp.getString("msgbox.imgFileNotValidCap"), MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                                         }
                                     }
                                 }
