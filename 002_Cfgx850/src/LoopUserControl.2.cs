@@ -82,14 +82,14 @@ namespace Cfg_x850
                 case 6: //nTB_Alarm02
                     {
                         nTB_Alarm02.DataBindings["Min"].ReadValue();
-                        nTB_CPH.ControllaLimiti();
+                        nTB_Alarm02.ControllaLimiti();
                         break;
                     }
                     
                 case 7: //nTB_Alarm01
                     {
                         nTB_Alarm01.DataBindings["Max"].ReadValue();
-                        nTB_CPH.ControllaLimiti();
+                        nTB_Alarm01.ControllaLimiti();
                         break;
                     }
             }
