@@ -453,7 +453,7 @@ namespace Cfg_x850
         /// <summary>
         /// Each line of the retained file is offered to every parser, and each parser ignores line
         /// codes it does not handle. If the file is missing, nothing is read and contentsCfgCsv
-        /// stays unset, which SaveCfg later iterates.
+        /// stays unset, which SaveCfg then takes as an empty file.
         /// </summary>
         private void LoadCfg()
         {
@@ -509,6 +509,7 @@ namespace Cfg_x850
             // index173 becomes the list position just after the "173;SD_SAVE" line, because it is
             // taken from Count after the Add. A value of -1 means that line was not found.
             cfgSetup.index173 = -1;
+            if (this.contentsCfgCsv == null) { this.contentsCfgCsv = new string[0]; }
             for (int index = 0; index < this.contentsCfgCsv.Length; index++)
             {
                 outLine = Aggiorna(this.contentsCfgCsv[index]);
@@ -550,7 +551,7 @@ namespace Cfg_x850
             // File.Copy throws if the target already exists, so the previous backup is removed
             // first. The backup is taken before the write, so cfg.bck holds the last file on disk.
             if (File.Exists(cktFolder + contentsCfgBck))    { File.Delete(cktFolder + contentsCfgBck); }
-            File.Copy(cktFolder + contentsCfgCsv, cktFolder + contentsCfgBck);
+            if (File.Exists(cktFolder + contentsCfgCsv))    { File.Copy(cktFolder + contentsCfgCsv, cktFolder + contentsCfgBck); }
             File.WriteAllLines(cktFolder + contentsCfgCsv, newContents.ToArray(), System.Text.Encoding.GetEncoding("iso-8859-1"));
         }//SaveCfg
         #endregion Init_Methods
