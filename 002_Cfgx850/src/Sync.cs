@@ -251,7 +251,7 @@ namespace Cfg_x850
 
                 // After a read from the target, the configuration values take the target's values,
                 // so the next comparison matches.
-                if (project.vp.SyncronizationMode == -1)
+                if (project.vp.SyncronizationMode == -1 && project.vp.SyncronizationState)
                 {
                     project.vp.CFG_NMIX = project.vp.TGT_NMIX;
                     project.vp.CFG_NEU16 = project.vp.TGT_NEU16;
