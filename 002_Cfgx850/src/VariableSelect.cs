@@ -533,15 +533,19 @@ namespace Cfg_x850
                     //Posizionamento del form sulla variable selected
                     CalcolaPosizione();
 
-                    // The old name is the label text, which is "name-descr" when a description
-                    // exists, so it may not match a variable name.
+                    // The old name is the name of the variable with the current id, or the label
+                    // text when the id is not in the project.
                     newName = oldName = this.labelVariable.Text;
+                    if (Project.vp.vars_sorted.ContainsKey(_id)) {
+                        indice = Project.vp.vars_sorted.IndexOfKey(_id);
+                        newName = oldName = ((InfoVars)Project.vp.vars_sorted.GetByIndex(indice)).nome;
+                    }
                     DialogResult dr = filter.ShowDialog(this);
                     switch (dr) {
                         case DialogResult.Cancel:
                             filter.Hide();
-                            // Clears the shared selection on cancel, so the lookup below finds no
-                            // variable and ID becomes 0.
+                            // Clears the shared selection on cancel; the lookup below uses the old
+                            // name, so the current variable is kept.
                             Project.vp.SelectedVar = "";
                             break;
 
