@@ -323,7 +323,7 @@ namespace Cfg_x850
             {
                 // Fields must be written in the exact order cp_LedInit reads them by index.
                 // Adding, dropping or moving a pair shifts every later index. A ';' inside a text
-                // moves every later field the same way.
+                // is dropped when written, so it cannot move later fields.
                 sw.Write("135;LED;");
 
                 this.scriviSuFileVariabileDiControllo(sw);
@@ -340,8 +340,8 @@ namespace Cfg_x850
                 sw.Write(";TYPE;1");
                 sw.Write(";BACK COLOR;" + VarGlo.gestoreVarGloPagine.colorToTaltavio(this.bottoneBackColorOFF));
                 sw.Write(";SEL BACK COLOR;" + VarGlo.gestoreVarGloPagine.colorToTaltavio(this.bottoneSelColorON));
-                sw.Write(";TEXT OFF;" + this.scrittaOFF);
-                sw.Write(";TEXT ON;" + this.scrittaON);
+                sw.Write(";TEXT OFF;" + this.scrittaOFF.Replace(";", ""));
+                sw.Write(";TEXT ON;" + this.scrittaON.Replace(";", ""));
                 sw.Write(";TEXT COLOR;" + VarGlo.gestoreVarGloPagine.colorToTaltavio(getColoreTesto()));
                 sw.Write(";SEL TEXT COLOR;" + VarGlo.gestoreVarGloPagine.colorToTaltavio(getColoreTestoSelezionato()));
                 sw.Write(";FONT;" + this.getFontSize());
