@@ -85,9 +85,9 @@ namespace Cfg_x850 {
 		}
 		public void Clear() {
 			for (int i = 0; i < 64; i++) {
-				// After Clear the indexes run from 1 to 64, unlike the 0 to 63 given by the
+				// After Clear the indexes run from 0 to 63, as given by the
 				// constructor.
-				this.list[i].Clear(i + 1);
+				this.list[i].Clear(i);
 			}
 		}
 
