@@ -375,7 +375,7 @@ namespace Cfg_x850
             ftpElements[7] = new CfgElement();
             ftpElements[7] = this.ftpOpt_IP2_3;
             ftpElements[8] = new CfgElement();
-            ftpElements[9] = this.ftpOpt_IP2_4;
+            ftpElements[8] = this.ftpOpt_IP2_4;
             ftpElements[10] = new CfgElement();
             ftpElements[10] = this.ftpOpt_Port;
 
