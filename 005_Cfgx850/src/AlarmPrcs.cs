@@ -488,9 +488,8 @@ namespace Cfg_x850 {
                     return true;
                 else return false;
             }
-            // Assigning calls this same setter again, so any write recurses until the stack
-            // overflows; only the getter can be used.
-            set { OffsetLimited_0 = value; }
+            // Assignments are ignored; the value is derived from the SIM and REL slots.
+            set { }
         }
         public bool OffsetLimited_1
         {
@@ -500,7 +499,7 @@ namespace Cfg_x850 {
                     return true;
                 else return false;
             }
-            set { OffsetLimited_1 = value; }
+            set { }
         }
         public bool OffsetLimited_2
         {
@@ -510,7 +509,7 @@ namespace Cfg_x850 {
                     return true;
                 else return false;
             }
-            set { OffsetLimited_2 = value; }
+            set { }
         }
         public bool OffsetLimited_3
         {
@@ -520,7 +519,7 @@ namespace Cfg_x850 {
                     return true;
                 else return false;
             }
-            set { OffsetLimited_3 = value; }
+            set { }
         }
 
 
