@@ -118,7 +118,7 @@ namespace Cfg_x850.Code
                 f = true;
                 // Split-cool outputs that are enabled count as bound even when no record stored
                 // them, so this lookup runs on outputs that may not be keys in the list.
-                int id = (int)elencoUsciteAbbinateAPid[numeroUscita];
+                int id = elencoUsciteAbbinateAPid.Contains(numeroUscita) ? (int)elencoUsciteAbbinateAPid[numeroUscita] : 0;
                 if (id != 0)
                 {
                     // PID numbers start at 1, so id - 1 is the array index. PIDs 1, 3, 5… sit at
@@ -155,14 +155,14 @@ namespace Cfg_x850.Code
         public int getNumeroPid(uint numeroUscita)
         {
             int f = 0;
-            if (contains(numeroUscita)) f = (int)elencoUsciteAbbinateAPid[(int)numeroUscita];
+            if (contains(numeroUscita)) f = (int?)elencoUsciteAbbinateAPid[(int)numeroUscita] ?? 0;
             return f;
         }
 
         public int getNumeroPid(int numeroUscita)
         {
             int f = 0;
-            if (contains(numeroUscita)) f = (int)elencoUsciteAbbinateAPid[(int)numeroUscita];
+            if (contains(numeroUscita)) f = (int?)elencoUsciteAbbinateAPid[(int)numeroUscita] ?? 0;
             return f;
         }
 
