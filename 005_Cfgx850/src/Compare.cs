@@ -3632,6 +3632,11 @@ namespace Cfg_x850
 			// data.
 			SummaryOfTheAttributesOfTheXslProcessing.Trim();
 
+			if (listOfXmlProcessInfoAttributes.Count == 0)
+			{
+				return;
+			}
+
 			try
 			{
 				XmlNode OldRootAttributesOfXslProcessing			      = doc.FirstChild.NextSibling;
