@@ -192,9 +192,10 @@ namespace Cfg_x850
                 }
                 TRACK_SAMPLE_SEC = 0;
                 TRACK_SAMPLE_MIN = 0;
-                // 256 entries are cleared here. Codes 171 and 172 write indexes 256 and up, so the
-                // array has to be larger than this loop covers.
-                for(int i = 0;i<256;i++)
+                TREND_TRACK_SAMPLE_SEC = 0;
+                // Every entry is cleared here, including indexes 256 and up that codes 171 and 172
+                // write.
+                for(int i = 0;i<pro_alarm_type.Length;i++)
                 {
                     pro_alarm_type[i] = false;
                 }
@@ -938,6 +939,12 @@ namespace Cfg_x850
                                 for (int j = 0; j < 16; j++)
                                 {
                                     ushort.TryParse(row[2 + j], out PID_AL_HB_HIG_ON[j]);
+                                }
+                                break;
+                            case "202":
+                                for (int j = 0; j < 16; j++)
+                                {
+                                    ushort.TryParse(row[2 + j], out PID_AL_HB_LOAD[j]);
                                 }
                                 break;
                             case "203":
