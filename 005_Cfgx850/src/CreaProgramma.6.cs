@@ -116,10 +116,10 @@ namespace Cfg_x850
 										case 0x000A:
 										case 0x000C:
 										case 0x000D:
-											if (CFR_Active) {
-												// Add throws on a duplicate key, so two lines with
-												// the same address in testi.csv stop the run while
-												// the file is open and already truncated.
+											if (CFR_Active && parti.Length > 1 && !elencoVarAuditTrail_T.ContainsKey(indirizzo)) {
+												// A repeated address keeps its first entry, and a
+												// line without a second field is not added to the
+												// audit trail.
 												elencoVarAuditTrail_T.Add(indirizzo, parti[0]+";"+parti[1]+";1;" +"0;");
 											}
 											break;
