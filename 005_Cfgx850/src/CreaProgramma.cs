@@ -626,12 +626,12 @@ namespace Cfg_x850
                     case VT_MARKER:
                     case VT_DIGITAL_IN:
                     case VT_RET_MARKER:
-                    case VT_RET_REGISTER:
                         if (getVal.valueBool == true) retVal = "1"; else retVal = "0";
                         break;
                     case VT_ANALOG_OUT:
                     case VT_ANALOG_IN:
                     case VT_REGISTER:
+                    case VT_RET_REGISTER:
                     case VT_FUNCTIONALITY:
                     case VT_FW_ALARM:
                     case VT_RET_FUNCT_REGISTER:
