@@ -266,9 +266,18 @@ namespace Cfg_x850
 
         public void disconnect()
         {
-            this.ftpReader.Close();
-            this.ftpStream.Close();
-            this.ftpResponse.Close();
+            if (this.ftpReader != null)
+            {
+                this.ftpReader.Close();
+            }
+            if (this.ftpStream != null)
+            {
+                this.ftpStream.Close();
+            }
+            if (this.ftpResponse != null)
+            {
+                this.ftpResponse.Close();
+            }
             this.ftpRequest = null;
         }
 
@@ -436,7 +445,7 @@ namespace Cfg_x850
         }
 
         /// <summary>
-        /// Returns the text read from the MDTM response stream. It is null if reading failed and ""
+        /// Returns the MDTM response's LastModified value as text. It is null if reading failed and ""
         /// if the request failed.
         /// </summary>
         public string getFileCreatedDateTime(string fileName)
@@ -458,6 +467,7 @@ namespace Cfg_x850
                 try
                 {
                     str2 = reader.ReadToEnd();
+                    str2 = this.ftpResponse.LastModified.ToString();
                 }
                 catch (Exception exception)
                 {
@@ -750,7 +760,6 @@ namespace Cfg_x850
         }
 
         /// <summary>
-        /// No credentials are set here, so FtpWebRequest falls back to its default anonymous login.
         /// Lines are joined with '|' and then split, so the trailing '|' adds a final empty
         /// element: a two-line listing gives three elements.
         /// </summary>
@@ -760,6 +769,7 @@ namespace Cfg_x850
             try
             {
                 this.ftpRequest = (FtpWebRequest) WebRequest.Create(this.host + "/" + dir);
+                this.ftpRequest.Credentials = new NetworkCredential(this.user, this.pass);
                 this.ftpRequest.Method = "LIST";
                 this.ftpResponse = (FtpWebResponse) this.ftpRequest.GetResponse();
                 this.ftpStream = this.ftpResponse.GetResponseStream();
