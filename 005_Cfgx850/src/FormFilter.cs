@@ -191,10 +191,10 @@ namespace Cfg_x850
 
             // itemSelezionato stays empty unless some name is empty, so IndexOf usually returns -1
             // and the list opens with nothing selected.
-            int indice = listOriginal.IndexOf(itemSelezionato);
-            // Both fields point at the same list instance, so the full list is shown until a
-            // non-empty filter replaces listFiltered with a new list.
-            listFiltered = listOriginal;
+            // Both fields point at the same list instance when the filter box is empty;
+            // otherwise the text already in the box filters the list.
+            listFiltered = tB_filter.Text != "" ? listOriginal.FindAll(MyFilter) : listOriginal;
+            int indice = listFiltered.IndexOf(itemSelezionato);
             CaricaListaInFinestra(indice);
         }
 
