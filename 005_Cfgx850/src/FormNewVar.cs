@@ -232,9 +232,13 @@ namespace Cfg_x850
                     }
 
                     grigliaNuovaVariabile.Rows.Add(new object[] { renamingName, "", var.indirizzo, var.indirizzo_assoluto, comma_i, unit, "0", "", "", "", var.descrizione, var.noModifiable, cfr_on, cfr_audit, cfr_note });
-                    // The combo cell is set from the item at the numeric type position, so the
-                    // enum values must match the order of the full list.
-                    grigliaNuovaVariabile.Rows[0].Cells[6].Value = ((grigliaNuovaVariabile.Rows[0].Cells[6] as DataGridViewComboBoxCell).Items[(int)var.tipo]);
+                    // The combo cell is set from the item at the type's position in the full list,
+                    // which is the numeric type except for the last three entries.
+                    int tipoIndex = (int)var.tipo;
+                    if (var.tipo == tipoVar.Ret_Func_Register) tipoIndex = 16;
+                    else if (var.tipo == tipoVar.Func_2) tipoIndex = 17;
+                    else if (var.tipo == tipoVar.Ret_Func_Register_2) tipoIndex = 18;
+                    grigliaNuovaVariabile.Rows[0].Cells[6].Value = ((grigliaNuovaVariabile.Rows[0].Cells[6] as DataGridViewComboBoxCell).Items[tipoIndex]);
                     grigliaNuovaVariabile.Rows[0].Cells[7].Value = (int)var.tipo;
 
                     if (readOnly)
@@ -268,6 +272,10 @@ namespace Cfg_x850
                         }
                     }
                     VerificaIndirizzo();
+                    if (readOnly)
+                    {
+                        grigliaNuovaVariabile.Columns[0].ReadOnly = true;
+                    }
                 }
                 (grigliaNuovaVariabile.Rows[0].Cells[0] as DataGridViewTextBoxCell).MaxInputLength = 16;
             }
