@@ -99,7 +99,7 @@ namespace Cfg_x850
 			project.vp.addressIPtarget = textBoxIP.Text;
 			project.vp.defaultProxy = checkBoxProxy.Checked;
 			
-			project.vp.defaultValueType = groupBoxController.Text;
+			// defaultValueType has no control in this dialog and keeps its current value.
 			
 			project.vp.opt_print_ladder = cB_Print_Ladder.Checked;
 			project.vp.opt_print_ladder_comment = cB_Print_Ladder_Comment.Checked;
@@ -121,7 +121,7 @@ namespace Cfg_x850
 			
 			checkBoxProxy.Checked = project.vp.defaultProxy;
 			
-			groupBoxController.Text = project.vp.defaultValueType;
+			groupBoxController.Text = project.vp.getString("project.vp.contoller");
 			
 			cB_Print_Ladder.Checked = project.vp.opt_print_ladder;
 			cB_Print_Ladder_Comment.Checked = project.vp.opt_print_ladder_comment;
