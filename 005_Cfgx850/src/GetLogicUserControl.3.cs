@@ -1280,7 +1280,8 @@ namespace Cfg_x850
                     {
                         VarGlo.vp.spegniTaskModbus = true;
                     }
-                    result = 1;
+                    if (!VarGlo.vp.taskModbus.IsCompleted) result = 1;
+                    else VarGlo.vp.spegniTaskModbus = false;
                 }
             }
 
