@@ -61,10 +61,10 @@ namespace Cfg_x850
         public void RefreshingListVars()
         {
             int a = 0;
-            // Each removal comes from listFBForModbus_pre itself while it is being scanned by
-            // position, so the entries left move down while i keeps growing. The list is then
+            // Each removal comes from listFBForModbus_pre itself, so it is scanned by position
+            // from the end and the entries not yet visited keep their positions. The list is then
             // copied to listFBForModbus by a clone, so the two lists do not share entries.
-            for (int i = 0; i < project.vp.listFBForModbus_pre.Count; i++)
+            for (int i = project.vp.listFBForModbus_pre.Count - 1; i >= 0; i--)
             {
                 a = (int)project.vp.listFBForModbus_pre.GetKey(i);
                 RemoveToListVars(a);
@@ -180,7 +180,7 @@ namespace Cfg_x850
             // The menu items for changing the type are all disabled first, and then only the group
             // of the clicked instruction is enabled. The type can therefore only be changed to one
             // in the same group, which matches the check in toolStripMenu_selectTypeOperation.
-            Istruzione ist = (Istruzione)project.logiche.programma.istruzioni[posInList];
+            Istruzione ist = posInList > -1 ? (Istruzione)project.logiche.programma.istruzioni[posInList] : null;
             toolStripMenuItemModifyMATSP.Enabled = false;
             toolStripMenuItemModifyMATEM.Enabled = false;
             toolStripMenuItemModifyLOGIC.Enabled = false;
@@ -190,6 +190,7 @@ namespace Cfg_x850
             toolStripMenuItemModifyF0000.Enabled = false;
             toolStripMenuItemModifyPROGRAM.Enabled = false;
             toolStripMenuItemModifyCARBON.Enabled = false;
+            if (ist != null)
             switch (ist.tipo)
             {
                 case ((int)IstruzioniTipo.ADD):
