@@ -401,6 +401,7 @@ namespace Cfg_x850
                 this.Deselected(this.project.vp.panSelected);
             }
             this.newLogic.Visible = false;
+            this.addedLast_Logic_Trigger = false;
             this.tablessControlLogics.SelectedTab = this.tabPage_0_Hide;
         }
 
@@ -823,18 +824,18 @@ namespace Cfg_x850
         {
             try
             {
+                if (splash != null)
+                {
+                    this.CloseSplash();
+                }
                 if (splash == null)
                 {
                     splash = new SplashForm();
                     splash.connect(this.project);
                 }
-                else
-                {
-                    this.CloseSplash();
-                }
-                // A Thread cannot be started twice, so a new one is made only when none exists or
-                // the last one has stopped.
-                if ((this.splashThread == null) || (this.splashThread.ThreadState == ThreadState.Stopped))
+                // A Thread cannot be started twice, so a new one is made unless the existing one
+                // has never been started.
+                if ((this.splashThread == null) || (this.splashThread.ThreadState != ThreadState.Unstarted))
                 {
                     this.splashThread = new Thread(new ThreadStart(this.InitializeSplash));
                 }
@@ -858,6 +859,12 @@ namespace Cfg_x850
         {
             if (splash != null)
             {
+                // Wait until the form's handle belongs to the splash thread, so KillMe can reach it
+                // through Invoke.
+                while (!splash.InvokeRequired && (this.splashThread != null) && this.splashThread.IsAlive)
+                {
+                    Thread.Sleep(1);
+                }
                 if (splash.InvokeRequired)
                 {
                     splash.Invoke(new EventHandler(splash.KillMe));
@@ -876,8 +883,9 @@ namespace Cfg_x850
 
         private void textBoxTrace_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            string line = this.textBoxTrace.Lines[this.textBoxTrace.GetLineFromCharIndex(this.textBoxTrace.SelectionStart)];
-            this.EventiSuTrace(line);
+            int index = this.textBoxTrace.GetLineFromCharIndex(this.textBoxTrace.SelectionStart);
+            if (index < this.textBoxTrace.Lines.Length)
+                this.EventiSuTrace(this.textBoxTrace.Lines[index]);
         }
 
         /// <summary>
@@ -978,6 +986,12 @@ namespace Cfg_x850
                         break;
 
                     case 0x198:
+                    case 0x1a2:
+                    case 0x1a3:
+                    case 420:
+                    case 0x1a5:
+                    case 0x1a6:
+                    case 0x1a7:
                         this.project.vp.Deploy_Sequence_Error = this.project.vp.Deploy_Sequence_Value;
                         this.project.vp.Deploy_Sequence_Value = 0x378;
                         break;
