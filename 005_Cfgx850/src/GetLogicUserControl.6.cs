@@ -73,6 +73,7 @@ namespace Cfg_x850
         void button2_Click_1(object sender, EventArgs e)
         {
             newLogic.Visible = false;
+            addedLast_Logic_Trigger = false;
             tablessControlLogics.SelectedTab = tabPage_0_Hide;
         }
 
