@@ -739,7 +739,13 @@ namespace Cfg_x850
  
         private void dataGridViewAlarms_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
-            TextBox tb;
+            TextBox tb = e.Control as TextBox;
+            if (tb != null)
+            {
+                tb.KeyPress -= new KeyPressEventHandler(ColumnDelayS_KeyPress);
+                tb.KeyPress -= new KeyPressEventHandler(ColumnDelayM_KeyPress);
+                tb.KeyPress -= new KeyPressEventHandler(ColumnValue_KeyPress);
+            }
             // Column 11 holds seconds, 10 minutes, and 8 and 9 threshold and hysteresis. Each
             // column gets its own key filter on the editing TextBox.
             if (dataGridViewAlarms.CurrentCell.ColumnIndex == 11)
