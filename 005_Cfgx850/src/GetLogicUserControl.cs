@@ -107,10 +107,10 @@ namespace Cfg_x850
         public int posInList = -1;
 
         /// <summary>
-        /// Returned through IObjectSafety to declare that the control can be scripted and fed data
-        /// by its host page.
+        /// Returned through IObjectSafety; no safety options are declared, so the host applies its
+        /// own safety checks before scripting the control or feeding it data.
         /// </summary>
-        private ObjectSafetyOptions m_options = ObjectSafetyOptions.INTERFACESAFE_FOR_UNTRUSTED_CALLER | ObjectSafetyOptions.INTERFACESAFE_FOR_UNTRUSTED_DATA;
+        private ObjectSafetyOptions m_options = 0;
 
         private System.ComponentModel.IContainer components = null;
 
