@@ -147,6 +147,7 @@ namespace Cfg_x850
         public Immagine(string nome, string path, string NomeImmagineOriginale, Componente creatore)
         {
             this.NamePLK = nome;
+            padre = creatore;
 
             byte[] fileBytesimmagine = System.IO.File.ReadAllBytes(path);
 
@@ -283,7 +284,7 @@ namespace Cfg_x850
             {
                 for (int indice = 0; indice < lunghezzaResidua; indice++)
                 {
-                    this.checksum += contenuto[ultimaPosizioneValida + lunghezzaResidua];
+                    this.checksum += contenuto[ultimaPosizioneValida * 4 + indice];
                     this.checksum = this.checksum << 1;
                 }
             }
@@ -325,7 +326,7 @@ namespace Cfg_x850
 
                     FileStream fs = new FileStream(percorsoCompleto,FileMode.Open,FileAccess.Read);
 
-                    Image imm = System.Drawing.Image.FromStream(fs);
+                    Image imm = new Bitmap(System.Drawing.Image.FromStream(fs));
 
                     fs.Close();
 
@@ -381,7 +382,7 @@ namespace Cfg_x850
                     fout.WriteByte(0);
 
 
-                    checksum += 17;
+                    checksum += 257;
 
                     checksum = (checksum << 1) | checksum >> 31;
 
