@@ -180,7 +180,8 @@ namespace Cfg_x850
                         index = _comboBoxInput1.Items.IndexOf(name);
                         if (index != -1)
                             _comboBoxInput1.SelectedIndex = index;
-                        myData.commaInput[0] = v.comma();
+                        if (v != null)
+                            myData.commaInput[0] = v.comma();
                     }
                     break;
                 case 2:
@@ -194,7 +195,8 @@ namespace Cfg_x850
                         index = _comboBoxInput2.Items.IndexOf(name);
                         if (index != -1)
                             _comboBoxInput2.SelectedIndex = index;
-                        myData.commaInput[1] = v.comma();
+                        if (v != null)
+                            myData.commaInput[1] = v.comma();
                     }
                     break;
                 case 3:
@@ -208,7 +210,8 @@ namespace Cfg_x850
                         index = _comboBoxInput3.Items.IndexOf(name);
                         if (index != -1)
                             _comboBoxInput3.SelectedIndex = index;
-                        myData.commaInput[2] = v.comma();
+                        if (v != null)
+                            myData.commaInput[2] = v.comma();
                     }
                     break;
                 case 4:
@@ -222,7 +225,8 @@ namespace Cfg_x850
                         index = _comboBoxInput4.Items.IndexOf(name);
                         if (index != -1)
                             _comboBoxInput4.SelectedIndex = index;
-                        myData.commaInput[3] = v.comma();
+                        if (v != null)
+                            myData.commaInput[3] = v.comma();
                     }
                     break;
             }
@@ -814,6 +818,7 @@ namespace Cfg_x850
                         //aggiungo l'entry su struttura dati costanti
                         if (calculate)
                         {
+                            n = project.vp.list_costanti.Count;
                             myData.input[0] = (UInt32)(0x8000 + n);
                             addToGrid(n, value);
                         }
@@ -838,6 +843,7 @@ namespace Cfg_x850
                         {
                             if (calculate)
                             {
+                                n = project.vp.list_costanti.Count;
                                 myData.input[1] = (UInt32)(0x8000 + n);
                                 addToGrid(n, value);
                             }
@@ -861,6 +867,7 @@ namespace Cfg_x850
                         {
                             if (calculate)
                             {
+                                n = project.vp.list_costanti.Count;
                                 myData.input[2] = (UInt32)(0x8000 + n);
                                 //aggiungo l'entry su struttura dati costanti
                                 addToGrid(n, value);
@@ -885,6 +892,7 @@ namespace Cfg_x850
                         {
                             if (calculate)
                             {
+                                n = project.vp.list_costanti.Count;
                                 myData.input[3] = (UInt32)(0x8000 + n);
                                 //aggiungo l'entry su struttura dati costanti
                                 addToGrid(n, value);
