@@ -76,9 +76,9 @@ namespace Cfg_x850
             if (project.logiche.filtroVariabile != 0)
             {
                 // Requires LogicaSelezionata between 1 and the filtered count; 0 or a larger value
-                // makes this index throw. The value read here is 0-based, so it is compared below
-                // with the 1-based new_sel_log.
-                cur_sel_log = (int)project.logiche.elencoLogicheFiltrate[project.logiche.LogicaSelezionata - 1];
+                // makes this index throw. The value read here is 0-based, so it is made 1-based
+                // before being compared below with new_sel_log.
+                cur_sel_log = (int)project.logiche.elencoLogicheFiltrate[project.logiche.LogicaSelezionata - 1] + 1;
                 k = 0;
 
                 find_new_log = false;
@@ -161,7 +161,7 @@ namespace Cfg_x850
 
             if (project.logiche.filtroVariabile != 0)
             {
-                cur_sel_log = (int)project.logiche.elencoLogicheFiltrate[project.logiche.LogicaSelezionata - 1];
+                cur_sel_log = (int)project.logiche.elencoLogicheFiltrate[project.logiche.LogicaSelezionata - 1] + 1;
                 k = 0;
 
                 find_new_log = false;
