@@ -101,8 +101,9 @@ namespace Cfg_x850
         /// </summary>
         public void logicaSelezionataDec(bool ShiftPressed)
         {
+            bool mosso = LogicaSelezionata > 1;
             LogicaSelezionata--;
-            if (ShiftPressed)
+            if (ShiftPressed && (mosso || listLogicheSelezionate.Count == 0))
             {
                 ManageLogicToList(DEC);
             }
