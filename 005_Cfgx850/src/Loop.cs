@@ -738,9 +738,9 @@ namespace Cfg_x850
 			}
 		}
         /// <summary>
-        /// True only when both the SIM and REL flags of alarm 0 equal 1. The setter assigns the
-        /// property to itself, so any write recurses until StackOverflowException; the same holds
-        /// for the three properties below.
+        /// True only when both the SIM and REL flags of alarm 0 equal 1. The setter only raises a
+        /// change notification so that bindings read the derived value again; the same holds for
+        /// the three properties below.
         /// </summary>
         public bool OffsetLimited_0
         {
@@ -751,7 +751,7 @@ namespace Cfg_x850
             }
             set
             {
-                OffsetLimited_0 = value;
+                OnPropertyChanged("OffsetLimited_0");
             }
         }
         public bool OffsetLimited_1
@@ -763,7 +763,7 @@ namespace Cfg_x850
             }
             set
             {
-                OffsetLimited_1 = value;
+                OnPropertyChanged("OffsetLimited_1");
             }
         }
         public bool OffsetLimited_2
@@ -775,7 +775,7 @@ namespace Cfg_x850
             }
             set
             {
-                OffsetLimited_2 = value;
+                OnPropertyChanged("OffsetLimited_2");
             }
         }
         public bool OffsetLimited_3
@@ -787,7 +787,7 @@ namespace Cfg_x850
             }
             set
             {
-                OffsetLimited_3 = value;
+                OnPropertyChanged("OffsetLimited_3");
             }
         }
         /// <summary>
