@@ -256,7 +256,7 @@ namespace Cfg_x850
              // 
              this.cButt_AssRel_2.Appearance = System.Windows.Forms.Appearance.Button;
              this.cButt_AssRel_2.BackColor = System.Drawing.SystemColors.Control;
-             this.cButt_AssRel_2.DataBindings.Add("Checked", this.bsAlarmPrcs, "I179_ALARM_REL_1", true);
+             this.cButt_AssRel_2.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.bsAlarmPrcs, "I179_ALARM_REL_1", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
              this.cButt_AssRel_2.ForeColor = System.Drawing.SystemColors.ControlText;
              this.cButt_AssRel_2.IntValue = 0;
              this.cButt_AssRel_2.Location = new System.Drawing.Point(10, 242);
