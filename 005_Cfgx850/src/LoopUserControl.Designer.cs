@@ -362,7 +362,7 @@ namespace Cfg_x850
             // nTB_Ratio
             // 
             this.nTB_Ratio.AllowSpace = false;
-            this.nTB_Ratio.Comma = ((uint)(0));
+            this.nTB_Ratio.Comma = ((uint)(2u));
             this.nTB_Ratio.DataBindings.Add(new System.Windows.Forms.Binding("NumericValue", this.bsLoop, "I000_PID_SP_RATIO", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.nTB_Ratio.ForeColor = System.Drawing.Color.Black;
             this.nTB_Ratio.LimitControl = true;
