@@ -66,7 +66,7 @@ namespace Cfg_x850
 		[Flags]
 		private enum ObjectSafetyOptions { INTERFACESAFE_FOR_UNTRUSTED_CALLER = 0x00000001, INTERFACESAFE_FOR_UNTRUSTED_DATA = 0x00000002, INTERFACE_USES_DISPEX = 0x00000004, INTERFACE_USES_SECURITY_MANAGER = 0x00000008 }
 
-		private ObjectSafetyOptions m_options = ObjectSafetyOptions.INTERFACESAFE_FOR_UNTRUSTED_CALLER | ObjectSafetyOptions.INTERFACESAFE_FOR_UNTRUSTED_DATA;
+		private ObjectSafetyOptions m_options = 0;
 
 		public long GetInterfaceSafetyOptions(ref Guid iid,
 							   out Int32 pdwSupportedOptions,
@@ -79,6 +79,9 @@ namespace Cfg_x850
 		public long SetInterfaceSafetyOptions(ref Guid iid,
 							   Int32 dwOptionSetMask,
 							   Int32 dwEnabledOptions) {
+			if ((dwOptionSetMask & dwEnabledOptions & ~(Int32)m_options) != 0) {
+				return unchecked((int)0x80004005);
+			}
 			return 0;
 		}
 
@@ -89,10 +92,11 @@ namespace Cfg_x850
 			InitializeComponent();
 		}
 
-		~LoopUserControl() {    //destructor
-			if (project != null && project.simulatore != null) {
+		protected override void OnHandleDestroyed(EventArgs e) {    //window destroyed, not recreated
+			if (!RecreatingHandle && project != null && project.simulatore != null) {
 				project.simulatore.Close();
 			}
+			base.OnHandleDestroyed(e);
 		}
 
 		public void set_GetLogicPrjManager(GetLogicPrjManager prj) {
