@@ -178,7 +178,9 @@ namespace Cfg_x850
                                 else
                                 {
                                     // Any old level at or above LEV_ADMIN counts as admin here.
-                                    if (oldL < LEV_ADMIN)
+                                    if (!NamePermitted(newN, newL))
+                                        ret = CODE_NAME_RSRV;
+                                    else if (oldL < LEV_ADMIN)
                                     {
                                         uList[oldN].password = newP;
                                         uList[oldN].level = newL;
