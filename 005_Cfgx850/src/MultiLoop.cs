@@ -135,9 +135,15 @@ namespace Cfg_x850
             {
                 _index1 = value;
                 _index2 = _index1 + 1;
-                // Only "Index1" is raised even though Index2 and all the State properties now
-                // refer to other loops; bindings on those do not refresh from this notification.
+                // Index2 and all the State properties now refer to other loops, so they are
+                // raised too and bindings on those refresh.
                 OnPropertyChanged("Index1");
+                OnPropertyChanged("Index2");
+                OnPropertyChanged("StateCascade");
+                OnPropertyChanged("StateRatio1");
+                OnPropertyChanged("StateRatio2");
+                OnPropertyChanged("StateValve1");
+                OnPropertyChanged("StateValve2");
             }
         }
         public int Index2
@@ -150,6 +156,12 @@ namespace Cfg_x850
                 _index2 = value;
                 _index1 = _index2 - 1;                               
                 OnPropertyChanged("Index2");
+                OnPropertyChanged("Index1");
+                OnPropertyChanged("StateCascade");
+                OnPropertyChanged("StateRatio1");
+                OnPropertyChanged("StateRatio2");
+                OnPropertyChanged("StateValve1");
+                OnPropertyChanged("StateValve2");
             }
         }
         public int I178_PB_GR_PERC
