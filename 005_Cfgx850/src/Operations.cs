@@ -33,6 +33,7 @@ namespace Cfg_x850
             // The undo record is taken before removal, while the instruction is still at index.
             VarGlo.undoRedoLogiche.azione(UndoRedoLogicheAzioni.CANCELLA, index, (Istruzione)project.logiche.programma.istruzioni[index], null);
             project.logiche.programma.istruzioni.RemoveAt(index);
+            project.vp.numeroIstruzioni = (uint)project.logiche.programma.istruzioni.Count;
             if ((project.logiche.modeDirectOnLine) && (project.vp.modbusOnline)) 
             {
                 // The device command gets a 1-based position, so index 0 is sent as 1.
