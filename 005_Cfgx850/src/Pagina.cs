@@ -580,7 +580,10 @@ namespace Cfg_x850
         public void duplicaElencoComponenti()
         {
             this.elencoEditDaSistemare.Clear();
-            this.elencoEditDaSistemare = (SortedList)this.elencoComponenti.Clone();
+            for (int i = 0; i < this.elencoComponenti.Count; i++)
+            {
+                this.elencoEditDaSistemare.Add(i, this.elencoComponenti[i]);
+            }
 
             this.elencoStringheDaSistemare.Clear();
             this.elencoStringheDaSistemare = (SortedList)this.elencoStringhe.Clone();
