@@ -692,9 +692,9 @@ namespace Cfg_x850
                             case 21: case 22:
                             case 39: case 40:
                                 toAdd += "| ";
-                                // The constant test here reads inputCostante[2] while printing
-                                // input 1. Input 2 below uses the same flag.
-                                if (istruzioneCorrente.inputCostante[2] == false)
+                                // The constant test here reads inputCostante[1] while printing
+                                // input 1. Input 2 below uses its own flag.
+                                if (istruzioneCorrente.inputCostante[1] == false)
                                     scriviLabelAllineataDx(Input[1].nome, 18);
                                 else
                                     scriviLabelAllineataDx(istruzioneCorrente.input[1]+"", 18);
@@ -1197,8 +1197,8 @@ namespace Cfg_x850
                             break;
 
                         // Purge block: the P output is drawn as the first coil and F as a second
-                        // coil using out2_negato. The TWork and TFreeze rows both show input 2 or
-                        // its constant.
+                        // coil using out2_negato. The TWork and TFreeze rows show inputs 2 and 3 or
+                        // their constants.
                         case 41:
                             coperchioFunzione();
                             toAdd += "|    " ;
@@ -1234,10 +1234,10 @@ namespace Cfg_x850
                             toAdd = "";
 
                             toAdd += "| " ;
-                            if (istruzioneCorrente.inputCostante[2] == false)
-                                scriviLabelAllineataDx(Input[2].nome, 18);
+                            if (istruzioneCorrente.inputCostante[3] == false)
+                                scriviLabelAllineataDx(Input[3].nome, 18);
                             else
-                                scriviLabelAllineataDx(istruzioneCorrente.input[2]+"", 18);
+                                scriviLabelAllineataDx(istruzioneCorrente.input[3]+"", 18);
                             toAdd += " -----|TFreeze |";
                             project.vp.ladder.Add(toAdd);
                             toAdd = "";
