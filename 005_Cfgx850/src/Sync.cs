@@ -452,8 +452,8 @@ namespace Cfg_x850
                 voidState();
                 // After pulling everything from the target, the PC copy of the hardware
                 // description is made equal to the target's, so a later comparison in Sync_Shown
-                // finds them matching. This copy happens even if the upload failed.
-                if (project.vp.SyncronizationMode == -1)
+                // finds them matching. This copy happens only if the upload succeeded.
+                if (project.vp.SyncronizationMode == -1 && project.vp.SyncronizationState == true)
                 {
                     project.vp.CFG_NMIX = project.vp.TGT_NMIX;
                     project.vp.CFG_NEU16 = project.vp.TGT_NEU16;
