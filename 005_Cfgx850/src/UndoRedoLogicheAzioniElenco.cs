@@ -163,7 +163,7 @@ namespace Cfg_x850
                     #region ripristina la cancellazione
                     case UndoRedoLogicheAzioni.CANCELLA:
                         VarGlo.getLogicPrjManager.logiche.programma.istruzioni.RemoveAt(ure.posizione_posizioneIniziale);
-                        primaModificata = ure.posizioneFinale;
+                        primaModificata = Math.Max(ure.posizioneFinale, 1);
                         break;
                     #endregion
                     #region ripristina la modifica
@@ -314,6 +314,7 @@ namespace Cfg_x850
             UndoRedoLogicheElemento ure = new UndoRedoLogicheElemento();
             ure.AZIONE = azione_;
             ure.posizione_posizioneIniziale = posizione;
+            ure.posizioneFinale = posizione;
             // Deep copies keep the stored instructions apart from later edits to the live ones.
             ure.istruzioneVecchia = this.clonaIstruzione(istruzioneInizio);
             ure.istruzioneNuova = this.clonaIstruzione(istruzioneFine);
