@@ -503,7 +503,7 @@ namespace Cfg_x850 {
 						break;
 					case tipoVar.Func :
 						if ((indirizzo % 256) < 224)	nomeModbus = "PRO_FUNCTIONALITY["+(indirizzo % 256)+"]";
-						else nomeModbus = "PRO_FUNCTIONALITY["+((indirizzo % 256)-224)+"]";
+						else nomeModbus = "PRO_FUNCT_RECT["+((indirizzo % 256)-224)+"]";
 						break;
 					case tipoVar.Func_2 :
 						nomeModbus = "PRO_FUNCTIONALITY_2["+(indirizzo % 256)+"]";
@@ -1189,7 +1189,7 @@ namespace Cfg_x850 {
 		public bool calcolaRoVariabiliSistema2DaIndirizzoRelativo(uint indirizzo) {
 			bool r = false;
 
-			if ((indirizzo >= 9 && indirizzo <= 12) || (indirizzo >= 13 && indirizzo <= 16  && indirizzo == 17)) {
+			if ((indirizzo >= 9 && indirizzo <= 12) || ((indirizzo >= 13 && indirizzo <= 16)  || indirizzo == 17)) {
 				r = true;
 			}
 			
@@ -1661,6 +1661,7 @@ namespace Cfg_x850 {
 			project.vp.al_Program.Clear();
 			project.vp.al_Ret_Func.Clear();
 			project.vp.al_Ret_Func_2.Clear();
+			project.vp.al_Fw_Alarm.Clear();
 
 			project.vp.fileTesti.Clear();
 		}
@@ -2341,6 +2342,7 @@ namespace Cfg_x850 {
 					x = (numeroIstruzione+1).ToString();
 					if (u == "") {
 						insert = true;
+						v.scrittaInLinee = "";
 					}
 					else {
 						string[] temp = u.Split(',');
@@ -2373,6 +2375,7 @@ namespace Cfg_x850 {
 					x = (numeroIstruzione+1).ToString();
 					if (u == "") {
 						insert = true;
+						v.usataInLinee = "";
 					}
 					else {
 						string[] temp = u.Split(',');
