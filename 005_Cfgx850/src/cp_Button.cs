@@ -310,8 +310,8 @@ TEXT ON;;TEXT COLOR;65280;SEL TEXT COLOR;255;FONT;0;IMG;0;;IMGSEL;0;;STYLE;0
                 sw.Write(";doppio;" + VarGlo.gestoreVarGloPagine.colorToTaltavio(this.getColoreTestoSelezionato()));
                 sw.Write(";B SEL COLOR;" + VarGlo.gestoreVarGloPagine.colorToTaltavio(bottoneSelColorON));
                 sw.Write(";Livello;" + this.getEditLevel());
-                sw.Write(";TEXT OFF;" + scrittaOFF);
-                sw.Write(";TEXT ON;" + scrittaON);
+                sw.Write(";TEXT OFF;" + scrittaOFF.Replace(";", ""));
+                sw.Write(";TEXT ON;" + scrittaON.Replace(";", ""));
                 sw.Write(";TEXT COLOR;" + VarGlo.gestoreVarGloPagine.colorToTaltavio(this.getColoreTesto()));
                 sw.Write(";SEL TEXT COLOR;" + VarGlo.gestoreVarGloPagine.colorToTaltavio(this.getColoreTestoSelezionato()));
                 sw.Write(";FONT;" + this.getFontSize());
@@ -344,6 +344,7 @@ TEXT ON;;TEXT COLOR;65280;SEL TEXT COLOR;255;FONT;0;IMG;0;;IMGSEL;0;;STYLE;0
                 // The "0;name" layout puts the off name at index 38 and the on name at 41, which
                 // is the layout cp_ButtonInit reads for lines of 44 fields or fewer.
                 sw.Write(";IMG;0;" +immagineOFF.NamePLK);
+                string pcfNameOFF = pcfName;
  
                 //Immagine ON
                 pcfName = "";
@@ -372,8 +373,8 @@ TEXT ON;;TEXT COLOR;65280;SEL TEXT COLOR;255;FONT;0;IMG;0;;IMGSEL;0;;STYLE;0
                 
                 // The trailing PCF names make the line longer than 44 fields, so the new format is
                 // used when it is read back. These names are the ones read from indices 45 and 47.
-                sw.Write(";ORIGINALE_OFF;" + this.immagineOFF.NamePCF);
-                sw.Write(";ORIGINALE_ON;" + this.immagineON.NamePCF);
+                sw.Write(";ORIGINALE_OFF;" + pcfNameOFF);
+                sw.Write(";ORIGINALE_ON;" + pcfName);
 
                 sw.WriteLine();
                 retVal = true;
