@@ -171,7 +171,7 @@ namespace Cfg_x850
                 {
                     ;
                 }
-                else
+                else if (immagineON.NamePLK != "")
                 {
                     imgName = immagineON.NamePLK;
                     codeName = VarGlo.clearImageName(imgName);
@@ -190,7 +190,7 @@ namespace Cfg_x850
                 sw.Write("0" + ";" + immagineON.NamePLK);
 
                 sw.Write(";X1;" + this.getPosX() + ";Y1;" + this.getPosY() +
-                    ";ORIGINALE;" + this.immagineON.NamePCF  +
+                    ";ORIGINALE;" + pcfName  +
                     ";X2;" + (this.getPosX() + this.getLarghezza()).ToString() + ";Y2;" +
                     (this.getPosY() + this.getAltezza()));
 
