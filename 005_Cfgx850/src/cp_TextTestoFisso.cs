@@ -64,9 +64,9 @@ namespace Cfg_x850
             {
                 sw.Write("131");
                 sw.Write(";EDIT;0;");
-                // The text is written as is, so a semicolon inside it would shift every later
-                // field when the line is split on load.
-                sw.Write( testoFisso);
+                // A semicolon inside the text is written as a comma, so that it cannot shift
+                // any later field when the line is split on load.
+                sw.Write( testoFisso == null ? null : testoFisso.Replace(";", ","));
                 sw.Write(";X1;" + getPosX().ToString() + ";Y1;" + getPosY().ToString() + ";X2;" + (getPosX() + getLarghezza()).ToString() + ";Y2;" + (getPosY() + getAltezza()).ToString());
                 sw.Write(";type;6");
                 sw.Write(";FONT;" + getFontSize());
