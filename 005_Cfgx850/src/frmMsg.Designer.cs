@@ -46,6 +46,7 @@ namespace Cfg_x850
             this.button1.Size = new System.Drawing.Size(118, 40);
             this.button1.TabIndex = 4;
             this.button1.Text = "YES";
+            this.button1.DialogResult = System.Windows.Forms.DialogResult.Yes;
             this.button1.UseVisualStyleBackColor = false;
             // 
             // button2
