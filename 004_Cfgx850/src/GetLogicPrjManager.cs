@@ -732,6 +732,7 @@ namespace Cfg_x850 {
                 vp.CFG_PRG = ihwe.info.prg;
                 vp.CFG_GET_L = ihwe.info.getl;
                 vp.CFG_GET_V = ihwe.info.getv;
+                vp.CFG_CODE_SW = ihwe.info.codesw;
                 ModifySingleDataCfg(vp.temporaryUserPathAndFolderName);
                 ModifySingleTestiDefault(vp.temporaryUserPathAndFolderName);
             }
@@ -2046,7 +2047,7 @@ namespace Cfg_x850 {
                 && new Ftp("ftp://" + vp.addressIPtarget, vp.defaultValueUser, vp.defaultValuePassword, this).directoryListSimple("/data/retained/").Contains("cfg.csv")) {
                 WriteString(UserPathAnFolderName + "\\Log.txt", "  Ping OK - trasferimento in corso ? " + vp.downloadAllRun, false);
                 if (!vp.downloadAllRun) {
-                    vp.downloadAllRun = false;
+                    vp.downloadAllRun = true;
                     res1 = CreateWorkingFolders(UserPathAnFolderName, true);
                     if (res1) {
                         WriteString(UserPathAnFolderName + "\\Log.txt", "  Trasferimento in esecuzione", false);
@@ -2147,7 +2148,6 @@ namespace Cfg_x850 {
 
                         ris = true;
                     }
-                    ris = true;
                 }
             } else {
                 ris = false;
