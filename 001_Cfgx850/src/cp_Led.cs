@@ -361,8 +361,8 @@ namespace Cfg_x850
                 sw.Write(";BACK COLOR;" + VarGlo.gestoreVarGloPagine.colorToAxel(bottoneBackColorOFF));
                 sw.Write(";SEL BACK COLOR;" + VarGlo.gestoreVarGloPagine.colorToAxel(bottoneSelColorON));
 
-                sw.Write(";TEXT OFF;" + scrittaOFF);
-                sw.Write(";TEXT ON;" + scrittaON);
+                sw.Write(";TEXT OFF;" + scrittaOFF.Replace(";", ""));
+                sw.Write(";TEXT ON;" + scrittaON.Replace(";", ""));
 
                 sw.Write(";TEXT COLOR;" + VarGlo.gestoreVarGloPagine.colorToAxel(getColoreTesto()));
                 sw.Write(";SEL TEXT COLOR;" + VarGlo.gestoreVarGloPagine.colorToAxel(getColoreTestoSelezionato()));
