@@ -238,8 +238,8 @@ namespace Cfg_x850 {
 
                 sw.Write(";Livello;" + getEditLevel());
 
-                sw.Write(";TEXT OFF;" + scrittaOFF);
-                sw.Write(";TEXT ON;" + scrittaON);
+                sw.Write(";TEXT OFF;" + scrittaOFF.Replace(";", ""));
+                sw.Write(";TEXT ON;" + scrittaON.Replace(";", ""));
                 sw.Write(";TEXT COLOR;" + VarGlo.gestoreVarGloPagine.colorToTaltavio(getColoreTesto()));
                 sw.Write(";SEL TEXT COLOR;" + VarGlo.gestoreVarGloPagine.colorToTaltavio(getColoreTestoSelezionato()));
                 sw.Write(";FONT;" + getFontSize());
