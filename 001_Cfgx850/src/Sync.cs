@@ -193,7 +193,7 @@ namespace Cfg_x850
             if (operazioneAvviata)
             {
                 voidState();
-                if (project.vp.SyncronizationMode == -1)
+                if (project.vp.SyncronizationMode == -1 && project.vp.SyncronizationState)
                 {//dal target al pc le variabili sono sincrone e i file hanno la data di modifica aggiornata
                     project.vp.CFG_NMIX = project.vp.TGT_NMIX;
                     project.vp.CFG_NEU16 = project.vp.TGT_NEU16;
