@@ -284,8 +284,8 @@ namespace Cfg_x850
 
                 sw.Write(";BACK COLOR;" + VarGlo.gestoreVarGloPagine.colorToTaltavio(bottoneBackColorOFF));
                 sw.Write(";SEL BACK COLOR;" + VarGlo.gestoreVarGloPagine.colorToTaltavio(bottoneSelColorON));
-                sw.Write(";TEXT OFF;" + scrittaOFF);
-                sw.Write(";TEXT ON;" + scrittaON);
+                sw.Write(";TEXT OFF;" + scrittaOFF.Replace(";", ""));
+                sw.Write(";TEXT ON;" + scrittaON.Replace(";", ""));
                 sw.Write(";TEXT COLOR;" + VarGlo.gestoreVarGloPagine.colorToTaltavio(getColoreTesto()));
                 sw.Write(";SEL TEXT COLOR;" + VarGlo.gestoreVarGloPagine.colorToTaltavio(getColoreTestoSelezionato()));
                 sw.Write(";FONT;" + getFontSize());
