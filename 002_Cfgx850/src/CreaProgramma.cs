@@ -868,6 +868,7 @@ namespace Cfg_x850
                     case VT_ANALOG_IN:
                     case VT_ANALOG_OUT:
                     case VT_REGISTER:
+                    case VT_RET_REGISTER:
                     case VT_FUNCTIONALITY:
                     case VT_ALARM:
                     case VT_RET_FUNCT_REGISTER:
@@ -879,7 +880,6 @@ namespace Cfg_x850
                     case VT_MARKER:
                     case VT_DIGITAL_IN:
                     case VT_RET_MARKER:
-                    case VT_RET_REGISTER:
                         string format;
                         // Boolean types print as "1" or "0".
                         if (var.valueBool)
