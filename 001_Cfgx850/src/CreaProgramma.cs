@@ -166,9 +166,8 @@ namespace Cfg_x850 {
                     TREND_TRACK_ADDRESS[i] = 0;
                 TRACK_SAMPLE_SEC = 0;
                 TRACK_SAMPLE_MIN = 0;
-                // Only entries 0 to 255 are reset here. Entries set by codes 171 and 172 keep
-                // their earlier values when those codes are absent from the file.
-                for (int i = 0; i < 256; i++)
+                // Every entry is reset here, including those that codes 171 and 172 set.
+                for (int i = 0; i < pro_alarm_type.Length; i++)
                     pro_alarm_type[i] = false;
                 // The inner index is added after the base grows, so the blocks run from 0x1000 to
                 // 0xF000, each covering 256 addresses. For example, i = 0 clears 0x1000 to 0x10FF
@@ -769,6 +768,10 @@ namespace Cfg_x850 {
                             case "201":
                                 for (int i = 0; i < 16; i++)
                                     ushort.TryParse(sTemp[2 + i], out PID_AL_HB_HIG_ON[i]);
+                                break;
+                            case "202":
+                                for (int i = 0; i < 16; i++)
+                                    ushort.TryParse(sTemp[2 + i], out PID_AL_HB_LOAD[i]);
                                 break;
                             case "203":
                                 for (int i = 0; i < 16; i++)
