@@ -183,9 +183,9 @@ namespace Cfg_x850
 			{
 				listOriginal.Sort();
 			}
-			int index = listOriginal.IndexOf(isSelected);
 			// With no filter, listFiltered is the same list instance as listOriginal.
-			listFiltered = listOriginal;
+			listFiltered = (tB_filter.Text != "") ? listOriginal.FindAll(MyFilter) : listOriginal;
+			int index = listFiltered.IndexOf(isSelected);
 			CaricaListaInFinestra(index);
 		}
 
