@@ -86,7 +86,7 @@ namespace Cfg_x850
 
             clearFilter.Text = project.vp.getString("logUC.left.clear");
             comboBoxFiltroLabel.Text = project.vp.getString("logUC.left.filter");
-            clearFilter.Text = project.vp.getString("logUC.left.logUC.left.directonlineon");
+            buttonDirectOnLine.Text = project.vp.getString("logUC.left.logUC.left.directonlineon");
             buttonDirectOnLine.Text = project.vp.getString("logUC.left.logUC.left.directonlineoff");
             buttonInsertLogic.Text = project.vp.getString("logUC.left.inserlogic");
             buttonNewLogic.Text = project.vp.getString("logUC.left.newlogic");
