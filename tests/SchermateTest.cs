@@ -401,6 +401,22 @@ namespace Cfgx850.Tests
             }
         }
 
+        // J13: il doppio clic sulla casella dei messaggi ancora vuota della schermata Logic non lancia IndexOutOfRangeException
+        [Fact]
+        public void Traccia_DoppioClicSullaCasellaVuotaDellaSchermataLogic()
+        {
+            GetLogicPrjManager prj = Progetto(out _, 0);
+            using (FinestraPrincipale f = new FinestraPrincipale(prj))
+            {
+                f.Show();
+                Comune.Pompa();
+                Comune.Chiama(f, "Duplica", "FORNO");
+                GetLogicUserControl uc = Campo<GetLogicUserControl>(f, "schermataAperta");
+                Campo<TextBox>(uc, "textBoxTrace").Clear();
+                Comune.Chiama(uc, "textBoxTrace_MouseDoubleClick", uc, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
+            }
+        }
+
         [Fact]
         public void Orologi_DueSettimaneScritteIn233_240ERiaperte()
         {
