@@ -260,9 +260,9 @@ namespace Cfg_x850
                 // decimal, leaves valore at 0 and that 0 is compared and stored.
                 uint.TryParse(testoTB, out valore);
 
-                // A new undo step is recorded only when the parsed number differs from the stored
-                // one, so key presses that change nothing, like arrows, add no history.
-                if (valore != myData.input[quale])
+                // A new undo step is recorded only when the parsed number or the text differs from
+                // the stored one, so key presses that change nothing, like arrows, add no history.
+                if (valore != myData.input[quale] || testoTB != myData.inputValueCost(quale))
                 {
                     // This call passes the per slot undo helper, so the step is tied to the edited
                     // input.
