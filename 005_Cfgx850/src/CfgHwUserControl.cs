@@ -212,7 +212,7 @@ namespace Cfg_x850
 			return 0;
 		}
 
-		private ObjectSafetyOptions m_options = ObjectSafetyOptions.INTERFACESAFE_FOR_UNTRUSTED_DATA | ObjectSafetyOptions.INTERFACESAFE_FOR_UNTRUSTED_CALLER;
+		private ObjectSafetyOptions m_options = 0;
 		public class MinMax
 		{
 			public int min;
@@ -2548,12 +2548,13 @@ namespace Cfg_x850
         #region Chiamate
 
         // ***************** Chiamate
-        ~CfgHwUserControl()
+        protected override void OnHandleDestroyed(EventArgs e)
 		{
-			if (project.simulatore != null)
+			if (!RecreatingHandle && project != null && project.simulatore != null)
 			{
 				project.simulatore.Close();
 			}
+			base.OnHandleDestroyed(e);
 		}
 		#endregion
 	}
