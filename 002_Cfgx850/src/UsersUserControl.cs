@@ -48,8 +48,7 @@ namespace Cfg_x850
             INTERFACE_USES_SECURITY_MANAGER         = 0x00000008
             }
 
-        ObjectSafetyOptions m_options = ObjectSafetyOptions.INTERFACESAFE_FOR_UNTRUSTED_CALLER |
-            ObjectSafetyOptions.INTERFACESAFE_FOR_UNTRUSTED_DATA;
+        ObjectSafetyOptions m_options = 0;
 
         GetLogicPrjManager project;
         UserValuesLabel userValueSelected;
@@ -123,13 +122,14 @@ namespace Cfg_x850
 
 
 //---------------------------------
-		~UsersUserControl()
+		protected override void OnHandleDestroyed(EventArgs e)
 //---------------------------------
 		{   
-            if (project != null && project.simulatore != null)
+            if (!RecreatingHandle && project != null && project.simulatore != null)
             {
                 project.simulatore.Close();
             }
+            base.OnHandleDestroyed(e);
 		}
 
 		//---------------------------------
