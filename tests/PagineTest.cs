@@ -112,6 +112,28 @@ namespace Cfgx850.Tests
             Assert.Equal(righe, RighePagina(cartella, 2));
         }
 
+        // Il bottone di sistema salva il B SEL COLOR del suo record, non il T COLOR; riaperto e risalvato non cambia
+        [Fact]
+        public void BottoneSistema_BSelColorSalvatoERiletto()
+        {
+            string cartella = Comune.NuovaCartella();
+            GetLogicPrjManager prj = Comune.Apri(cartella, "--type", "3850");
+            Form f;
+            GetViewUserControl uc = Schermata(prj, out f);
+            Inserisci(uc, "buttonStartProg_Click", 60, 30);
+            Assert.True(prj.Save());
+            f.Close();
+            string riga = RighePagina(cartella, 1).Single();
+            Assert.Contains(";T COLOR;255;", riga);
+            Assert.Contains(";B SEL COLOR;0;", riga);
+
+            prj = Comune.Apri(cartella, "--type", "3850");
+            uc = Schermata(prj, out f);
+            Assert.True(prj.Save());
+            f.Close();
+            Assert.Equal(riga, RighePagina(cartella, 1).Single());
+        }
+
         // Il testo confermato con Invio va al solo testo selezionato: allineandone poi due, ognuno tiene il suo; quello scritto
         // senza Invio non passa all'altro testo, ne' il suo prende la scritta del primo ricaricata nella casella dal rettangolo
         [Fact]
