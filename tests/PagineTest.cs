@@ -234,6 +234,34 @@ namespace Cfgx850.Tests
             Assert.Equal(accettata ? 0 : 1, messaggi.Count);
         }
 
+        // Riaperto un progetto che dell'immagine del bottone ha solo il .plk, l'immagine e' riletta dal .plk e il bottone la tiene
+        [Fact]
+        public void ImmagineSoloPlk_RilettaAllaRiapertura()
+        {
+            string cartella = Comune.NuovaCartella();
+            string png = Path.Combine(Comune.NuovaCartella(), "pulsante.png");
+            using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(20, 10)) b.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            GetLogicPrjManager prj = Comune.Apri(cartella, "--type", "2850");
+            Form f;
+            GetViewUserControl uc = Schermata(prj, out f);
+            Inserisci(uc, "buttonInserisciButton_Click", 20, 20);
+            Seleziona(10, 10, 200, 100);
+            Timer t = RispondiDialoghi(png, new List<string>());
+            Chiama(uc, "newImageON_Click", uc, EventArgs.Empty);
+            t.Dispose();
+            Assert.True(prj.Save());
+            f.Close();
+            string riga = RighePagina(cartella, 1).Single();
+            File.Delete(Path.Combine(cartella, ".working", "images", "pulsante.png"));
+
+            prj = Comune.Apri(cartella, "--type", "2850");
+            uc = Schermata(prj, out f);
+            Assert.True(File.Exists(Path.Combine(cartella, ".working", "images", "pulsante.png")));
+            Assert.True(prj.Save());
+            f.Close();
+            Assert.Equal(riga, RighePagina(cartella, 1).Single());
+        }
+
         // Trascinato oltre il bordo il LED si ferma dentro la pagina del modello; una X o una Y oltre il bordo lo ferma allo
         // stesso punto, dove resta riaperto il progetto; una larghezza oltre il bordo e' rifiutata
         [Theory]
