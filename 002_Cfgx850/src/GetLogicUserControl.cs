@@ -335,7 +335,7 @@ namespace Cfg_x850
 
         public int posInList = -1;
 
-        private ObjectSafetyOptions m_options = ObjectSafetyOptions.INTERFACESAFE_FOR_UNTRUSTED_CALLER | ObjectSafetyOptions.INTERFACESAFE_FOR_UNTRUSTED_DATA;
+        private ObjectSafetyOptions m_options = 0;
 
         private IContainer components = null;
 
