@@ -150,6 +150,26 @@ namespace Cfgx850.Tests
             Assert.Equal(new[] { minuti, minuti }, prj.logiche.programma.istruzioni.Cast<Istruzione>().Select(i => i.tempoBase));
         }
 
+        // J13: l'aggiunta in fondo annullata con la X non resta in attesa: il blocco inserito prima del primo va in testa
+        [Fact]
+        public void AggiuntaInFondoAnnullata_InserimentoPrimaDelBloccoAlSuoPosto()
+        {
+            string cartella = Comune.NuovaCartella();
+            GetLogicPrjManager prj = Comune.Apri(cartella);
+            Form f;
+            GetLogicUserControl uc = Schermata(prj, out f);
+            Blocchi(uc, 3, 4, 19);
+            Chiama(uc, "buttonNewLogic_Click", uc, EventArgs.Empty);
+            Chiama(uc, "button2_Click_1", uc, EventArgs.Empty);
+            uc.posInList = 0;
+            Chiama(uc, "toolStripMenuItemInsertBefore_Click", uc, EventArgs.Empty);
+            Chiama(uc, "newLogicAction", 1u);
+            prj.Save();
+            f.Close();
+            string[] csv = File.ReadAllLines(Path.Combine(cartella, ".working", "program", "program_13_ZONE_CFG_5.csv"));
+            Assert.Equal(new[] { "1", "3", "4", "19" }, csv.Where(r => r.StartsWith("111;")).Select(r => r.Split(';')[5]));
+        }
+
         // J14: i nomi che FormNewVar rifiuta (vuoto, carattere non valido, troppo lungo, "unused", già usato)
         [Theory]
         [InlineData("", -3)]
