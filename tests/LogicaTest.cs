@@ -170,6 +170,20 @@ namespace Cfgx850.Tests
             Assert.Equal(new[] { "1", "3", "4", "19" }, csv.Where(r => r.StartsWith("111;")).Select(r => r.Split(';')[5]));
         }
 
+        // J12: lo splash di un'operazione breve, chiuso appena aperto, si chiude davvero: il suo thread finisce
+        [Fact]
+        public void SplashChiusoAppenaAperto_IlSuoThreadFinisce()
+        {
+            GetLogicPrjManager prj = Comune.Apri(Comune.NuovaCartella());
+            Form f;
+            GetLogicUserControl uc = Schermata(prj, out f);
+            uc.StartSplash("Upload");
+            uc.CloseSplash();
+            bool finito = Campo<System.Threading.Thread>(uc, "splashThread").Join(5000);
+            f.Close();
+            Assert.True(finito);
+        }
+
         // J14: i nomi che FormNewVar rifiuta (vuoto, carattere non valido, troppo lungo, "unused", già usato)
         [Theory]
         [InlineData("", -3)]
