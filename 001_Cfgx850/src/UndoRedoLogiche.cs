@@ -131,13 +131,11 @@ namespace Cfg_x850
                 {
                     case UndoRedoLogicheAzioni.AGGIUNGI:
                         VarGlo.getLogicPrjManager.logiche.programma.istruzioni.Insert(elemento.posizione_posizioneIniziale, elemento.istruzioneNuova);
-                        // Uses posizioneFinale, which the instruction overloads never set, so in
-                        // that case it stays 0 and the selection goes to 1.
                         posizioneFinale = elemento.posizioneFinale + 1;
                         break;
                     case UndoRedoLogicheAzioni.CANCELLA:
                         VarGlo.getLogicPrjManager.logiche.programma.istruzioni.RemoveAt(elemento.posizione_posizioneIniziale);
-                        posizioneFinale = elemento.posizioneFinale;
+                        posizioneFinale = Math.Max(elemento.posizioneFinale, 1);
                         break;
                     case UndoRedoLogicheAzioni.MODIFICA:
                         VarGlo.getLogicPrjManager.logiche.programma.istruzioni.RemoveAt(elemento.posizione_posizioneIniziale);
@@ -267,6 +265,7 @@ namespace Cfg_x850
             UndoRedoLogicheElemento elemento = new UndoRedoLogicheElemento();
             elemento.AZIONE = azione_;
             elemento.posizione_posizioneIniziale = posizione;
+            elemento.posizioneFinale = posizione;
             // Deep copies are taken so that later edits to the live instructions do not change the
             // history. A null input is stored as null.
             elemento.istruzioneVecchia = clonaIstruzione(istruzioneInizio);
