@@ -136,7 +136,7 @@ namespace Cfg_x850
                         VarGlo.getLogicPrjManager.logiche.programma.istruzioni.RemoveAt(element.posizione_posizioneIniziale);
                         // Not incremented: after the removal, the following line takes the deleted
                         // one's place.
-                        lineASelected = element.posizioneFinale;
+                        lineASelected = Math.Max(element.posizioneFinale, 1);
                         break;
                     case UndoRedoLogicheAzioni.MODIFICA:
                         VarGlo.getLogicPrjManager.logiche.programma.istruzioni.RemoveAt(element.posizione_posizioneIniziale);
@@ -279,6 +279,7 @@ namespace Cfg_x850
             UndoRedoLogicheElemento element = new UndoRedoLogicheElemento();
             element.AZIONE = azione_;
             element.posizione_posizioneIniziale = posizione;
+            element.posizioneFinale = posizione;
             // Copies are stored so that later edits to the live instruction do not change the
             // history.
             element.istruzioneVecchia = clonaIstruzione(istruzioneInizio);
