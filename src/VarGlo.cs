@@ -430,6 +430,7 @@ namespace Cfg_x850
             string path = vp.temporaryUserPathAndFolderName + "\\.working\\images";
             if (!Directory.Exists(path)) return;
             al_ImmaginiOriginali.clear();
+            vp.al_Image.Clear();
             foreach (string file in Directory.GetFiles(path))
             {
                 string nome = Path.GetFileNameWithoutExtension(file);
