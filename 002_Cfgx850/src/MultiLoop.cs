@@ -130,12 +130,19 @@ namespace Cfg_x850
         public int Index1
         {
             get { return _index1; }
-            // Only "Index1" is raised here, even though Index2 changes too.
+            // Index2 and all the State properties now refer to other loops, so they are raised
+            // too.
             set
             {
                 _index1 = value;
                 _index2 = _index1 + 1;
                 OnPropertyChanged("Index1");
+                OnPropertyChanged("Index2");
+                OnPropertyChanged("StateCascade");
+                OnPropertyChanged("StateRatio1");
+                OnPropertyChanged("StateRatio2");
+                OnPropertyChanged("StateValve1");
+                OnPropertyChanged("StateValve2");
             }
         }
 
@@ -148,6 +155,12 @@ namespace Cfg_x850
                 _index2 = value;
                 _index1 = _index2 - 1;
                 OnPropertyChanged("Index2");
+                OnPropertyChanged("Index1");
+                OnPropertyChanged("StateCascade");
+                OnPropertyChanged("StateRatio1");
+                OnPropertyChanged("StateRatio2");
+                OnPropertyChanged("StateValve1");
+                OnPropertyChanged("StateValve2");
             }
         }
 
