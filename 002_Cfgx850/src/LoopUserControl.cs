@@ -29,8 +29,7 @@ namespace Cfg_x850
         /// This mask is the only value GetInterfaceSafetyOptions reports. SetInterfaceSafetyOptions
         /// never changes it.
         /// </summary>
-        private ObjectSafetyOptions m_options = ObjectSafetyOptions.INTERFACESAFE_FOR_UNTRUSTED_CALLER |
-                                                    ObjectSafetyOptions.INTERFACESAFE_FOR_UNTRUSTED_DATA;
+        private ObjectSafetyOptions m_options = 0;
 
         /// <summary>
         /// There is one overview panel per loop, indexed from 0 to 15 to match the 16 loops in
@@ -191,11 +190,13 @@ namespace Cfg_x850
         }
 
         /// <summary>
-        /// The requested mask is ignored and S_OK is returned, so the options reported by
-        /// GetInterfaceSafetyOptions never change.
+        /// A request to enable an option outside the mask fails with E_FAIL; anything else returns
+        /// S_OK, so the options reported by GetInterfaceSafetyOptions never change.
         /// </summary>
         public long SetInterfaceSafetyOptions(ref System.Guid iid, Int32 dwOptionSetMask, Int32 dwEnabledOptions)
         {
+            if ((dwOptionSetMask & dwEnabledOptions & ~(Int32)m_options) != 0)
+                return unchecked((int)0x80004005);
             return 0;
         }
         #endregion
