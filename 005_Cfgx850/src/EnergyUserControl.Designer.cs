@@ -25,8 +25,7 @@ namespace Cfg_x850
             INTERFACE_USES_SECURITY_MANAGER = 8,
         }
 
-        private ObjectSafetyOptions m_options = ObjectSafetyOptions.INTERFACESAFE_FOR_UNTRUSTED_CALLER |
-                                                 ObjectSafetyOptions.INTERFACESAFE_FOR_UNTRUSTED_DATA;
+        private ObjectSafetyOptions m_options = 0;
 
         [ComRegisterFunction]
         public static void RegisterClass(string key)
