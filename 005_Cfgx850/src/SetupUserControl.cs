@@ -21,7 +21,7 @@ namespace Cfg_x850
     {
 
         #region safety
-        private ObjectSafetyOptions m_options = ObjectSafetyOptions.INTERFACESAFE_FOR_UNTRUSTED_CALLER | ObjectSafetyOptions.INTERFACESAFE_FOR_UNTRUSTED_DATA;
+        private ObjectSafetyOptions m_options = 0;
 
         private enum ObjectSafetyOptions
         {
