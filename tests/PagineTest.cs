@@ -112,6 +112,28 @@ namespace Cfgx850.Tests
             Assert.Equal(righe, RighePagina(cartella, 2));
         }
 
+        // Il bottone di sistema salva il B SEL COLOR del suo record, non il T COLOR; riaperto e risalvato non cambia
+        [Fact]
+        public void BottoneSistema_BSelColorSalvatoERiletto()
+        {
+            string cartella = Comune.NuovaCartella();
+            GetLogicPrjManager prj = Comune.Apri(cartella, "--type", "3850");
+            Form f;
+            GetViewUserControl uc = Schermata(prj, out f);
+            Inserisci(uc, "buttonStartProg_Click", 60, 30);
+            Assert.True(prj.Save());
+            f.Close();
+            string riga = RighePagina(cartella, 1).Single();
+            Assert.Contains(";T COLOR;255;", riga);
+            Assert.Contains(";B SEL COLOR;0;", riga);
+
+            prj = Comune.Apri(cartella, "--type", "3850");
+            uc = Schermata(prj, out f);
+            Assert.True(prj.Save());
+            f.Close();
+            Assert.Equal(riga, RighePagina(cartella, 1).Single());
+        }
+
         // Il testo confermato con Invio va al solo testo selezionato: allineandone poi due, ognuno tiene il suo; quello scritto
         // senza Invio non passa all'altro testo, ne' il suo prende la scritta del primo ricaricata nella casella dal rettangolo
         [Fact]
@@ -212,6 +234,34 @@ namespace Cfgx850.Tests
             Assert.Equal(accettata ? 0 : 1, messaggi.Count);
         }
 
+        // Riaperto un progetto che dell'immagine del bottone ha solo il .plk, l'immagine e' riletta dal .plk e il bottone la tiene
+        [Fact]
+        public void ImmagineSoloPlk_RilettaAllaRiapertura()
+        {
+            string cartella = Comune.NuovaCartella();
+            string png = Path.Combine(Comune.NuovaCartella(), "pulsante.png");
+            using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(20, 10)) b.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            GetLogicPrjManager prj = Comune.Apri(cartella, "--type", "2850");
+            Form f;
+            GetViewUserControl uc = Schermata(prj, out f);
+            Inserisci(uc, "buttonInserisciButton_Click", 20, 20);
+            Seleziona(10, 10, 200, 100);
+            Timer t = RispondiDialoghi(png, new List<string>());
+            Chiama(uc, "newImageON_Click", uc, EventArgs.Empty);
+            t.Dispose();
+            Assert.True(prj.Save());
+            f.Close();
+            string riga = RighePagina(cartella, 1).Single();
+            File.Delete(Path.Combine(cartella, ".working", "images", "pulsante.png"));
+
+            prj = Comune.Apri(cartella, "--type", "2850");
+            uc = Schermata(prj, out f);
+            Assert.True(File.Exists(Path.Combine(cartella, ".working", "images", "pulsante.png")));
+            Assert.True(prj.Save());
+            f.Close();
+            Assert.Equal(riga, RighePagina(cartella, 1).Single());
+        }
+
         // Trascinato oltre il bordo il LED si ferma dentro la pagina del modello; una X o una Y oltre il bordo lo ferma allo
         // stesso punto, dove resta riaperto il progetto; una larghezza oltre il bordo e' rifiutata
         [Theory]
@@ -270,6 +320,41 @@ namespace Cfgx850.Tests
             Assert.Single(pagina.Controls);
             Assert.Equal(50, pagina.Controls[0].Left);
             f.Close();
+        }
+
+        // Una costante negativa scritta in un ingresso numerico del blocco (ADD) va nel programma salvato, anche se come
+        // numero senza segno vale lo 0 che l'ingresso aveva
+        [Fact]
+        public void CostanteNegativaScrittaNelBlocco_Salvata()
+        {
+            string cartella = Comune.NuovaCartella();
+            GetLogicPrjManager prj = Comune.Apri(cartella);
+            Form f = new Form { Width = 1400, Height = 900 };
+            GetLogicUserControl uc = new GetLogicUserControl { Dock = DockStyle.Fill };
+            f.Controls.Add(uc);
+            prj.SetProgram("program_13_ZONE_CFG_5.csv");
+            uc.set_GetLogicPrjManager(prj);
+            uc.set_EmbeddedMode(true);
+            f.Show();
+            Pompa();
+            Chiama(uc, "buttonNewLogic_Click", uc, EventArgs.Empty);
+            Chiama(uc, "newLogicAction", 4u);
+            Chiama(uc, "timer1_Tick", uc, EventArgs.Empty);
+            Chiama(uc, "tabControl1select");
+            Pompa();
+            LogicaBase blocco = prj.logiche._logiche[0];
+            // il bottone dell'ingresso numerico lo fa costante, poi "-5" scritto un tasto alla volta
+            Chiama(blocco, "_buttonInput_negato_Click", blocco, EventArgs.Empty, 1);
+            ComboBox in2 = Campo<ComboBox>(blocco, "_comboBoxInput2");
+            foreach (string testo in new[] { "-", "-5" })
+            {
+                in2.Text = testo;
+                Chiama(blocco, "_comboBoxInput_KeyUp", in2, new KeyEventArgs(Keys.D5), 1);
+            }
+            prj.Save();
+            f.Close();
+            string[] csv = File.ReadAllLines(Path.Combine(cartella, ".working", "program", "program_13_ZONE_CFG_5.csv"));
+            Assert.Contains("130;0;-5;0;", csv);
         }
     }
 }
