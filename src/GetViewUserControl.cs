@@ -1,512 +1,747 @@
-// Editor delle pagine custom: gestori collegati dal designer (001) che nessuna copia contiene, scelta pagina, tasti e impaginazione dei pannelli proprieta'.
 using System;
-using System.Drawing;
 using System.Windows.Forms;
+using System.Text;
+using System.Drawing;
+using System.Net.NetworkInformation;
+using System.Resources;
+using System.Reflection;
+using System.Security;
+using System.Runtime.InteropServices;
+using Microsoft.Win32;
+
 
 namespace Cfg_x850
 {
-    public partial class GetViewUserControl
+    [ProgId("GetLogic_160.GetViewUserControl"), ComVisible(true),
+    Guid("5A0A551B-20B2-4D47-9818-7466F29EC3AD"), ClassInterface(ClassInterfaceType.None)]
+    public partial class GetViewUserControl : UserControl, IObjectSafety, IGetViewUserControl
     {
-        // controlli usati dai metodi della copia 002 ma assenti dal designer 001
-        private PictureBox overImp_Img = new PictureBox();
-        private Button button_Cancel_Img = new Button();
-        private pAlign_States alignPanel_State = pAlign_States.INIT;
-
-        #region PAGINE
-
-        public void selectPagina1()
+        public GetLogicPrjManager project;
+        private System.Windows.Forms.Panel panelPosizioneDimensione;
+        private System.Windows.Forms.Button buttonCopy;
+        private System.Windows.Forms.Button cancellaButton;
+        private System.Windows.Forms.Panel pannelloAllineamenti;
+        private System.Windows.Forms.Button stessaLarghezza;
+        private System.Windows.Forms.Button stessaAltezza;
+        private System.Windows.Forms.Button equidistanzaVerticale;
+        private System.Windows.Forms.Button equidistanzaOrizzontale;
+        private System.Windows.Forms.Button allineaBasso;
+        private System.Windows.Forms.Button allineaDestra;
+        private System.Windows.Forms.Button allineaAlto;
+        private System.Windows.Forms.Button allineaSX;
+        private System.Windows.Forms.Button buttonInserisciImage;
+        private System.Windows.Forms.Button buttonInserisciText;
+        private System.Windows.Forms.Button buttonInserisciButton;
+        private System.Windows.Forms.Button buttonInserisciPage;
+        private System.Windows.Forms.Button buttonInserisciProgress;
+        private System.Windows.Forms.Button buttonInserisciEdit;
+        private System.Windows.Forms.Button buttonInserisciNote;
+        private System.Windows.Forms.Button buttonInserisciLed;
+        private System.Windows.Forms.Button buttonInserisciSet;
+        private System.Windows.Forms.Panel panelPage;
+        private System.Windows.Forms.Button buttonCustom10;
+        private System.Windows.Forms.Button buttonCustom9;
+        private System.Windows.Forms.Button buttonCustom8;
+        private System.Windows.Forms.Button buttonCustom7;
+        private System.Windows.Forms.Button buttonCustom6;
+        private System.Windows.Forms.Button buttonCustom5;
+        private System.Windows.Forms.Button buttonCustom4;
+        private System.Windows.Forms.Button buttonProg;
+        private System.Windows.Forms.Button buttonCustom3;
+        private System.Windows.Forms.Button buttonCustom2;
+        private System.Windows.Forms.Button buttonCustom1;
+        private System.Windows.Forms.Button buttonSegment;
+        private System.Windows.Forms.Button buttonWClock;
+        private System.Windows.Forms.Button buttonStartProg;
+        private System.Windows.Forms.Button buttonAlarm;
+        private System.Windows.Forms.Button buttonTrend;
+        private System.Windows.Forms.Button buttonDateTime;
+        private System.Windows.Forms.Button buttonPID1;
+        private System.Windows.Forms.Button buttonMenu;
+        private System.Windows.Forms.Button buttonPID2;
+        private System.Windows.Forms.Button buttonUsbExp;
+        private System.Windows.Forms.Panel panelSelezionePagina;
+        private System.Windows.Forms.Button pagina2;
+        private System.Windows.Forms.Button pagina7;
+        private System.Windows.Forms.Button pagina1;
+        private System.Windows.Forms.Button pagina8;
+        private System.Windows.Forms.Button pagina4;
+        private System.Windows.Forms.Button pagina9;
+        private System.Windows.Forms.Button pagina6;
+        private System.Windows.Forms.Button pagina3;
+        private System.Windows.Forms.Button pagina10;
+        private System.Windows.Forms.Button pagina5;
+        private System.Windows.Forms.Panel panel3DToggle;
+        private System.Windows.Forms.Button buttonNormalToggle;
+        private System.Windows.Forms.Button button3dFlat;
+        private System.Windows.Forms.Panel panelFontSize;
+        private System.Windows.Forms.ComboBox fontSizeComboBox;
+        private System.Windows.Forms.Label fontSizeText;
+        private System.Windows.Forms.Panel panelImmagini;
+        private System.Windows.Forms.Button newImageOFF;
+        private System.Windows.Forms.Button newImageON;
+        private System.Windows.Forms.TextBox nomeImmagineOFF;
+        private System.Windows.Forms.Label immagineOFF;
+        private System.Windows.Forms.TextBox nomeImmagineON;
+        private System.Windows.Forms.Label immagineON;
+        private System.Windows.Forms.Panel panelEditLevel;
+        private System.Windows.Forms.ComboBox comboBoxEditLevel;
+        private System.Windows.Forms.Label editLevelString;
+        private System.Windows.Forms.Panel panelColore;
+        private System.Windows.Forms.TextBox backColorValueRed;
+        private System.Windows.Forms.TextBox foreColorValueBlue;
+        private System.Windows.Forms.TextBox foreColorValueGreen;
+        private System.Windows.Forms.Button foreColorButton;
+        private System.Windows.Forms.TextBox foreColorValueRed;
+        private System.Windows.Forms.Label foreColor;
+        private System.Windows.Forms.TextBox backColorValueBlue;
+        private System.Windows.Forms.TextBox backColorValueGreen;
+        private System.Windows.Forms.Button backColorButton;
+        private System.Windows.Forms.Label backColor;
+        private System.Windows.Forms.Panel panelVariabile;
+        private System.Windows.Forms.TextBox impostazioneVariabile;
+        private System.Windows.Forms.Label variableText;
+        private System.Windows.Forms.Panel panelTipoComponenteInEdit;
+        private System.Windows.Forms.Label labelTipoComponenteInEdit;
+        private System.Windows.Forms.TextBox impostazioneYDimCustomPage;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.TextBox impostazioneXDimCustomPage;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.TextBox impostazioneYPosCustomPage;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.TextBox impostazioneXPosCustomPage;
+        private System.Windows.Forms.Label testoposX;
+        private System.Windows.Forms.TextBox gridValue;
+        private System.Windows.Forms.Label grid;
+        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.Label cursorePosYPressione;
+        private System.Windows.Forms.Label cursorePosX;
+        private System.Windows.Forms.Label cursorePosXPressione;
+        private System.Windows.Forms.Label cursorePosY;
+        private System.Windows.Forms.ToolTip toolTip1;
+        private System.Windows.Forms.Timer timer1;
+        private System.Windows.Forms.Panel panelProgress;
+        private System.Windows.Forms.Button buttonFormatProgress;
+        private System.Windows.Forms.TextBox textBoxMaximum;
+        private System.Windows.Forms.Label maximum;
+        private System.Windows.Forms.TextBox textBoxMinimum;
+        private System.Windows.Forms.Label minimum;
+        private System.Windows.Forms.ColorDialog colorDialog1;
+        private System.Windows.Forms.OpenFileDialog openFileDialogGeneral;
+        private System.Windows.Forms.Label labelShift;
+        private System.Windows.Forms.Label labelCtrl;
+        private System.Windows.Forms.Label labelChiControlla;
+        private System.Windows.Forms.Button buttonZoom;
+        private System.Windows.Forms.Panel panelOrdinaImmagini;
+        private System.Windows.Forms.Button buttonSendToBack;
+        private System.Windows.Forms.Button buttonBringToFront;
+        private System.Windows.Forms.Panel panelBackgroundPage;
+        private System.Windows.Forms.Button buttonCambiaColoreDiFondo;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.TextBox textBoxImmagineSfondo;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Button buttonCancellaImmagineDiSfondo;
+        private System.Windows.Forms.Button buttonCancellaImmagineOFF;
+        private System.Windows.Forms.Button buttonCancellaImmagineON;
+        private System.Windows.Forms.Panel panelProprieta;
+        private System.Windows.Forms.Panel panelTop;
+        private System.Windows.Forms.Panel panelStrumenti;
+        private System.Windows.Forms.Panel panelBottom;
+        private System.Windows.Forms.Panel panelPagina;
+        private System.Windows.Forms.Button trasferisciPagineSuTarget;
+        private System.Windows.Forms.Panel panel3;
+        private System.Windows.Forms.Panel panelTestoBottone;
+        private System.Windows.Forms.TextBox testoOFF;
+        private System.Windows.Forms.Label scrittaTextOff;
+        private System.Windows.Forms.Panel panelTestoBottoneMezzo;
+        private System.Windows.Forms.TextBox testoON;
+        private System.Windows.Forms.Label textOffCol;
+        private System.Windows.Forms.Label scrittaTextON;
+        private System.Windows.Forms.TextBox testoOffColorValueRed;
+        private System.Windows.Forms.Button testoOffColorButton;
+        private System.Windows.Forms.TextBox testoOffColorValueGreen;
+        private System.Windows.Forms.TextBox testoOnColorValueBlue;
+        private System.Windows.Forms.TextBox testoOffColorValueBlue;
+        private System.Windows.Forms.TextBox testoOnColorValueGreen;
+        private System.Windows.Forms.Label textOnCol;
+        private System.Windows.Forms.Button testoOnColorButton;
+        private System.Windows.Forms.TextBox testoOnColorValueRed;
+        private System.Windows.Forms.Button buttonCancellaVariabile;
+        private System.Windows.Forms.Button buttonInserisciView;
+        private System.Windows.Forms.Label labelProgramModified;
+        private System.Windows.Forms.Label livelloUNDO;
+        private System.Windows.Forms.Button buttonUndo;
+        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button buttonRedo;
+        private System.Windows.Forms.Label livelloRedo;
+        private System.Windows.Forms.SplitContainer splitContainer1;
+        private System.Windows.Forms.SplitContainer splitContainer2;
+        private System.Windows.Forms.SplitContainer splitContainer3;
+        private System.Windows.Forms.SplitContainer splitContainer4;
+        private System.Windows.Forms.Label chiHaFocus;
+        
+        /// <summary>
+        /// The simulator is closed on the UI thread when the control's window handle is destroyed,
+        /// but not when the handle is only being recreated.
+        /// </summary>
+        protected override void OnHandleDestroyed(EventArgs e)
         {
-            selezionaPagina(1);
+            if (!RecreatingHandle && project != null && project.simulatore != null )
+            {
+                project.simulatore.Close();
+            }
+            base.OnHandleDestroyed(e);
         }
 
-        private void selezionaPagina(int numero)
+        public bool getVisibilitaPanelBackgroundPage()
         {
-            Button[] bottoni = { pagina1, pagina2, pagina3, pagina4, pagina5, pagina6, pagina7, pagina8, pagina9, pagina10 };
-            spegniTutteSelezioniInserimento();
-            VarGlo.gestoreVarGloPagine.selezionaPagina(numero, panelPagina);
-            for (int i = 0; i < bottoni.Length; i++) bottoni[i].BackColor = (i + 1 == numero) ? Color.Bisque : Color.Transparent;
-            gridValueSelect();
+            return this.panelBackgroundPage.Visible;
         }
-
-        private void pagina1_Click(object sender, EventArgs e) { selezionaPagina(1); }
-        private void pagina2_Click(object sender, EventArgs e) { selezionaPagina(2); }
-        private void pagina3_Click(object sender, EventArgs e) { selezionaPagina(3); }
-        private void pagina4_Click(object sender, EventArgs e) { selezionaPagina(4); }
-        private void pagina5_Click(object sender, EventArgs e) { selezionaPagina(5); }
-        private void pagina6_Click(object sender, EventArgs e) { selezionaPagina(6); }
-        private void pagina7_Click(object sender, EventArgs e) { selezionaPagina(7); }
-        private void pagina8_Click(object sender, EventArgs e) { selezionaPagina(8); }
-        private void pagina9_Click(object sender, EventArgs e) { selezionaPagina(9); }
-        private void pagina10_Click(object sender, EventArgs e) { selezionaPagina(10); }
-
-        private void trasferisciPagineSuTarget_Click(object sender, EventArgs e)
-        {
-            if (!VarGlo.gestoreVarGloPagine.inviaPagineATarget())
-                MessageBox.Show("Error on sending pages to the target", "Download", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-            gridValueSelect();
-        }
-
-        #endregion
-
-        #region INSERIMENTO COMPONENTI
 
         /// <summary>
-        /// Come buttonInserisciView_Click: un secondo click sullo stesso bottone esce dall'inserimento.
+        /// AutoScrollPosition is reported as negative when scrolled, so the sign is flipped to give
+        /// a positive offset.
         /// </summary>
-        private void inserisci(TIPO_COMPONENTE tipo, Button bottone)
+        public int getPanelPaginaScrollX()
         {
-            spegniTutteSelezioniInserimento();
-            if (VarGlo.gestoreVarGloPagine.selezioneInserimentoOggetto == tipo)
+            return (-panelPagina.AutoScrollPosition.X); 
+        }
+        public int getPanelPaginaScrollY()
+        {
+            return (-panelPagina.AutoScrollPosition.Y);
+        }
+
+        public System.Windows.Forms.Panel getPanelPagina()
+        {
+            return this.panelPagina;
+        }
+
+        /// <summary>
+        /// This must be called before any other host call that uses project. It links the page
+        /// manager to the project and records this control as the one on screen (value 2).
+        /// </summary>
+        public void set_GetLogicPrjManager(GetLogicPrjManager prj)
+        {
+            project = prj; 
+            VarGlo.gestoreVarGloPagine.collegaProject(project);
+            project.vp.UserControlOnVideo = 2;
+        }
+
+        /// <summary>
+        /// The host calls this after set_GetLogicPrjManager, because project must already be set.
+        /// Embedded mode is the inverse of the argument. When embedded, the controller is probed,
+        /// then variables are analysed before the custom-page variables are created and the pages
+        /// are read, so that pages can bind to existing variables. The undo history is reset so the
+        /// loaded pages cannot be undone. inizializzazioniCompletate is set last.
+        /// </summary>
+        public void set_EmbeddedMode(bool emb)
+        {
+            project.WriteString(project.vp.temporaryUserPathAndFolderName + "\\Log.txt", "set_EmbeddedMode(" + emb + ")", false);
+            project.vp.StandaloneMode(!emb); 
+            if (! project.vp.StandaloneMode())
             {
-                VarGlo.gestoreVarGloPagine.selezioneInserimentoOggetto = TIPO_COMPONENTE.GENERICO;
+                controllaConnessioneTargetELeggiInfo();
+                VarGlo.programma.analizzaVariabili(VarGlo.vp.temporaryUserPathAndFolderName + "/.working/retained");
+                VarGlo.variabili().creaVariabiliPagineCustom(VarGlo.vp.CFG_NMIX);
+                VarGlo.gestoreVarGloPagine.leggiPagine(VarGlo.vp.temporaryUserPathAndFolderName + "\\.working\\retained/custom_page.csv");
+                VarGlo.gestoreVarGloPagine.undoReset();
+            }
+            selectPagina1();
+            VarGlo.inizializzazioniCompletate = true; 
+        }
+
+        /// <summary>
+        /// Unlike set_EmbeddedMode, the argument is passed straight through as the standalone flag,
+        /// and the undo history is not reset.
+        /// </summary>
+        public void rileggiPagine(bool emb)
+        {
+            project.vp.StandaloneMode(emb);
+            if (! project.vp.StandaloneMode())
+            {
+                controllaConnessioneTargetELeggiInfo();
+                VarGlo.programma.analizzaVariabili(VarGlo.vp.temporaryUserPathAndFolderName + "/.working/retained");
+                VarGlo.variabili().creaVariabiliPagineCustom(VarGlo.vp.CFG_NMIX);
+                VarGlo.gestoreVarGloPagine.leggiPagine(VarGlo.vp.temporaryUserPathAndFolderName + "\\.working\\retained/custom_page.csv");
+            }
+            selectPagina1();
+        }
+
+        public bool IsToSave()
+        {
+            return VarGlo.ViewIsToSave;
+        }
+
+        
+        /// <summary>
+        /// numeroEsecuzione is set to 0 in the constructor and is not read in the code shown here.
+        /// </summary>
+        int numeroEsecuzione = 0;
+        public string memNome = "";
+        public int memQuale = 0;
+        public System.Windows.Forms.Panel memPanelPagina = null;
+        private bool resizeXY = false;
+        private int posizioneInserimentoCarattereInTextBox = 0; 
+        private bool inseritoQualcosainTextBox = false;
+        public string ls_backColor = "";
+        public string ls_barColor = "";
+        public string ls_buttonFormatProgressV = "";
+        public string ls_buttonFormatProgressH = "";
+        public string ls_color = "";
+        public string ls_editLevel = "";
+        public string ls_image = "";
+        public string ls_ONcolor = "";
+        public string ls_ONImage = "";
+        public string ls_OFFcolor = "";
+        public string ls_press_level = "";
+        public string ls_Testo = "";
+        public string ls_TestoOFF = "";
+        private bool panelSelezionePaginaOnTop = false;
+        public bool primaChiamata = true;
+        private Componente oggettoPrecedentementeSelezionato = null;
+        private int contaRitardo = 0; 
+        private ObjectSafetyOptions m_options = 0;
+        private System.ComponentModel.IContainer components = null;
+        /// <summary>
+        /// Construction order matters: the controls must exist before tooltips and translations are
+        /// applied, and the empty pages must exist before the grid and panel sizing run. The 10 ms
+        /// timer then drives focus tracking, property refresh, modified-state display and splitter
+        /// persistence.
+        /// </summary>
+        public GetViewUserControl()
+        {
+            InitializeComponent();
+            inizializzaFinestraProprietaOggettiPagine();
+
+            inizializzaToolTip();
+            creaPagineVuote();
+            numeroEsecuzione = 0;
+            VarGlo.getViewuserControl = this;
+            gridValueSelect();
+            translateComponents();
+            controllaDimensionePannelloPagina();
+            timer1.Interval = 10;
+            timer1.Start();
+            // The clipboard is emptied at startup so that a paste before any copy inside this
+            // editor finds no stale data.
+            Clipboard.SetDataObject("");
+        }
+
+        public void controllaDimensionePannelloPagina()
+        {
+            // The extra 1 pixel makes room for a component placed exactly on the last coordinate,
+            // maxX or maxY.
+            panelPagina.Size = new Size(VarGlo.maxX() + 1, VarGlo.maxY() + 1);
+        }
+
+        public void translateComponents()
+        {
+            ls_backColor = VarGlo.vp.getString("getView.backColor");
+            ls_barColor = VarGlo.vp.getString("getView.barColor");
+            ls_buttonFormatProgressH = VarGlo.vp.getString("getView.buttonFormatProgressH");
+            ls_buttonFormatProgressV = VarGlo.vp.getString("getView.buttonFormatProgressV");
+            this.foreColor.Text = ls_color = VarGlo.vp.getString("getView.color");
+            ls_image = VarGlo.vp.getString("getView.immagine");
+            ls_ONcolor = VarGlo.vp.getString("getView.ONColor");
+            ls_OFFcolor = VarGlo.vp.getString("getView.OFFColor");
+            ls_ONImage = VarGlo.vp.getString("getView.immagineON");
+            ls_Testo = VarGlo.vp.getString("getView.scrittaText");
+            ls_TestoOFF = VarGlo.vp.getString("getView.scrittaTextOff");
+            buttonBringToFront.Text = VarGlo.vp.getString("getView.buttonBringToFront");
+            buttonZoom.Text = VarGlo.vp.getString("getView.buttonZoom");
+            buttonCopy.Text = VarGlo.vp.getString("getView.buttonCopy");
+            cancellaButton.Text = VarGlo.vp.getString("getView.cancellaButton");
+            this.editLevelString.Text = ls_editLevel = VarGlo.vp.getString("getView.editLevelString");
+            ls_press_level = VarGlo.vp.getString("getView.pressLevelString");
+            fontSizeText.Text = VarGlo.vp.getString("getView.fontSizeText");
+            immagineOFF.Text = VarGlo.vp.getString("getView.immagineOFF");
+            immagineON.Text = VarGlo.vp.getString("getView.immagineON");
+            maximum.Text = VarGlo.vp.getString("getView.maximum");
+            minimum.Text = VarGlo.vp.getString("getView.minimum");
+            newImageON.Text = this.newImageOFF.Text = VarGlo.vp.getString("getView.newImageON");
+            pagina1.Text = VarGlo.vp.getString("getView.page") + " 1";
+            pagina2.Text = VarGlo.vp.getString("getView.page") + " 2";
+            pagina3.Text = VarGlo.vp.getString("getView.page") + " 3";
+            pagina4.Text = VarGlo.vp.getString("getView.page") + " 4";
+            pagina5.Text = VarGlo.vp.getString("getView.page") + " 5";
+            pagina6.Text = VarGlo.vp.getString("getView.page") + " 6";
+            pagina7.Text = VarGlo.vp.getString("getView.page") + " 7";
+            pagina8.Text = VarGlo.vp.getString("getView.page") + " 8";
+            pagina9.Text = VarGlo.vp.getString("getView.page") + " 9";
+            pagina10.Text = VarGlo.vp.getString("getView.page") + " 10";
+            scrittaTextOff.Text = VarGlo.vp.getString("getView.scrittaTextOff");
+            scrittaTextON.Text = VarGlo.vp.getString("getView.scrittaTextOn");
+            buttonSendToBack.Text = VarGlo.vp.getString("getView.buttonSendToBack");
+            textOffCol.Text = VarGlo.vp.getString("getView.textOffCol");
+            textOnCol.Text = VarGlo.vp.getString("getView.textOnCol");
+            variableText.Text = VarGlo.vp.getString("getView.variableText");
+            buttonCancellaVariabile.Text = buttonCancellaImmagineDiSfondo.Text = buttonCancellaImmagineON.Text = buttonCancellaImmagineOFF.Text = VarGlo.vp.getString("getView.clearText"); ; 
+        }
+
+        private void inizializzaToolTip()
+        {
+            toolTip1.SetToolTip(panelStrumenti, VarGlo.vp.getString("getView.addingComponents"));
+            toolTip1.SetToolTip(allineaSX, VarGlo.vp.getString("getView.alignLeft"));
+            toolTip1.SetToolTip(allineaDestra, VarGlo.vp.getString("getView.alignRight"));
+            toolTip1.SetToolTip(allineaAlto, VarGlo.vp.getString("getView.alignTop"));
+            toolTip1.SetToolTip(allineaBasso, VarGlo.vp.getString("getView.alignBottom"));
+            toolTip1.SetToolTip(buttonUndo, VarGlo.vp.getString("logUC.menu.toolstreep.undo"));
+            toolTip1.SetToolTip(buttonRedo, VarGlo.vp.getString("logUC.menu.toolstreep.redo"));
+            toolTip1.SetToolTip(buttonCopy, VarGlo.vp.getString("getView.copy"));
+            toolTip1.SetToolTip(cancellaButton, VarGlo.vp.getString("getView.delete"));
+            toolTip1.SetToolTip(trasferisciPagineSuTarget, VarGlo.vp.getString("getView.download"));
+            toolTip1.SetToolTip(equidistanzaOrizzontale, VarGlo.vp.getString("getView.horizzontalSpaceEqual"));
+            toolTip1.SetToolTip(equidistanzaVerticale, VarGlo.vp.getString("getView.verticalSpaceEqual"));
+            toolTip1.SetToolTip(stessaLarghezza, VarGlo.vp.getString("getView.sameWidth"));
+            toolTip1.SetToolTip(stessaAltezza, VarGlo.vp.getString("getView.sameHeight"));
+            toolTip1.SetToolTip(buttonInserisciView, VarGlo.vp.getString("getView.addDataView"));
+            toolTip1.SetToolTip(buttonInserisciSet, VarGlo.vp.getString("getView.addDataSet"));
+            toolTip1.SetToolTip(buttonInserisciLed, VarGlo.vp.getString("getView.addLed"));
+            toolTip1.SetToolTip(buttonInserisciEdit, VarGlo.vp.getString("getView.addEdit"));
+            toolTip1.SetToolTip(buttonInserisciText, VarGlo.vp.getString("getView.addText"));
+            toolTip1.SetToolTip(buttonInserisciNote, VarGlo.vp.getString("getView.addNote"));
+            toolTip1.SetToolTip(buttonInserisciButton, VarGlo.vp.getString("getView.addButton"));
+            toolTip1.SetToolTip(buttonInserisciImage, VarGlo.vp.getString("getView.addImage"));
+            toolTip1.SetToolTip(buttonInserisciProgress, VarGlo.vp.getString("getView.addProgress"));
+            toolTip1.SetToolTip(buttonInserisciPage, VarGlo.vp.getString("getView.addPage"));
+            toolTip1.SetToolTip(buttonStartProg, VarGlo.vp.getString("getView.addStartProgramButton"));
+            toolTip1.SetToolTip(buttonMenu, VarGlo.vp.getString("getView.addCallMenuPageButton"));
+            toolTip1.SetToolTip(buttonPID1, VarGlo.vp.getString("getView.addCallPid1PageButton"));
+            toolTip1.SetToolTip(buttonPID2, VarGlo.vp.getString("getView.addCallPid2PageButton"));
+            toolTip1.SetToolTip(buttonDateTime, VarGlo.vp.getString("getView.addCallDateTimePageButton"));
+            toolTip1.SetToolTip(buttonTrend, VarGlo.vp.getString("getView.addCallTrendPageButton"));
+            toolTip1.SetToolTip(buttonUsbExp, VarGlo.vp.getString("getView.addCallUsbExportPageButton"));
+            toolTip1.SetToolTip(buttonAlarm, VarGlo.vp.getString("getView.addCallActiveAlarmPageButton"));
+            toolTip1.SetToolTip(buttonProg, VarGlo.vp.getString("getView.addCallEditProgramPageButton"));
+            toolTip1.SetToolTip(buttonSegment, VarGlo.vp.getString("getView.addCallEditStepProgramPageButton"));
+            toolTip1.SetToolTip(buttonWClock, VarGlo.vp.getString("getView.addCallWeeklyClockPageButton"));
+            toolTip1.SetToolTip(buttonCustom1, VarGlo.vp.getString("getView.addCallCustomPage1Button"));
+            toolTip1.SetToolTip(buttonCustom2, VarGlo.vp.getString("getView.addCallCustomPage2Button"));
+            toolTip1.SetToolTip(buttonCustom3, VarGlo.vp.getString("getView.addCallCustomPage3Button"));
+            toolTip1.SetToolTip(buttonCustom4, VarGlo.vp.getString("getView.addCallCustomPage4Button"));
+            toolTip1.SetToolTip(buttonCustom5, VarGlo.vp.getString("getView.addCallCustomPage5Button"));
+            toolTip1.SetToolTip(buttonCustom6, VarGlo.vp.getString("getView.addCallCustomPage6Button"));
+            toolTip1.SetToolTip(buttonCustom7, VarGlo.vp.getString("getView.addCallCustomPage7Button"));
+            toolTip1.SetToolTip(buttonCustom8, VarGlo.vp.getString("getView.addCallCustomPage8Button"));
+            toolTip1.SetToolTip(buttonCustom9, VarGlo.vp.getString("getView.addCallCustomPage9Button"));
+            toolTip1.SetToolTip(buttonCustom10, VarGlo.vp.getString("getView.addCallCustomPage10Button"));
+        }
+
+        private bool controllaConnessioneTargetELeggiInfo()
+        {
+            // This returns true only if the ping succeeds, the Modbus connection opens and
+            // register 119 can be read. Any failure leaves strumentoPresente false.
+            bool risposta = false;
+            // Ten elements are allocated but only one register is requested, so only index 0 is
+            // filled.
+            uint[] letturaModbus = new uint[10];
+                if (Pinga.ping(project.vp.addressIPtarget))
+                {
+                    // Other Modbus traffic is suspended while this probe owns the connection. The
+                    // flag is cleared on every path that set it, provided ConnectTarget and
+                    // leggiRegisters return instead of throwing.
+                    VarGlo.sospendiModbusPerCambioTarget = true;
+                    Modbus mb = new Modbus();
+                    if (mb.ConnectTarget(true))
+                    {
+                        if (mb.leggiRegisters(119, ref letturaModbus, 1))
+                        {
+                            VarGlo.strumentoPresente = true;
+                            // The controller type read from register 119 overwrites CFG_TYPE only
+                            // in standalone mode. When embedded, the host's configured type is
+                            // kept.
+                            if (VarGlo.vp.StandaloneMode()) VarGlo.vp.CFG_TYPE = (int)letturaModbus[0];
+                            risposta = true; 
+                        }
+                    }
+                    VarGlo.sospendiModbusPerCambioTarget = false; 
+                }
+                if (!risposta)
+                {
+                    VarGlo.strumentoPresente = false;
+                }
+            return risposta;
+        }
+
+        private void creaPagineVuote()
+        {
+            // The page map is keyed 1 to 10, not 0 to 9, to match the page buttons. Clearing it
+            // first drops any pages that were previously loaded.
+            VarGlo.gestoreVarGloPagine.elencoPagine.Clear();
+            for (int i = 1; i <= 10; i++)
+            {
+                Pagina p = new Pagina(); 
+                VarGlo.gestoreVarGloPagine.elencoPagine.Add( i, p);
+            }
+        }
+
+        [ComRegisterFunction]
+        public static void RegisterClass(string key)
+        {
+            // Strip off HKEY_CLASSES_ROOT\ from the passed key as I don't need it
+            StringBuilder sb = new StringBuilder(key);
+            // The registration key arrives as a full HKEY_CLASSES_ROOT path, while OpenSubKey
+            // expects a path relative to ClassesRoot.
+            sb.Replace(@"HKEY_CLASSES_ROOT\", "");
+
+            // Open the CLSID\{guid} key for write access
+            RegistryKey k = Registry.ClassesRoot.OpenSubKey(sb.ToString(), true);
+
+            // And create the 'Control' key - this allows it to show up in 
+            // the ActiveX control container 
+            RegistryKey ctrl = k.CreateSubKey("Control");
+            // Creating the empty "Control" subkey is what lists the class as an ActiveX control.
+            ctrl.Close();
+
+            // Next create the CodeBase entry - needed if not string named and GACced.
+            RegistryKey inprocServer32 = k.OpenSubKey("InprocServer32", true);
+            // CodeBase tells COM where to load the assembly from when it is not in the GAC.
+            inprocServer32.SetValue("CodeBase", Assembly.GetExecutingAssembly().CodeBase);
+            inprocServer32.Close();
+
+            // Finally close the main key
+            k.Close();
+        }
+
+        [ComUnregisterFunction]
+        public static void UnregisterClass(string key)
+        {
+            // Strip off HKEY_CLASSES_ROOT\ from the passed key as I don't need it
+            StringBuilder sb = new StringBuilder(key);
+            sb.Replace(@"HKEY_CLASSES_ROOT\", "");
+
+            // Open HKCR\CLSID\{guid} for write access
+            RegistryKey k = Registry.ClassesRoot.OpenSubKey(sb.ToString(), true);
+
+            // Delete the 'Control' key, but don't throw an exception if it does not exist
+            k.DeleteSubKey("Control", false);
+
+            // Next open up InprocServer32
+            RegistryKey inprocServer32 = k.OpenSubKey("InprocServer32", true);
+
+            // And delete the CodeBase value, again not throwing if missing 
+            inprocServer32.DeleteValue("CodeBase", false);
+
+            // Finally close the main key
+            k.Close();
+        }
+
+
+
+        // Implement IObjectSafety
+        public long GetInterfaceSafetyOptions(ref System.Guid iid, out int pdwSupportedOptions, out int pdwEnabledOptions)
+        {
+            // Return both the supported and enabled options  
+            pdwSupportedOptions = (int)m_options;
+            // m_options stays 0, so no safety option is ever reported as supported or enabled.
+            pdwEnabledOptions = (int)m_options;
+            return 0;
+        }
+
+        public long SetInterfaceSafetyOptions(ref System.Guid iid, int dwOptionSetMask, int dwEnabledOptions)
+        {
+            // Any request to enable a safety option is refused with E_FAIL. Only a request that
+            // enables nothing succeeds.
+            if ((dwOptionSetMask & dwEnabledOptions) != 0)
+            {
+                return unchecked((int)0x80004005);
+            }
+            return 0;
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            this.Visible = false;
+        }
+
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            VarGlo.freeCountTimer++;
+            bool accesso = true;
+            VarGlo.focusSuLogic = VarGlo.cercaUnFocus(this);
+            if (VarGlo.focusSuLogic) chiHaFocus.Text = VarGlo.chiHaFocus;
+            else
+            {
+                chiHaFocus.Text = "no focus";
+                // When focus has been away for more than 200 ticks (about 2 s at the 10 ms
+                // interval), the grid selection is reapplied and the counter restarts.
+                contaRitardo++;
+                if (contaRitardo > 200)
+                {
+                    contaRitardo = 0;
+                    gridValueSelect();
+                }
+            }
+            // In standalone mode the property refresh and sync checks run only while the control
+            // is visible. In embedded mode they always run.
+            if (VarGlo.vp.StandaloneMode()) accesso = this.Visible;
+            if (accesso)
+            {
+                // resizeXY is forced to false just before it is tested, so the resize branch never
+                // runs. Every tick takes the else branch and only refreshes the page properties.
+                resizeXY = false;
+                if (resizeXY)
+                {
+                    {
+                        VarGlo.gestoreVarGloPagine.aggiornaPannelloProprieta = true;
+                        aggiornaProprietaPagine();
+                        ridimensionaX();
+                        ridimensionaY();
+                        resizeXY = false;
+                    }
+                }
+                else
+                {
+                    {
+                        aggiornaProprietaPagine();
+                  }
+                    // DatiViewModificati is a one-shot flag that is consumed here. Once any edit
+                    // is seen, both "to save" and "to sync" stay latched until something else
+                    // clears them.
+                    if (VarGlo.DatiViewModificati)
+                    {
+                        VarGlo.DatiViewModificati = false;
+                        VarGlo.ViewIsToSave = true;
+                        VarGlo.ViewIsToSync = true;
+                    }
+                    this.labelProgramModified.Visible = VarGlo.ViewIsToSync;
+                    if (VarGlo.vp.StandaloneMode())
+                    {
+                        if (VarGlo.ViewIsToSync)
+                        {
+                            int tipoTargetInCfg = 0;
+                            int tipoTargetSuPc = 0;
+                            if (!VarGlo.strumentoPresente)
+                                trasferisciPagineSuTarget.Visible = false;
+                            else
+                            {
+                                tipoTargetInCfg = VarGlo.tipoTargetLettodaTarget();
+                                tipoTargetSuPc = VarGlo.tipoTargetLettodaPc();
+                                // The download-to-target button is shown only when a controller is
+                                // present and the type stored on the PC either matches the type
+                                // read from the controller or is 0. A type of 0 is accepted as
+                                // matching any controller.
+                                if (tipoTargetSuPc == tipoTargetInCfg || tipoTargetSuPc == 0) trasferisciPagineSuTarget.Visible = true;
+                                else trasferisciPagineSuTarget.Visible = false;
+                            }
+                        }
+                    }
+                }
+            }
+            if (VarGlo.vp.EmbeddedMode())
+            {
+                // come le altre schermate: la richiesta di salvataggio dell'host scrive le pagine
+                if (project != null && project.vp.saveRequest)
+                {
+                    project.vp.saveRequest = false;
+                    VarGlo.gestoreVarGloPagine.scriviPagine(true, false);
+                    VarGlo.ViewIsToSave = false;
+                    project.vp.saveExecuted = true;
+                    project.vp.saveTerminated = true;
+                }
+                // On the first tick in embedded mode, default splitter positions are seeded once
+                // per process (880/90/510/160), guarded by primaVisualizzazionePagine. After that,
+                // impostaSplitter applies whatever positions are stored. Later ticks only save
+                // changes.
+                if (primaChiamata)
+                {
+                    if (!VarGlo.primaVisualizzazionePagine)
+                    {
+                        VarGlo.posizioneSplit1 = 880;
+                        VarGlo.posizioneSplit2 = 90;
+                        VarGlo.posizioneSplit3 = 510;
+                        VarGlo.posizioneSplit4 = 160;
+                        VarGlo.primaVisualizzazionePagine = true;
+                    }
+                    gridValueSelect();
+                    impostaSplitter();
+                    primaChiamata = false;
+                }
+                else
+                {
+                    salvaSplitter();
+                }
             }
             else
             {
-                VarGlo.gestoreVarGloPagine.selezioneInserimentoOggetto = tipo;
-                bottone.BackColor = Color.Bisque;
-            }
-            gridValueSelect();
-        }
-
-        private void buttonInserisciButton_Click(object sender, EventArgs e) { inserisci(TIPO_COMPONENTE.BUTTON, buttonInserisciButton); }
-        private void buttonInserisciEdit_Click(object sender, EventArgs e) { inserisci(TIPO_COMPONENTE.EDIT_TEXT, buttonInserisciEdit); }
-        private void buttonInserisciImage_Click(object sender, EventArgs e) { inserisci(TIPO_COMPONENTE.IMAGE, buttonInserisciImage); }
-        private void buttonInserisciLed_Click(object sender, EventArgs e) { inserisci(TIPO_COMPONENTE.LED, buttonInserisciLed); }
-        private void buttonInserisciNote_Click(object sender, EventArgs e) { inserisci(TIPO_COMPONENTE.NOTE, buttonInserisciNote); }
-        private void buttonInserisciProgress_Click(object sender, EventArgs e) { inserisci(TIPO_COMPONENTE.PROGRESS, buttonInserisciProgress); }
-        private void buttonInserisciText_Click(object sender, EventArgs e) { inserisci(TIPO_COMPONENTE.TEXT, buttonInserisciText); }
-
-        /// <summary>
-        /// Apre (Bisque) o chiude il pannello dei bottoni di cambio pagina; il tipo da inserire lo
-        /// sceglie poi uno di quei bottoni.
-        /// </summary>
-        private void buttonInserisciPage_Click(object sender, EventArgs e)
-        {
-            bool eraAperto = buttonInserisciPage.BackColor == Color.Bisque;
-            spegniTutteSelezioniInserimento();
-            deselezionaBottoni();
-            if (!eraAperto) buttonInserisciPage.BackColor = Color.Bisque;
-            gridValueSelect();
-        }
-
-        private void pageButton(string testo, TIPO_COMPONENTE tipo, Button bottone)
-        {
-            buttonInserisciPage.Text = testo;
-            VarGlo.gestoreVarGloPagine.selezioneInserimentoOggetto = tipo;
-            deselezionaBottoni();
-            bottone.BackColor = Color.Bisque;
-            gridValue.Select();
-        }
-
-        private void buttonCustom6_Click(object sender, EventArgs e) { pageButton("Custom page 6", TIPO_COMPONENTE.CHANGE_PAGE_CUSTOM6, buttonCustom6); }
-        private void buttonCustom7_Click(object sender, EventArgs e) { pageButton("Custom page 7", TIPO_COMPONENTE.CHANGE_PAGE_CUSTOM7, buttonCustom7); }
-        private void buttonCustom8_Click(object sender, EventArgs e) { pageButton("Custom page 8", TIPO_COMPONENTE.CHANGE_PAGE_CUSTOM8, buttonCustom8); }
-        private void buttonCustom9_Click(object sender, EventArgs e) { pageButton("Custom page 9", TIPO_COMPONENTE.CHANGE_PAGE_CUSTOM9, buttonCustom9); }
-        private void buttonCustom10_Click(object sender, EventArgs e) { pageButton("Custom page 10", TIPO_COMPONENTE.CHANGE_PAGE_CUSTOM10, buttonCustom10); }
-
-        #endregion
-
-        #region ALLINEAMENTI, ORDINE, UNDO
-
-        private void allineaSX_Click(object sender, EventArgs e) { VarGlo.gestoreVarGloPagine.allinea("SX"); gridValueSelect(); }
-        private void allineaDestra_Click(object sender, EventArgs e) { VarGlo.gestoreVarGloPagine.allinea("DX"); gridValueSelect(); }
-        private void allineaAlto_Click(object sender, EventArgs e) { VarGlo.gestoreVarGloPagine.allinea("ALTO"); gridValueSelect(); }
-        private void allineaBasso_Click(object sender, EventArgs e) { VarGlo.gestoreVarGloPagine.allinea("BASSO"); gridValueSelect(); }
-        private void stessaLarghezza_Click(object sender, EventArgs e) { VarGlo.gestoreVarGloPagine.allinea("LARGHEZZA"); gridValueSelect(); }
-        private void stessaAltezza_Click(object sender, EventArgs e) { VarGlo.gestoreVarGloPagine.allinea("ALTEZZA"); gridValueSelect(); }
-        private void equidistanzaOrizzontale_Click(object sender, EventArgs e) { VarGlo.gestoreVarGloPagine.equidistanza(true); gridValueSelect(); }
-        private void equidistanzaVerticale_Click(object sender, EventArgs e) { VarGlo.gestoreVarGloPagine.equidistanza(false); gridValueSelect(); }
-        private void buttonBringToFront_Click(object sender, EventArgs e) { VarGlo.gestoreVarGloPagine.portaDavanti(true); gridValueSelect(); }
-        private void buttonSendToBack_Click(object sender, EventArgs e) { VarGlo.gestoreVarGloPagine.portaDavanti(false); gridValueSelect(); }
-
-        // buttonUndo
-        private void button1_Click_3(object sender, EventArgs e)
-        {
-            VarGlo.gestoreVarGloPagine.undo();
-            gridValueSelect();
-        }
-
-        private void buttonRedo_Click(object sender, EventArgs e)
-        {
-            VarGlo.gestoreVarGloPagine.redo();
-            gridValueSelect();
-        }
-
-        private void buttonZoom_Click(object sender, EventArgs e)
-        {
-            VarGlo.zoomOn = !VarGlo.zoomOn;
-            buttonZoom.BackColor = VarGlo.zoomOn ? Color.Bisque : Color.Transparent;
-            panelPagina.Refresh();
-            gridValueSelect();
-        }
-
-        #endregion
-
-        #region PROPRIETA'
-
-        private Color scegliColore(Color iniziale)
-        {
-            colorDialog1.AllowFullOpen = true;
-            colorDialog1.ShowHelp = false;
-            colorDialog1.Color = iniziale;
-            return colorDialog1.ShowDialog() == DialogResult.OK ? colorDialog1.Color : Color.Empty;
-        }
-
-        private void backColorButton_Click(object sender, EventArgs e)
-        {
-            Color colore = scegliColore(VarGlo.gestoreVarGloPagine.coloreBaseColorDialog);
-            if (colore != Color.Empty) VarGlo.gestoreVarGloPagine.modificaBackForeColor(VarGlo.gestoreVarGloPagine.coloreBaseColorDialog = colore, true);
-            gridValueSelect();
-        }
-
-        private void foreColorButton_Click(object sender, EventArgs e)
-        {
-            Color colore = scegliColore(foreColorButton.BackColor);
-            if (colore != Color.Empty) VarGlo.gestoreVarGloPagine.modificaBackForeColor(colore, false);
-            gridValueSelect();
-        }
-
-        // il colore di fondo della pagina resta solo sul video: custom_page.csv non ha un campo per lui
-        private void buttonCambiaColoreDiFondo_Click(object sender, EventArgs e)
-        {
-            Color colore = scegliColore(panelPagina.BackColor);
-            if (colore != Color.Empty) buttonCambiaColoreDiFondo.BackColor = panelPagina.BackColor = colore;
-            gridValueSelect();
-        }
-
-        // buttonCancellaImmagineON
-        private void button1_Click_1(object sender, EventArgs e)
-        {
-            VarGlo.gestoreVarGloPagine.modificaImmagine("", 0, panelPagina);
-            gridValueSelect();
-        }
-
-        // buttonCancellaImmagineOFF
-        private void button2_Click(object sender, EventArgs e)
-        {
-            VarGlo.gestoreVarGloPagine.modificaImmagine("", 1, panelPagina);
-            gridValueSelect();
-        }
-
-        private void buttonCancellaImmagineDiSfondo_Click(object sender, EventArgs e)
-        {
-            VarGlo.gestoreVarGloPagine.modificaImmagine("", 2, panelPagina);
-            gridValueSelect();
-        }
-
-        // button1 di panelBackgroundPage: nuova immagine di sfondo
-        private void button1_Click_4(object sender, EventArgs e)
-        {
-            nuovaImmagine(2, textBoxImmagineSfondo);
-            gridValueSelect();
-        }
-
-        // buttonCancellaVariabile
-        private void button1_Click_2(object sender, EventArgs e)
-        {
-            VarGlo.gestoreVarGloPagine.modificaVariabile("unused");
-            gridValueSelect();
-        }
-
-        private void impostazioneVariabile_MouseEnter(object sender, EventArgs e)
-        {
-            VarGlo.gestoreVarGloPagine.generatingComboBoxVarList(0);
-        }
-
-        private void impostazioneVariabile_MouseClick(object sender, MouseEventArgs e)
-        {
-            TextBox textBox = (TextBox)sender;
-            Point posizione = textBox.PointToScreen(textBox.Location);
-            VarGlo.getLogicPrjManager.logiche.posYFormFilter = posizione.Y + textBox.Height + 1;
-            VarGlo.getLogicPrjManager.logiche.posXFormFilter = Math.Max(1, posizione.X - 700);
-            textBox.Text = VarGlo.gestoreVarGloPagine.variabileClick(textBox.Text, false, 2, panelPagina);
-            VarGlo.gestoreVarGloPagine.aggiornaPannelloProprieta = true;
-            gridValue.Select();
-        }
-
-        /// <summary>
-        /// Applica il valore della casella: scritte, minimo/massimo o posizione/dimensione.
-        /// </summary>
-        private void applicaImpostazione(TextBox casella)
-        {
-            int valore;
-            GestorePagine g = VarGlo.gestoreVarGloPagine;
-            if (casella == testoOFF) g.modificaTutteScritteOFF(casella.Text);
-            else if (casella == testoON) g.modificaTutteScritteON(casella.Text);
-            else if (casella == textBoxMinimum || casella == textBoxMaximum) g.modificaMinimoMassimo(casella.Text, casella == textBoxMinimum);
-            else if (int.TryParse(casella.Text, out valore))
-                g.modificaPosizioneDimensione(valore, casella == impostazioneXPosCustomPage ? 0 : casella == impostazioneYPosCustomPage ? 1 : casella == impostazioneXDimCustomPage ? 2 : 3);
-            g.aggiornaPannelloProprieta = true;
-            inseritoQualcosainTextBox = false;
-        }
-
-        private void impostazioneKeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.Return)
-            {
-                applicaImpostazione((TextBox)sender);
-                e.SuppressKeyPress = true;
-            }
-            else inseritoQualcosainTextBox = true;
-        }
-
-        private void impostazioneXPosCustomPage_KeyDown(object sender, KeyEventArgs e) { impostazioneKeyDown(sender, e); }
-        private void impostazioneYPosCustomPage_KeyDown(object sender, KeyEventArgs e) { impostazioneKeyDown(sender, e); }
-        private void impostazioneXDimCustomPage_KeyDown(object sender, KeyEventArgs e) { impostazioneKeyDown(sender, e); }
-        private void impostazioneYDimCustomPage_KeyDown(object sender, KeyEventArgs e) { impostazioneKeyDown(sender, e); }
-        private void textBoxMinimum_KeyDown(object sender, KeyEventArgs e) { impostazioneKeyDown(sender, e); }
-
-        // minimo e massimo accettano solo numeri
-        private void textBoxMinimum_KeyDown(object sender, KeyPressEventArgs e)
-        {
-            if (!char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar) && "-.,".IndexOf(e.KeyChar) < 0) e.Handled = true;
-        }
-
-        private void textBoxMinimum_KeyUp(object sender, KeyEventArgs e)
-        {
-            cercaTastiUndoRedo_KeyUp(sender, e);
-        }
-
-        // il ';' separa i campi di custom_page.csv: non entra nelle scritte. Invio ha gia' applicato la
-        // scritta (KeyDown): uscendo dalla casella non va riapplicata ai componenti selezionati dopo
-        private void testoOFF_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            if (e.KeyChar == ';') e.Handled = true;
-            else inseritoQualcosainTextBox = e.KeyChar != '\r';
-        }
-
-        // uscendo da una casella modificata il valore viene applicato come con Invio
-        private void impostazione_Leave(object sender, EventArgs e)
-        {
-            if (inseritoQualcosainTextBox) applicaImpostazione((TextBox)sender);
-        }
-
-        #endregion
-
-        #region GRIGLIA E TASTIERA
-
-        /// <summary>
-        /// La casella della griglia tiene il fuoco quando si lavora sulla pagina: da li' passano i
-        /// tasti dell'editor.
-        /// </summary>
-        public void gridValueSelect()
-        {
-            if (gridValue.Text == "") gridValue.Text = VarGlo.grid.ToString();
-            gridValue.Select();
-            gridValue.SelectionStart = gridValue.Text.Length;
-        }
-
-        private void gridValue_TextChanged(object sender, EventArgs e)
-        {
-            int valore;
-            if (int.TryParse(gridValue.Text, out valore) && valore >= 0)
-            {
-                VarGlo.grid = valore;
-                panelPagina.Refresh();
+                // Standalone mode applies the splitters before the grid, unlike the embedded path.
+                // On the first tick no defaults are seeded, so a stored 0 leaves the designer
+                // layout in place.
+                if (primaChiamata)
+                {
+                    impostaSplitter();
+                    gridValueSelect();
+                    primaChiamata = false;
+                }
+                else
+                {
+                    salvaSplitter();
+                }
             }
         }
 
-        private void gridValue_Leave(object sender, EventArgs e)
-        {
-            int valore;
-            if (!int.TryParse(gridValue.Text, out valore) || valore < 0) gridValue.Text = VarGlo.grid.ToString();
-        }
 
-        public void gridValue_KeyDown(object sender, KeyEventArgs e)
-        {
-            esaminaCombinazioneTasti(e, 1);
-        }
 
-        private void gridValue_KeyUp(object sender, KeyEventArgs e)
+        private void impostaSplitter()
         {
-            cercaTastiUndoRedo_KeyUp(sender, e);
-        }
-
-        private void GetViewUserControl_KeyDown(object sender, KeyEventArgs e)
-        {
-            esaminaCombinazioneTasti(e, 1);
-        }
-
-        private void splitContainer1_KeyDown(object sender, KeyEventArgs e)
-        {
-            esaminaCombinazioneTasti(e, 1);
-        }
-
-        private void GetViewUserControl_KeyUp(object sender, KeyEventArgs e)
-        {
-            cercaTastiUndoRedo_KeyUp(sender, e);
-        }
-
-        private void cercaTastiUndoRedo_KeyUp(object sender, KeyEventArgs e)
-        {
-            if (e.Control && e.KeyCode == Keys.Z) button1_Click_3(sender, e);
-            else if (e.Control && e.KeyCode == Keys.Y) buttonRedo_Click(sender, e);
-        }
-
-        // le frecce arrivano al KeyDown invece di spostare il fuoco fra i controlli
-        private void GetViewUserControl_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
-        {
-            if (e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Up || e.KeyCode == Keys.Down) e.IsInputKey = true;
-        }
-
-        private void panelPagina_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e) { GetViewUserControl_PreviewKeyDown(sender, e); }
-        private void impostazioneYDimCustomPage_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e) { GetViewUserControl_PreviewKeyDown(sender, e); }
-
-        /// <summary>
-        /// Tasti dell'editor. modo 0 (dalle caselle di testo): solo Esc. modo 1: Ctrl+C modo copia,
-        /// Ctrl+V incolla spostato, Canc elimina, Esc esce dall'inserimento, frecce spostano di 1
-        /// pixel, Shift+frecce ridimensionano.
-        /// </summary>
-        public void esaminaCombinazioneTasti(KeyEventArgs e, int modo)
-        {
-            GestorePagine g = VarGlo.gestoreVarGloPagine;
-            bool gestito = true;
-            if (e.KeyCode == Keys.Escape) spegniTutteSelezioniInserimento();
-            else if (modo == 0) gestito = false;
-            else if (e.Control && e.KeyCode == Keys.C) CopyFunction();
-            else if (e.Control && e.KeyCode == Keys.V) PasteFunction(null);
-            else if (e.KeyCode == Keys.Delete) cancellaButton_Click(this, e);
-            else if (e.KeyCode == Keys.Left) tastiFreccia(e, -1, 0, UNDO_OPERATION.SHIFT_LEFT, UNDO_OPERATION.CTRL_LEFT);
-            else if (e.KeyCode == Keys.Right) tastiFreccia(e, 1, 0, UNDO_OPERATION.SHIFT_RIGHT, UNDO_OPERATION.CTRL_RIGHT);
-            else if (e.KeyCode == Keys.Up) tastiFreccia(e, 0, -1, UNDO_OPERATION.SHIFT_UP, UNDO_OPERATION.CTRL_UP);
-            else if (e.KeyCode == Keys.Down) tastiFreccia(e, 0, 1, UNDO_OPERATION.SHIFT_DOWN, UNDO_OPERATION.CTRL_DOWN);
-            else gestito = false;
-            if (gestito)
+            try
             {
-                e.Handled = true;
-                e.SuppressKeyPress = true;
-                g.aggiornaPannelloProprieta = true;
+                if (VarGlo.posizioneSplit1 != 0) splitContainer1.SplitterDistance = VarGlo.posizioneSplit1;
+                if (VarGlo.posizioneSplit2 != 0) splitContainer2.SplitterDistance = VarGlo.posizioneSplit2;
+                if (VarGlo.posizioneSplit3 != 0) splitContainer3.SplitterDistance = VarGlo.posizioneSplit3;
+                if (VarGlo.posizioneSplit4 != 0) splitContainer4.SplitterDistance = VarGlo.posizioneSplit4;
+            }
+            catch 
+            {
+                VarGlo.tracciaEccezioni(  "impostaSplitter\r\n"); 
             }
         }
 
-        private void tastiFreccia(KeyEventArgs e, int dx, int dy, UNDO_OPERATION operazioneShift, UNDO_OPERATION operazioneSposta)
+        private void salvaSplitter()
         {
-            GestorePagine g = VarGlo.gestoreVarGloPagine;
-            if (g.elementiSelezionati.Count == 0) return;
-            if (e.Shift)
+            if (VarGlo.posizioneSplit1 != splitContainer1.SplitterDistance || VarGlo.posizioneSplit2 != splitContainer2.SplitterDistance || VarGlo.posizioneSplit3 != splitContainer3.SplitterDistance || VarGlo.posizioneSplit4 != splitContainer4.SplitterDistance)
             {
-                if (dx != 0) g.modificaLarghezze(dx);
-                if (dy != 0) g.modificaAltezze(dy);
-                g.undoSave(operazioneShift);
+                VarGlo.posizioneSplit1 = splitContainer1.SplitterDistance;
+                VarGlo.posizioneSplit2 = splitContainer2.SplitterDistance;
+                VarGlo.posizioneSplit3 = splitContainer3.SplitterDistance;
+                VarGlo.posizioneSplit4 = splitContainer4.SplitterDistance;
+
+                // Splitter positions are written to disk only in standalone mode. When embedded,
+                // the new values are kept only in VarGlo.
+                if (VarGlo.vp.StandaloneMode())
+                {
+                    Impostazioni impostazioni = new Impostazioni(project);
+                    impostazioni.SalvaIni();
+                }
+            }
+        }
+
+
+
+        private void ridimensionaY()
+        {
+
+            int altezza = this.Height;
+            // The visible page area is the control height minus the page panel's top offset.
+            VarGlo.limiteAreavisibileY(altezza - panelPagina.Location.Y);
+            // Below 600 pixels of height, the page selector and page toolbar move to the top
+            // panel. Otherwise they move to the bottom panel. Controls.Add reparents them,
+            // removing them from their previous parent.
+            if (altezza < 600)
+            {
+                panelTop.Controls.Add(panelSelezionePagina);
+                panelTop.Controls.Add(panelPage);
+                panelSelezionePaginaOnTop = true;
             }
             else
             {
-                g.moveSelected(dx, dy);
-                g.undoSave(operazioneSposta);
-            }
-            panelPagina.Refresh();
-        }
-
-        #endregion
-
-        #region CONTROLLO, FUOCO E IMPAGINAZIONE
-
-        private void GetViewUserControl_Load(object sender, EventArgs e)
-        {
-            ridimensionaX();
-            ridimensionaY();
-        }
-
-        private void GetViewUserControl_SizeChanged(object sender, EventArgs e)
-        {
-            ridimensionaX();
-            ridimensionaY();
-        }
-
-        private void GetViewUserControl_VisibleChanged(object sender, EventArgs e)
-        {
-            if (Visible && project != null)
-            {
-                project.vp.UserControlOnVideo = 2;
-                VarGlo.gestoreVarGloPagine.aggiornaPannelloProprieta = true;
-                gridValueSelect();
+                panelBottom.Controls.Add(panelSelezionePagina);
+                panelBottom.Controls.Add(panelPage);
+                panelSelezionePaginaOnTop = false;
             }
         }
 
-        private void GetViewUserControl_Leave(object sender, EventArgs e)
-        {
-            VarGlo.gestoreVarGloPagine.lavoroInCorso = Lavori.NESSUNO;
-            VarGlo.gestoreVarGloPagine.mousePremuto = false;
-        }
 
-        private void chiHaFocus_Click(object sender, EventArgs e)
-        {
-            gridValueSelect();
-        }
-
-        // nessun suggerimento mentre si trascina sulla pagina
-        private void toolTip1_Popup(object sender, PopupEventArgs e)
-        {
-            if (VarGlo.gestoreVarGloPagine.mousePremuto) e.Cancel = true;
-        }
-
-        private void panelPage_Paint(object sender, PaintEventArgs e)
-        {
-            e.Graphics.DrawRectangle(Pens.White, 0, 0, panelPage.Width - 1, panelPage.Height - 1);
-        }
-
-        /// <summary>
-        /// Le etichette sono tradotte e si allargano: i controlli a destra di loro sono spostati
-        /// in modo da iniziare 6 pixel dopo l'etichetta piu' larga.
-        /// </summary>
-        private void allineaDopoEtichette(Control pannello, params Control[] etichette)
-        {
-            int inizio = int.MaxValue;
-            int fine = 0;
-            foreach (Control etichetta in etichette) fine = Math.Max(fine, etichetta.Right + 6);
-            foreach (Control c in pannello.Controls)
-                if (Array.IndexOf(etichette, c) < 0 && !(c is Panel)) inizio = Math.Min(inizio, c.Left);
-            if (inizio == int.MaxValue || inizio == fine) return;
-            foreach (Control c in pannello.Controls)
-                if (Array.IndexOf(etichette, c) < 0 && !(c is Panel)) c.Left += fine - inizio;
-        }
-
-        private void panelImmaginiResize() { allineaDopoEtichette(panelImmagini, immagineON, immagineOFF); }
-        private void panelBackgroundPageResize() { allineaDopoEtichette(panelBackgroundPage, label4, label7); }
-        private void panelTestoBottone_Resize()
-        {
-            testoOFF.Left = testoON.Left = Math.Max(scrittaTextOff.Right, scrittaTextON.Right) + 6;
-        }
-
-        private void panelImmagini_Resize(object sender, EventArgs e) { panelImmaginiResize(); }
-        private void panelBackgroundPage_Resize(object sender, EventArgs e) { panelBackgroundPageResize(); }
-        private void panelTestoBottone_Resize(object sender, EventArgs e) { panelTestoBottone_Resize(); }
-        private void panelVariabile_Resize(object sender, EventArgs e) { allineaDopoEtichette(panelVariabile, variableText); }
-        private void panelColore_Resize(object sender, EventArgs e) { allineaDopoEtichette(panelColore, backColor, foreColor); }
-        private void backColor_Resize(object sender, EventArgs e) { panelColore_Resize(sender, e); }
-        private void panelProgress_SizeChanged(object sender, EventArgs e)
-        {
-            textBoxMinimum.Left = textBoxMaximum.Left = Math.Max(minimum.Right, maximum.Right) + 6;
-        }
-
-        // font size e edit level hanno le caselle nella stessa colonna
-        private void panelEditLevel_Resize(object sender, EventArgs e)
-        {
-            comboBoxEditLevel.Left = fontSizeComboBox.Left = Math.Max(editLevelString.Right, fontSizeText.Right) + 6;
-        }
-
-        private void panelFontSize_SizeChanged(object sender, EventArgs e) { panelEditLevel_Resize(sender, e); }
-
-        private void panelStrumenti_Resize(object sender, EventArgs e)
-        {
-            foreach (Control c in panelStrumenti.Controls) c.Width = Math.Max(20, panelStrumenti.ClientSize.Width - 2 * c.Left);
-        }
-
-        private void panelTop_Resize(object sender, EventArgs e)
-        {
-            buttonZoom.Left = panelTop.ClientSize.Width - buttonZoom.Width - 5;
-        }
-
-        private void panelBottom_SizeChanged(object sender, EventArgs e)
-        {
-            trasferisciPagineSuTarget.Left = panelBottom.ClientSize.Width - trasferisciPagineSuTarget.Width - 5;
-        }
-
-        private void panelProprieta_Resize(object sender, EventArgs e)
-        {
-            VarGlo.gestoreVarGloPagine.aggiornaPannelloProprieta = true;
-        }
-
-        #endregion
     }
 }
