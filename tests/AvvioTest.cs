@@ -51,7 +51,7 @@ namespace Cfgx850.Tests
             Assert.Contains("mix=2", hw);
         }
 
-        // J6 nella finestra: la lista ha i programmi che il codice non nasconde; senza un programma scelto la scheda Logic
+        // Nella finestra la lista ha i programmi che il codice non nasconde; senza un programma scelto la scheda Logic
         // dice di sceglierne o duplicarne uno; Duplicate con un nome (uno gia' usato o non valido e' rifiutato) apre la
         // schermata Logic, la scelta la riapre sul programma, Delete
         [Fact]

@@ -150,7 +150,7 @@ namespace Cfgx850.Tests
             Assert.Equal(new[] { minuti, minuti }, prj.logiche.programma.istruzioni.Cast<Istruzione>().Select(i => i.tempoBase));
         }
 
-        // J13: l'aggiunta in fondo annullata con la X non resta in attesa: il blocco inserito prima del primo va in testa
+        // L'aggiunta in fondo annullata con la X non resta in attesa: il blocco inserito prima del primo va in testa
         [Fact]
         public void AggiuntaInFondoAnnullata_InserimentoPrimaDelBloccoAlSuoPosto()
         {
@@ -170,7 +170,54 @@ namespace Cfgx850.Tests
             Assert.Equal(new[] { "1", "3", "4", "19" }, csv.Where(r => r.StartsWith("111;")).Select(r => r.Split(';')[5]));
         }
 
-        // J12: lo splash di un'operazione breve, chiuso appena aperto, si chiude davvero: il suo thread finisce
+        // Una costante negativa scritta in un ingresso numerico del blocco (ADD) va nel programma salvato, anche se come
+        // numero senza segno vale lo 0 che l'ingresso aveva
+        [Fact]
+        public void CostanteNegativaScrittaNelBlocco_Salvata()
+        {
+            string cartella = Comune.NuovaCartella();
+            GetLogicPrjManager prj = Comune.Apri(cartella);
+            Form f;
+            GetLogicUserControl uc = Schermata(prj, out f);
+            Blocchi(uc, 4u);
+            Chiama(uc, "tabControl1select");
+            Pompa();
+            LogicaBase blocco = prj.logiche._logiche[0];
+            // il bottone dell'ingresso numerico lo fa costante, poi "-5" scritto un tasto alla volta
+            Chiama(blocco, "_buttonInput_negato_Click", blocco, EventArgs.Empty, 1);
+            ComboBox in2 = Campo<ComboBox>(blocco, "_comboBoxInput2");
+            foreach (string testo in new[] { "-", "-5" })
+            {
+                in2.Text = testo;
+                Chiama(blocco, "_comboBoxInput_KeyUp", in2, new KeyEventArgs(Keys.D5), 1);
+            }
+            prj.Save();
+            f.Close();
+            string[] csv = File.ReadAllLines(Path.Combine(cartella, ".working", "program", "program_13_ZONE_CFG_5.csv"));
+            Assert.Contains("130;0;-5;0;", csv);
+        }
+
+        // La modifica di una variabile dei tipi aggiunti dopo Image (Func_2, Ret_Func_Register_2, Ret_Func_Register)
+        // mostra il nome del suo tipo
+        [Theory]
+        [InlineData(0x8400, "Func_2")]
+        [InlineData(0x4400, "Ret_Func_Register_2")]
+        [InlineData(0x1400, "Ret_Func_Register")]
+        public void ModificaVariabile_MostraIlSuoTipo(int indirizzo, string tipo)
+        {
+            GetLogicPrjManager prj = Comune.Apri(Comune.NuovaCartella());
+            Form f;
+            GetLogicUserControl uc = Schermata(prj, out f);
+            // il dialogo della schermata, aperto sull'indirizzo della variabile come per rinominarla
+            Form nv = Campo<Form>(uc, "newVar");
+            nv.GetType().GetField("text").SetValue(nv, indirizzo.ToString());
+            prj.vp.ShowNewVarRequest = true;
+            Chiama(nv, "OnActivated", EventArgs.Empty);
+            Assert.Equal(tipo, Campo<DataGridView>(nv, "grigliaNuovaVariabile").Rows[0].Cells[6].Value);
+            f.Close();
+        }
+
+        // Lo splash di un'operazione breve, chiuso appena aperto, si chiude davvero: il suo thread finisce
         [Fact]
         public void SplashChiusoAppenaAperto_IlSuoThreadFinisce()
         {
@@ -184,7 +231,7 @@ namespace Cfgx850.Tests
             Assert.True(finito);
         }
 
-        // J14: i nomi che FormNewVar rifiuta (vuoto, carattere non valido, troppo lungo, "unused", già usato)
+        // I nomi che FormNewVar rifiuta (vuoto, carattere non valido, troppo lungo, "unused", già usato)
         [Theory]
         [InlineData("", -3)]
         [InlineData("BAD NAME", -4)]
@@ -207,7 +254,7 @@ namespace Cfgx850.Tests
             f.Close();
         }
 
-        // J16: documentazione (intestazione con l'indirizzo del target) e riferimenti incrociati nel riquadro dei messaggi
+        // Documentazione (intestazione con l'indirizzo del target) e riferimenti incrociati nel riquadro dei messaggi
         [Fact]
         public void Documentazione_MostraIBlocchiEIRiferimenti()
         {
@@ -228,7 +275,7 @@ namespace Cfgx850.Tests
             Assert.Contains("VARIABLES CROSS REFERENCE", righe.Select(r => r.Trim()));
         }
 
-        // J15: allarme utente (aggiunto e modificato con FormNewAlarm) e griglia degli allarmi dei loop, salvati e riletti
+        // Allarme utente (aggiunto e modificato con FormNewAlarm) e griglia degli allarmi dei loop, salvati e riletti
         [Fact]
         public void AllarmiUtenteEDeiLoop_SalvatiConIlProgetto()
         {
@@ -289,7 +336,7 @@ namespace Cfgx850.Tests
             Assert.Equal(12, prj.vp.alarmLoopList.list[1].Thr);
         }
 
-        // J15: un allarme attivato entra nella griglia delle variabili con Cfr/Audit/Note a false: la sua riga si disegna
+        // Un allarme attivato entra nella griglia delle variabili con Cfr/Audit/Note a false: la sua riga si disegna
         [Fact]
         public void AllarmeAttivato_RigaDelleVariabiliConCFRFalse()
         {
@@ -305,7 +352,7 @@ namespace Cfgx850.Tests
             f.Close();
         }
 
-        // J14: filtro delle logiche per variabile: usata (elenco dei blocchi che la trattano) o non usata (filtro tolto)
+        // Filtro delle logiche per variabile: usata (elenco dei blocchi che la trattano) o non usata (filtro tolto)
         [Theory]
         [InlineData("DI_01", new[] { 1 }, true)]
         [InlineData("DI_02", new int[0], false)]
@@ -348,7 +395,7 @@ namespace Cfgx850.Tests
             g.CurrentCell = r.Cells[0];
         }
 
-        // J12/J14: il nome non si scrive nella griglia (le colonne restano di sola lettura); rinomina (il programma
+        // Il nome non si scrive nella griglia (le colonne restano di sola lettura); rinomina (il programma
         // e testi.csv usano il nuovo nome) e cancella (sparisce) dal menu della griglia
         [Fact]
         public void VariabileRinominataECancellata_NeiFileSalvati()
@@ -384,7 +431,7 @@ namespace Cfgx850.Tests
             Assert.DoesNotContain(testi, r => r.Contains("START_CMD") || r.Contains("LAMP"));
         }
 
-        // J14: "vai a" dai riferimenti incrociati: un blocco solo va a quel numero, piu blocchi passano da FormGoTo
+        // "vai a" dai riferimenti incrociati: un blocco solo va a quel numero, piu blocchi passano da FormGoTo
         [Fact]
         public void VaiA_DaiRiferimentiDellaVariabile_SelezionaIlBlocco()
         {

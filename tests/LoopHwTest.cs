@@ -1,4 +1,4 @@
-// Test delle schermate dei loop PID (J20) e dell'hardware I/O (J21): caricamento e salvataggio come li fa l'host.
+// Test delle schermate dei loop PID e dell'hardware I/O: caricamento e salvataggio come li fa l'host.
 using System;
 using System.IO;
 using System.Linq;
@@ -87,7 +87,7 @@ namespace Cfgx850.Tests
         }
 
         [Fact]
-        public void J20_LoopImpostatiSalvatiERiaperti()
+        public void Loop_ImpostatiSalvatiERiaperti()
         {
             string cartella = Comune.NuovaCartella();
             GetLogicPrjManager prj = Comune.Apri(cartella, "--type", "2850", "--mix", "2");
@@ -162,9 +162,9 @@ namespace Cfgx850.Tests
             uc.FindForm().Close();
         }
     
-        // J20: il nome di un loop scritto e lasciato cambiando scheda (senza Save) e' salvato dalla finestra
+        // Il nome di un loop scritto e lasciato cambiando scheda (senza Save) e' salvato dalla finestra
         [Fact]
-        public void J20_NomeLoopLasciatoCambiandoScheda()
+        public void Loop_NomeLasciatoCambiandoScheda()
         {
             string cartella = Comune.NuovaCartella();
             GetLogicPrjManager prj = Comune.Apri(cartella, "--type", "2850", "--mix", "2");
@@ -183,7 +183,7 @@ namespace Cfgx850.Tests
         }
 
         [Fact]
-        public void J21_IngressiImpostatiSalvatiERiaperti()
+        public void Ingressi_ImpostatiSalvatiERiaperti()
         {
             string cartella = Comune.NuovaCartella();
             Comune.Apri(cartella, "--type", "2850", "--mix", "2");
@@ -256,9 +256,9 @@ namespace Cfgx850.Tests
             Assert.Equal("7520", Riga(cfg, "150;").Split(';')[2]);
         }
     
-        // J21: a ogni Save il dialogo dei limiti offre scelto l'ingresso appena cambiato e Yes ne aggiorna il loop
+        // A ogni Save il dialogo dei limiti offre scelto l'ingresso appena cambiato e Yes ne aggiorna il loop
         [Fact]
-        public void J21_LimitiOffertiAOgniSalvataggio()
+        public void Ingressi_LimitiOffertiAOgniSalvataggio()
         {
             string cartella = Comune.NuovaCartella();
             Comune.Apri(cartella, "--type", "2850", "--mix", "2");
@@ -356,48 +356,6 @@ namespace Cfgx850.Tests
             string[] r261 = Riga(Righe(cartella, "cfg.csv"), "261;").TrimEnd(';').Split(';');
             Assert.Equal(new[] { rifiutato ? "LOOP 1" : nome, "LOOP 16" }, new[] { r261[2], r261[17] });
             Assert.Equal(18, r261.Length);
-        }
-
-        // J14: la modifica di una variabile dei tipi aggiunti dopo Image (Func_2, Ret_Func_Register_2, Ret_Func_Register)
-        // mostra il nome del suo tipo
-        [Theory]
-        [InlineData(0x8400, "Func_2")]
-        [InlineData(0x4400, "Ret_Func_Register_2")]
-        [InlineData(0x1400, "Ret_Func_Register")]
-        public void J14_ModificaVariabileMostraIlSuoTipo(int indirizzo, string tipo)
-        {
-            GetLogicPrjManager prj = Comune.Apri(Comune.NuovaCartella());
-            prj.SetProgram("program_13_ZONE_CFG_5.csv");
-            GetLogicUserControl uc = ApriSchermata(prj, () => new GetLogicUserControl(), u => { u.set_GetLogicPrjManager(prj); u.set_EmbeddedMode(true); });
-            // il dialogo della schermata, aperto sull'indirizzo della variabile come per rinominarla
-            Form nv = Campo<Form>(uc, "newVar");
-            nv.GetType().GetField("text").SetValue(nv, indirizzo.ToString());
-            prj.vp.ShowNewVarRequest = true;
-            Comune.Chiama(nv, "OnActivated", EventArgs.Empty);
-            Assert.Equal(tipo, Campo<DataGridView>(nv, "grigliaNuovaVariabile").Rows[0].Cells[6].Value);
-            uc.FindForm().Close();
-        }
-
-        // J19: un ';' nei testi OFF/ON di un LED non sposta i campi che seguono nella riga salvata della pagina
-        [Fact]
-        public void J19_LedConPuntoEVirgolaNelTesto()
-        {
-            string cartella = Comune.NuovaCartella();
-            GetLogicPrjManager prj = Comune.Apri(cartella, "--type", "3850");
-            GetViewUserControl uc = ApriSchermata(prj, () => new GetViewUserControl(), u => { u.set_GetLogicPrjManager(prj); u.set_EmbeddedMode(true); });
-            Comune.Chiama(uc, "buttonInserisciLed_Click", uc, EventArgs.Empty);
-            uc.panelPaginaMouseDown(new MouseEventArgs(MouseButtons.Left, 1, 80, 130, 0));
-            uc.panelPaginaMouseUp(new MouseEventArgs(MouseButtons.Left, 1, 80, 130, 0));
-            Comune.Pompa(5);
-            GestorePagine g = VarGlo.gestoreVarGloPagine;
-            g.rettangoloXmin = 70; g.rettangoloYmin = 120; g.rettangoloXmax = 200; g.rettangoloYmax = 200;
-            g.selezionaComponentiNelRettangolo();
-            g.modificaTutteScritteOFF("A;B");
-            g.modificaTutteScritteON("C;D");
-            SalvaEChiudi(prj, uc);
-            string led = File.ReadAllLines(Path.Combine(cartella, ".working", "retained", "custom_page.csv")).First(r => r.StartsWith("135;LED;"));
-            string[] campi = led.Split(';');
-            Assert.Equal(new[] { "TEXT OFF", "AB", "TEXT ON", "CD", "TEXT COLOR" }, campi.Skip(18).Take(5));
         }
     }
 }

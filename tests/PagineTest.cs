@@ -134,6 +134,24 @@ namespace Cfgx850.Tests
             Assert.Equal(riga, RighePagina(cartella, 1).Single());
         }
 
+        // Un ';' nei testi OFF/ON di un LED non sposta i campi che seguono nella riga salvata della pagina
+        [Fact]
+        public void Led_PuntoEVirgolaNelTesto()
+        {
+            string cartella = Comune.NuovaCartella();
+            GetLogicPrjManager prj = Comune.Apri(cartella, "--type", "3850");
+            Form f;
+            GetViewUserControl uc = Schermata(prj, out f);
+            Inserisci(uc, "buttonInserisciLed_Click", 80, 130);
+            Seleziona(70, 120, 200, 200);
+            VarGlo.gestoreVarGloPagine.modificaTutteScritteOFF("A;B");
+            VarGlo.gestoreVarGloPagine.modificaTutteScritteON("C;D");
+            Assert.True(prj.Save());
+            f.Close();
+            string[] campi = RighePagina(cartella, 1).Single(r => r.StartsWith("135;LED;")).Split(';');
+            Assert.Equal(new[] { "TEXT OFF", "AB", "TEXT ON", "CD", "TEXT COLOR" }, campi.Skip(18).Take(5));
+        }
+
         // Il testo confermato con Invio va al solo testo selezionato: allineandone poi due, ognuno tiene il suo; quello scritto
         // senza Invio non passa all'altro testo, ne' il suo prende la scritta del primo ricaricata nella casella dal rettangolo
         [Fact]
@@ -320,41 +338,6 @@ namespace Cfgx850.Tests
             Assert.Single(pagina.Controls);
             Assert.Equal(50, pagina.Controls[0].Left);
             f.Close();
-        }
-
-        // Una costante negativa scritta in un ingresso numerico del blocco (ADD) va nel programma salvato, anche se come
-        // numero senza segno vale lo 0 che l'ingresso aveva
-        [Fact]
-        public void CostanteNegativaScrittaNelBlocco_Salvata()
-        {
-            string cartella = Comune.NuovaCartella();
-            GetLogicPrjManager prj = Comune.Apri(cartella);
-            Form f = new Form { Width = 1400, Height = 900 };
-            GetLogicUserControl uc = new GetLogicUserControl { Dock = DockStyle.Fill };
-            f.Controls.Add(uc);
-            prj.SetProgram("program_13_ZONE_CFG_5.csv");
-            uc.set_GetLogicPrjManager(prj);
-            uc.set_EmbeddedMode(true);
-            f.Show();
-            Pompa();
-            Chiama(uc, "buttonNewLogic_Click", uc, EventArgs.Empty);
-            Chiama(uc, "newLogicAction", 4u);
-            Chiama(uc, "timer1_Tick", uc, EventArgs.Empty);
-            Chiama(uc, "tabControl1select");
-            Pompa();
-            LogicaBase blocco = prj.logiche._logiche[0];
-            // il bottone dell'ingresso numerico lo fa costante, poi "-5" scritto un tasto alla volta
-            Chiama(blocco, "_buttonInput_negato_Click", blocco, EventArgs.Empty, 1);
-            ComboBox in2 = Campo<ComboBox>(blocco, "_comboBoxInput2");
-            foreach (string testo in new[] { "-", "-5" })
-            {
-                in2.Text = testo;
-                Chiama(blocco, "_comboBoxInput_KeyUp", in2, new KeyEventArgs(Keys.D5), 1);
-            }
-            prj.Save();
-            f.Close();
-            string[] csv = File.ReadAllLines(Path.Combine(cartella, ".working", "program", "program_13_ZONE_CFG_5.csv"));
-            Assert.Contains("130;0;-5;0;", csv);
         }
     }
 }

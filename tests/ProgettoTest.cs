@@ -1,4 +1,4 @@
-// Test del manager di progetto (J2-J10, J18): ogni lavoro su una cartella nuova aperta come la apre l'avvio,
+// Test del manager di progetto: ogni lavoro su una cartella nuova aperta come la apre l'avvio,
 // con le chiamate che fa l'host, leggendo i file scritti.
 using System;
 using System.IO;
@@ -24,7 +24,7 @@ namespace Cfgx850.Tests
             return Righe(cartella, file).FirstOrDefault(l => l.StartsWith(codice + ";"));
         }
 
-        // J2 e J18: un progetto nuovo ha tutti i file di retained, i programmi di default e i record che leggono le schermate
+        // Un progetto nuovo ha tutti i file di retained, i programmi di default e i record che leggono le schermate
         [Fact]
         public void Nuovo_ScriveRetainedProgrammiDefaultERecordDelleSchermate()
         {
@@ -51,7 +51,7 @@ namespace Cfgx850.Tests
             Assert.Equal("LOOP 16", Riga(c, "retained/cfg.csv", "261").Split(';')[17]);
         }
 
-        // J2: New su una cartella che non c'e' risponde false
+        // New su una cartella che non c'e' risponde false
         [Fact]
         public void Nuovo_CartellaInesistente_False()
         {
@@ -60,7 +60,7 @@ namespace Cfgx850.Tests
             Assert.False(prj.New(Path.Combine(c, "manca")));
         }
 
-        // J3: il progetto riaperto dall'avvio (Load) tiene hardware e programmi, e toglie cio' che sta fuori da .working
+        // Il progetto riaperto dall'avvio (Load) tiene hardware e programmi, e toglie cio' che sta fuori da .working
         [Fact]
         public void Apri_ProgettoEsistente_TieneHardwareEProgrammi()
         {
@@ -75,7 +75,7 @@ namespace Cfgx850.Tests
             Assert.False(File.Exists(Path.Combine(c, "fuori.txt")));
         }
 
-        // J4: Save con ogni schermata aperta nella finestra dell'avvio: ognuna risponde a saveRequest, nessuna attesa infinita
+        // Save con ogni schermata aperta nella finestra dell'avvio: ognuna risponde a saveRequest, nessuna attesa infinita
         [Fact]
         public void Salva_ConOgniSchermataDellaFinestra_NonSiBlocca()
         {
@@ -103,7 +103,7 @@ namespace Cfgx850.Tests
             Assert.True(Righe(c, "retained/cfg.csv").Length > 300);
         }
 
-        // J4 e J19: le pagine del progetto creato o aperto sono lette (anche la barra verticale, prima che la scheda View
+        // Le pagine del progetto creato o aperto sono lette (anche la barra verticale, prima che la scheda View
         // sia creata): Save dalla scheda Logic lascia custom_page.csv di A, e B aperto (dalla finestra) dopo A tiene le sue pagine
         [Fact]
         public void Salva_LasciaLePagineDelProgettoAperto()
@@ -138,7 +138,7 @@ namespace Cfgx850.Tests
             Assert.Equal(pagineB, Righe(b, "retained/custom_page.csv"));
         }
 
-        // J5: hardware del target, sincronizzato nel progetto e scritto in hw.info; il tipo si scambia
+        // Hardware del target, sincronizzato nel progetto e scritto in hw.info; il tipo si scambia
         [Theory]
         [InlineData(3u, true)]
         [InlineData(2u, false)]
@@ -160,7 +160,7 @@ namespace Cfgx850.Tests
             Assert.Equal(3850, prj.ReadHardwareFromInfo(c).type);
         }
 
-        // J6: duplica due programmi, legge e scrive i dati (scritti due volte: una sola intestazione e una sola riga MAC), cancella, rinumera dagli id del target
+        // Duplica due programmi, legge e scrive i dati (scritti due volte: una sola intestazione e una sola riga MAC), cancella, rinumera dagli id del target
         [Fact]
         public void Programmi_DuplicaDatiCancellaRinumera()
         {
@@ -187,7 +187,7 @@ namespace Cfgx850.Tests
             Assert.DoesNotContain("program_2_PRIMO.csv", prj.GetProgramsList());
         }
 
-        // J6: la rinumerazione non sovrascrive un programma che ha gia' il numero nuovo
+        // La rinumerazione non sovrascrive un programma che ha gia' il numero nuovo
         [Fact]
         public void Rinumera_DestinazioneEsistente_NonSovrascrive()
         {
@@ -200,7 +200,7 @@ namespace Cfgx850.Tests
             Assert.Contains("1;PROGRAM_NUMBER;5", prj.GetProgramData("program_5_PRIMO.csv"));
         }
 
-        // J7: il catalogo delle variabili del progetto, rinomina e cancellazione
+        // Il catalogo delle variabili del progetto, rinomina e cancellazione
         [Fact]
         public void Variabili_CatalogoRinominaCancella()
         {
@@ -220,7 +220,7 @@ namespace Cfgx850.Tests
             Assert.DoesNotContain(prj.vp.vars_Analog_IN.Cast<InfoVars>(), v => v.nome == "AI_02");
         }
 
-        // J8: importa una cartella di progetto (3850 in una sessione 3850: resta 3850) con i suoi programmi; un 3850 con piu' di 2 MIX non passa
+        // Importa una cartella di progetto (3850 in una sessione 3850: resta 3850) con i suoi programmi; un 3850 con piu' di 2 MIX non passa
         [Fact]
         public void Importa_CartellaDiProgetto()
         {
@@ -241,7 +241,7 @@ namespace Cfgx850.Tests
             Assert.False(prj.Import_IsHardwareOK(b));
         }
 
-        // J9: confronto con un'altra cartella e con il progetto di default nel report XML del modello con il foglio di stile, due volte
+        // Confronto con un'altra cartella e con il progetto di default nel report XML del modello con il foglio di stile, due volte
         [Theory]
         [InlineData(1)]
         [InlineData(2)]
@@ -274,7 +274,7 @@ namespace Cfgx850.Tests
             Assert.True(File.Exists(Path.Combine(a, ".working", "program", "program_21_COMUNE.csv")));
         }
 
-        // J9: due progetti in cartelle qualsiasi che differiscono in un programma, una variabile e un loop: il report li
+        // Due progetti in cartelle qualsiasi che differiscono in un programma, una variabile e un loop: il report li
         // elenca tutti e tre e tiene il foglio di stile anche senza il percorso dell'xsl
         [Fact]
         public void Confronta_DueProgetti_ProgrammaVariabileLoopEFoglioDiStile()
@@ -300,7 +300,7 @@ namespace Cfgx850.Tests
             Assert.Contains("<Parameter Name=\"I150_HIS\">", xml);
         }
 
-        // J9/J18: un progetto nuovo confrontato dalla finestra (che prima salva) con il progetto di default non ha
+        // Un progetto nuovo confrontato dalla finestra (che prima salva) con il progetto di default non ha
         // differenze nei loop, nemmeno in quelli che l'hardware non ha
         [Theory]
         [InlineData("1")]
@@ -322,7 +322,7 @@ namespace Cfgx850.Tests
             Assert.DoesNotContain("<Parameter", xml.Substring(inizio, xml.IndexOf("</Loops>") - inizio));
         }
 
-        // J10: le impostazioni salvate da FormOptions in save_x850.ini tornano con GestisciParametri; il riquadro "Controller" ha il suo titolo
+        // Le impostazioni salvate da FormOptions in save_x850.ini tornano con GestisciParametri; il riquadro "Controller" ha il suo titolo
         [Fact]
         public void Impostazioni_FormOptionsSalvaIniERilettura()
         {
@@ -356,7 +356,7 @@ namespace Cfgx850.Tests
             }
         }
 
-        // J10: le tabelle di lingua incorporate, anche cambiando lingua (sempre tre lingue elencate); una lingua sconosciuta torna all'inglese
+        // Le tabelle di lingua incorporate, anche cambiando lingua (sempre tre lingue elencate); una lingua sconosciuta torna all'inglese
         [Theory]
         [InlineData("IT", "Annulla")]
         [InlineData("FR", "Annuler")]
@@ -371,7 +371,7 @@ namespace Cfgx850.Tests
             Assert.Equal(3, prj.vp.Languages.Count);
         }
 
-        // J18: il cambio di hardware riscrive testi.csv: i moduli nuovi, e i PID solo se ci sono; in cfg.csv i canali nuovi
+        // Il cambio di hardware riscrive testi.csv: i moduli nuovi, e i PID solo se ci sono; in cfg.csv i canali nuovi
         // prendono i valori del generatore (taratura delle uscite analogiche, virgole), quelli che restano tengono i valori dell'utente
         [Fact]
         public void Generazione_CambioHardwareRiscriveTestiECfg()

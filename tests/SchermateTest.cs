@@ -1,4 +1,4 @@
-// Test delle schermate setup/trend/client FTP, energia, utenti e orologi (J22-J25): ognuna aperta come la apre l'host,
+// Test delle schermate setup/trend/client FTP, energia, utenti e orologi: ognuna aperta come la apre l'host,
 // modificata come farebbe l'utente, salvata con prj.Save() e riaperta dai file scritti.
 using System;
 using System.Collections.Generic;
@@ -274,7 +274,7 @@ namespace Cfgx850.Tests
             }
         }
 
-        // J4 e J25: lasciata la scheda Clock, il suo timer finisce con la schermata: il nome di un loop scritto dopo e' salvato
+        // Lasciata la scheda Clock, il suo timer finisce con la schermata: il nome di un loop scritto dopo e' salvato
         [Fact]
         public void Orologi_DopoLaSchedaClockLaSchermataApertaSalva()
         {
@@ -320,7 +320,7 @@ namespace Cfgx850.Tests
             Assert.True(f.Enabled);
         }
 
-        // J7/J14/J15/J21 sotto Mono: nuova variabile, vai a, allarme e limiti finiscono col DialogResult del pulsante senza
+        // Sotto Mono nuova variabile, vai a, allarme e limiti finiscono col DialogResult del pulsante senza
         // lasciare disattivata la finestra principale; il chiamante legge cio' che il dialogo ha scelto e lo riapre
         [Fact]
         public void Dialoghi_DopoOkLaFinestraPrincipaleRispondeAncora()
@@ -371,7 +371,7 @@ namespace Cfgx850.Tests
             }
         }
 
-        // J13/J14: sotto Mono la rotella arriva come MouseEventArgs semplice; la schermata Logic e le tendine di un blocco,
+        // Sotto Mono la rotella arriva come MouseEventArgs semplice; la schermata Logic e le tendine di un blocco,
         // senza e con il blocco a fuoco (con Shift), non la segnano gestita e non lanciano InvalidCastException
         [Fact]
         public void Rotella_MouseEventArgsSempliceSullaSchermataLogic()
@@ -401,7 +401,7 @@ namespace Cfgx850.Tests
             }
         }
 
-        // J13: il doppio clic sulla casella dei messaggi ancora vuota della schermata Logic non lancia IndexOutOfRangeException
+        // Il doppio clic sulla casella dei messaggi ancora vuota della schermata Logic non lancia IndexOutOfRangeException
         [Fact]
         public void Traccia_DoppioClicSullaCasellaVuotaDellaSchermataLogic()
         {
