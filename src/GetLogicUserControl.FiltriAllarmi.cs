@@ -580,7 +580,7 @@ namespace Cfg_x850
             {
                 if (colIndex == 3) // Ref
                 {
-                    vSel_AlarmLoop.Type = (uint)VarGlo.TYPES.NDNLDYMFR5;
+                    vSel_AlarmLoop.Type = (uint)VarGlo.TYPES.RIFERIMENTI_ANALOGICI;
                     s = dataGridViewAlarms.Rows[rowIndex].Cells[1].Value.ToString();
                     UInt32.TryParse(s, out s_uint);
                     vSel_AlarmLoop.ID = s_uint;
@@ -589,7 +589,7 @@ namespace Cfg_x850
                 }
                 else if (colIndex == 6) //Relative
                 {
-                    vSel_AlarmLoop.Type = (uint)VarGlo.TYPES.NDNLDYMFR5;
+                    vSel_AlarmLoop.Type = (uint)VarGlo.TYPES.RIFERIMENTI_ANALOGICI;
                     s = dataGridViewAlarms.Rows[rowIndex].Cells[4].Value.ToString();
                     UInt32.TryParse(s, out s_uint);
                     vSel_AlarmLoop.ID = s_uint;
@@ -600,7 +600,7 @@ namespace Cfg_x850
                 }
                 else if (colIndex == 14) //RefAl
                 {
-                    vSel_AlarmLoop.Type = (uint)VarGlo.TYPES.LOGIC;
+                    vSel_AlarmLoop.Type = (uint)VarGlo.TYPES.ALLARMI;
                     s = dataGridViewAlarms.Rows[rowIndex].Cells[12].Value.ToString();
                     UInt32.TryParse(s, out s_uint);
                     vSel_AlarmLoop.ID = s_uint;
@@ -609,7 +609,7 @@ namespace Cfg_x850
                 }
                 else if (colIndex == 17) //RefOut
                 {
-                    vSel_AlarmLoop.Type = (uint)VarGlo.TYPES.NDNLDYMFR5DRAALLOG;
+                    vSel_AlarmLoop.Type = (uint)VarGlo.TYPES.USCITE_DIGITALI;
                     s = dataGridViewAlarms.Rows[rowIndex].Cells[15].Value.ToString();
                     UInt32.TryParse(s, out s_uint);
                     vSel_AlarmLoop.ID = s_uint;

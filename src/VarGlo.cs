@@ -28,9 +28,9 @@ namespace Cfg_x850
         // gruppi di variabili del selettore (bit di VariableSelect.Type), come nelle etichette degli allarmi del loop
         public enum TYPES : uint
         {
-            LOGIC = 1024u,                      // allarmi
-            NDNLDYMFR5 = 596502u,               // riferimenti analogici
-            NDNLDYMFR5DRAALLOG = 8389001u,      // uscite digitali
+            ALLARMI = 1024u,                    // allarmi
+            RIFERIMENTI_ANALOGICI = 596502u,    // riferimenti analogici
+            USCITE_DIGITALI = 8389001u,         // uscite digitali
         }
 
         // indice in vp.codeSwActivated
