@@ -226,8 +226,8 @@ namespace Cfg_x850
                     break;
                 case (int)IstruzioniTipo.AND:
                 case (int)IstruzioniTipo.OR:
-                case (int)IstruzioniTipo.XOR:
-                case (int)IstruzioniTipo.NOT:
+                case (int)IstruzioniTipo.AND4:
+                case (int)IstruzioniTipo.OR4:
                 case (int)IstruzioniTipo.SR:
                 case (int)IstruzioniTipo.RS:
                 case (int)IstruzioniTipo.R_TRIG:
@@ -623,11 +623,11 @@ namespace Cfg_x850
         }
         private void toolStripMenuItemModifyLOGIC_3_Click(object sender, EventArgs e)
         {
-            toolStripMenu_selectTypeOperation((uint)IstruzioniTipo.NOT);
+            toolStripMenu_selectTypeOperation((uint)IstruzioniTipo.OR4);
         }
         private void toolStripMenuItemModifyLOGIC_4_Click(object sender, EventArgs e)
         {
-            toolStripMenu_selectTypeOperation((uint)IstruzioniTipo.XOR);
+            toolStripMenu_selectTypeOperation((uint)IstruzioniTipo.AND4);
         }
         private void toolStripMenuItemModifyLOGIC_SR_Click(object sender, EventArgs e)
         {
@@ -849,16 +849,16 @@ namespace Cfg_x850
             {
                 case ((int)IstruzioniTipo.AND):
                 case (int)IstruzioniTipo.OR:
-                case (int)IstruzioniTipo.NOT:
-                case (int)IstruzioniTipo.XOR:
+                case (int)IstruzioniTipo.OR4:
+                case (int)IstruzioniTipo.AND4:
                 case (int)IstruzioniTipo.SR:
                 case (int)IstruzioniTipo.RS:
                 case (int)IstruzioniTipo.R_TRIG:
                 case (int)IstruzioniTipo.F_TRIG:
                     if (tipo == (uint)IstruzioniTipo.AND ||
                         tipo == (uint)IstruzioniTipo.OR ||
-                        tipo == (uint)IstruzioniTipo.NOT ||
-                        tipo == (uint)IstruzioniTipo.XOR ||
+                        tipo == (uint)IstruzioniTipo.OR4 ||
+                        tipo == (uint)IstruzioniTipo.AND4 ||
                         tipo == (uint)IstruzioniTipo.SR ||
                         tipo == (uint)IstruzioniTipo.RS ||
                         tipo == (uint)IstruzioniTipo.R_TRIG ||

@@ -5,8 +5,8 @@ namespace Cfg_x850
     {
         AND = 0,            // OR di AND (ladder)
         OR = 1,             // AND di OR (ladder)
-        NOT = 2,            // 4 OR
-        XOR = 3,            // 4 AND
+        OR4 = 2,            // 4 OR
+        AND4 = 3,           // 4 AND
         ADD = 4,
         SUB = 5,
         MUL = 6,
