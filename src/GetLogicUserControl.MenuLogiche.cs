@@ -198,7 +198,7 @@ namespace Cfg_x850
                 case (int)IstruzioniTipo.MUL:
                 case (int)IstruzioniTipo.DIV:
                 case (int)IstruzioniTipo.AVG:
-                case (int)IstruzioniTipo.RAICE:
+                case (int)IstruzioniTipo.RADICE:
                 case (int)IstruzioniTipo.LOGB10:
                 case (int)IstruzioniTipo.LOGNAT:
                 case (int)IstruzioniTipo.MIN:
@@ -689,7 +689,7 @@ namespace Cfg_x850
         }
         private void toolStripMenuItemModifyMATEM_SQR_Click(object sender, EventArgs e)
         {
-            toolStripMenu_selectTypeOperation((uint)IstruzioniTipo.RAICE);
+            toolStripMenu_selectTypeOperation((uint)IstruzioniTipo.RADICE);
         }
         private void toolStripMenuItemModifyMATEM_LOG10_Click(object sender, EventArgs e)
         {
@@ -871,7 +871,7 @@ namespace Cfg_x850
                 case (int)IstruzioniTipo.MUL:
                 case (int)IstruzioniTipo.DIV:
                 case (int)IstruzioniTipo.AVG:
-                case (int)IstruzioniTipo.RAICE:
+                case (int)IstruzioniTipo.RADICE:
                 case (int)IstruzioniTipo.LOGB10:
                 case (int)IstruzioniTipo.LOGNAT:
                 case (int)IstruzioniTipo.EXP_E_X:
@@ -883,7 +883,7 @@ namespace Cfg_x850
                         tipo == (uint)IstruzioniTipo.MUL ||
                         tipo == (uint)IstruzioniTipo.DIV ||
                         tipo == (uint)IstruzioniTipo.AVG ||
-                        tipo == (uint)IstruzioniTipo.RAICE ||
+                        tipo == (uint)IstruzioniTipo.RADICE ||
                         tipo == (uint)IstruzioniTipo.LOGB10 ||
                         tipo == (uint)IstruzioniTipo.LOGNAT ||
                         tipo == (uint)IstruzioniTipo.EXP_E_X ||

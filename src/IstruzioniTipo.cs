@@ -14,7 +14,7 @@ namespace Cfg_x850
         AVG = 8,
         MIN = 9,
         MAX = 10,
-        RAICE = 11,         // radice quadrata
+        RADICE = 11,        // radice quadrata
         LOGB10 = 12,
         LOGNAT = 13,
         MIN_LATCH = 14,
