@@ -974,7 +974,7 @@ namespace Cfg_x850
                     // (no selection) and 0 start at the first entry.
                     if (project.vp.panSelected > 0)
                     {
-                        goToFB.startIndex = (int)project.vp.panSelected;
+                        goToFB.startIndex = project.vp.panSelected;
                     }
                     else
                     {
@@ -983,7 +983,7 @@ namespace Cfg_x850
                     goToFB.ShowDialog();
                     if (goToFB.SelectionOK)
                     {
-                        Selected((int)goToFB.selectedIndex + 1); // Selected takes the 1-based block number
+                        Selected(goToFB.selectedIndex + 1); // Selected takes the 1-based block number
                     }
                 }
 
