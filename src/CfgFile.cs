@@ -60,7 +60,7 @@ namespace Cfg_x850
             elencoCfg.Add("I175_ABIL_ALARM_PID", I175_ABIL_ALARM_PID);
             // The value is boxed here, so later changes to I178_PB_GR_PERC are not seen through
             // elencoCfg.
-            elencoCfg.Add("I178_PB_GR_PERC", (int)I178_PB_GR_PERC);
+            elencoCfg.Add("I178_PB_GR_PERC", I178_PB_GR_PERC);
             elencoCfg.Add("I179_ALARM_REF", I179_ALARM_REF);
             elencoCfg.Add("I179_ALARM_REF_Comma", I179_ALARM_REF_Comma);
             elencoCfg.Add("I179_ALARM_REF_UM", I179_ALARM_REF_UM);
