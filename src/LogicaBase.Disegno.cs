@@ -406,7 +406,7 @@ namespace Cfg_x850
                 if (bobina && VarGlo.elencoUsciteCollegateAPid.verificaImpegnoUscita(variabileIndirizzo)) {
                     buttonSel.BackColor = System.Drawing.Color.Red;
                     // The check keeps the prefix from being added again on each repaint.
-                    if (!buttonSel.Text.ToString().StartsWith("!OUT PID")) {
+                    if (!buttonSel.Text.StartsWith("!OUT PID")) {
                         buttonSel.Text = "!OUT PID " + VarGlo.elencoUsciteCollegateAPid.getNumeroPid(variabileIndirizzo) + " ! " + buttonSel.Text;
                     }
                 } else {

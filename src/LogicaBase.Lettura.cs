@@ -307,9 +307,9 @@ namespace Cfg_x850
                         // The prefix check keeps the PID tag from being added twice when the text
                         // already has it. For example, PID 2 on variable "Y1" reads "!OUT PID 2 !
                         // Y1".
-                        if (_comboBoxOut1.Text.ToString().StartsWith("!OUT PID") == false)
+                        if (_comboBoxOut1.Text.StartsWith("!OUT PID") == false)
                         {
-                            _comboBoxOut1.Text = "!OUT PID " + VarGlo.elencoUsciteCollegateAPid.getNumeroPid(myData.out1) + " ! " + _comboBoxOut1.Text.ToString();
+                            _comboBoxOut1.Text = "!OUT PID " + VarGlo.elencoUsciteCollegateAPid.getNumeroPid(myData.out1) + " ! " + _comboBoxOut1.Text;
                         }
                     }
                     else
@@ -337,9 +337,9 @@ namespace Cfg_x850
                     if (VarGlo.elencoUsciteCollegateAPid.verificaImpegnoUscita(myData.out2))
                     {
                         _comboBoxOut2.BackColor = Color.Red;
-                        if (_comboBoxOut2.Text.ToString().StartsWith("!OUT PID") == false)
+                        if (_comboBoxOut2.Text.StartsWith("!OUT PID") == false)
                         {
-                            _comboBoxOut2.Text = "!OUT PID " + VarGlo.elencoUsciteCollegateAPid.getNumeroPid(myData.out2) + " ! " + _comboBoxOut2.Text.ToString();
+                            _comboBoxOut2.Text = "!OUT PID " + VarGlo.elencoUsciteCollegateAPid.getNumeroPid(myData.out2) + " ! " + _comboBoxOut2.Text;
                         }
                     }
                     else
