@@ -23,15 +23,15 @@ namespace Cfg_x850
             // and 11 shifted down to weight 16 and 32. Example: 0x24C7 gives column 0xC7 and row 2
             // + (0x400 >> 6) = 2 + 16 = 0x12. Another example: 0xB0FD gives column 0xFD and row
             // 0x0B.
-            index_col = ((uint)address & 0xFF);
+            index_col = (address & 0xFF);
             // Bits 8 and 9 are not part of the row. Addresses that differ only in those bits land
             // in the same row and column.
             index_row = ((address >> 12) + ((address & 0xC00) >> 6));
 
-            switch ((uint)index_row)
+            switch (index_row)
             {
                 case 0x0B:
-                    switch ((uint)address)
+                    switch (address)
                     {
                         case 0xB0FD:
                             variable = "IO CABLE FAULT";
@@ -46,15 +46,15 @@ namespace Cfg_x850
                             // The first 256 entries of PRO_ALARM_STRING belong to row 0x0B. When
                             // an entry is empty, the variable name for the same cell is used as a
                             // fallback.
-                            variable = PRO_ALARM_STRING[(uint)index_col];//alarm string
+                            variable = PRO_ALARM_STRING[index_col];//alarm string
                             if (variable == "")
-                                variable = PRO_VAR_NAME[(uint)index_row, (uint)index_col];
+                                variable = PRO_VAR_NAME[index_row, index_col];
                             break;
                     }
                     break;
 
                 case 0x12:
-                    switch ((uint)address)
+                    switch (address)
                     {
                         case 0x2471:
                             variable = "HW_CFG_CHANGE Reboot Needed";
@@ -195,7 +195,7 @@ namespace Cfg_x850
                             // Row 0x12 uses the second block of 256 alarm strings, which starts at
                             // index 256. Unlike row 0x0B, this row has no fallback to the variable
                             // name.
-                            variable = PRO_ALARM_STRING[(uint)(index_col + 256)];//alarm string
+                            variable = PRO_ALARM_STRING[index_col + 256];//alarm string
                             break;
                     }
                     break;
@@ -223,13 +223,13 @@ namespace Cfg_x850
             uint index_col;
             uint index_row;
 
-            index_col = ((uint)address & 0xFF);
+            index_col = (address & 0xFF);
             index_row = ((address >> 12) + ((address & 0xC00) >> 6));
 
-            switch ((uint)index_row)
+            switch (index_row)
             {
                 case 0x0B:
-                    switch ((uint)address)
+                    switch (address)
                     {
                         case 0xB0FD:
                             variable = "IO_CABLE_FAULT";
@@ -242,13 +242,13 @@ namespace Cfg_x850
                             break;
 
                         default:
-                            variable = PRO_VAR_NAME[(uint)index_row, (uint)index_col];
+                            variable = PRO_VAR_NAME[index_row, index_col];
                             break;
                     }
                     break;
 
                 case 0x12:
-                    switch ((uint)address)
+                    switch (address)
                     {
                         // 0x2400 has a name but no alarm text, and 0x2472 has alarm text but no
                         // name. The two switches do not list the same addresses.
@@ -385,7 +385,7 @@ namespace Cfg_x850
                             }
                             break;
                         default:
-                            variable =  PRO_VAR_NAME[(uint)index_row, (uint)index_col];
+                            variable =  PRO_VAR_NAME[index_row, index_col];
                             break;
 
 
@@ -398,7 +398,7 @@ namespace Cfg_x850
                     if (index_row > 0x3F)
                         variable = "";
                     else
-                        variable = PRO_VAR_NAME[(uint)index_row, (uint)index_col];
+                        variable = PRO_VAR_NAME[index_row, index_col];
                     break;
             }
 
@@ -421,7 +421,7 @@ namespace Cfg_x850
             uint index_col = (address & 0xFF);
             uint index_row = (address >> 12) + ((address & 0xC00) >> 6);
 
-            switch ((uint)index_row)
+            switch (index_row)
             {
                 case 0x03:
                     bool not_found = false;
@@ -445,35 +445,35 @@ namespace Cfg_x850
                     }
 
                     if (!not_found)
-                        variable = PRO_ANALOG_IN_UNIT_MEASURE[(uint)index_col];
+                        variable = PRO_ANALOG_IN_UNIT_MEASURE[index_col];
                     break;
 
                 case 0x02:
-                    variable = PRO_ANALOG_OUT_UNIT_MEASURE[(uint)index_col];
+                    variable = PRO_ANALOG_OUT_UNIT_MEASURE[index_col];
                     break;
 
                 case 0x05:
-                    variable = PRO_REGISTER_UNIT_MEASURE[(uint)index_col];
+                    variable = PRO_REGISTER_UNIT_MEASURE[index_col];
                     break;
 
                 case 0x0A:
-                    variable = PRO_RET_REGISTER_UNIT_MEASURE[(uint)index_col];
+                    variable = PRO_RET_REGISTER_UNIT_MEASURE[index_col];
                     break;
 
                 case 0x11:
-                    variable = PRO_RET_FUNCT_REGISTER_UNIT_MEASURE[(uint)index_col];
+                    variable = PRO_RET_FUNCT_REGISTER_UNIT_MEASURE[index_col];
                     break;
 
                 case 0x14:
-                    variable = PRO_RET_FUNCT_REGISTER_2_UNIT_MEASURE[(uint)index_col];
+                    variable = PRO_RET_FUNCT_REGISTER_2_UNIT_MEASURE[index_col];
                     break;
 
                 case 0x0C:
-                    variable = PRO_REAL_UNIT_MEASURE[(uint)index_col];
+                    variable = PRO_REAL_UNIT_MEASURE[index_col];
                     break;
 
                 case 0x0D:
-                    variable = PRO_RET_REAL_UNIT_MEASURE[(uint)index_col];
+                    variable = PRO_RET_REAL_UNIT_MEASURE[index_col];
                     break;
 
                 default:
@@ -504,8 +504,8 @@ namespace Cfg_x850
             N_RMIX = nmix - 1;
 
             // Each mix unit provides 4 PID loops and 2 TA channels.
-            CFG_PID_MAX_NUMBER = (uint)nmix * 4;
-            CFG_TA_MAX_NUMBER = (uint)nmix * 2;
+            CFG_PID_MAX_NUMBER = nmix * 4;
+            CFG_TA_MAX_NUMBER = nmix * 2;
 
             N_EU16 = neu16;
             TYPE = type;
