@@ -38,7 +38,7 @@ namespace Cfg_x850
 
             // The low 8 bits are the index inside the memory area (0..255). Bits 8 and 9 take no
             // part in the decoding, so they never change the target slot.
-            UInt32 dimVar = (UInt32)(address & 0x00FFU);
+            UInt32 dimVar = address & 0x00FFU;
             // The type is the top nibble (bits 12-15) plus bits 10-11 scaled to steps of 16. For
             // example, 0x1400 gives 1 + 16 = 17 (VT_RET_FUNCT_REGISTER), 0x4400 gives 4 + 16 = 20
             // (VT_RET_FUNCT_REGISTER_2), and 0x8400 gives 8 + 16 = 24 (VT_FUNCTIONALITY_2). Every
@@ -108,7 +108,7 @@ namespace Cfg_x850
         /// </summary>
         public void set_var_name(UInt32 address, string value)
         {
-            UInt32 dimVar = (UInt32)(address & 0x00FFU);
+            UInt32 dimVar = address & 0x00FFU;
             UInt32 typeVar = (UInt32)((address >> 12) + ((address & 0x0C00U) >> 6));
 
             if (PRO_VAR_NAME[typeVar, dimVar] != value)
@@ -125,7 +125,7 @@ namespace Cfg_x850
         /// </summary>
         public Boolean set_var(UInt32 address, Int32 value, string VALUE_STRING, float VALUE_REAL, Boolean VALUE_BOOL)
         {
-            UInt32 dimVar = (UInt32)(address & 0x00FFU);
+            UInt32 dimVar = address & 0x00FFU;
             UInt32 typeVar = (UInt32)((address >> 12) + ((address & 0x0C00U) >> 6));
 
             UInt32 glIndex;
@@ -362,7 +362,7 @@ namespace Cfg_x850
         /// </summary>
         public void setVarUnitMeasure(UInt32 address, string value)
         {
-            UInt32 dimVar = (UInt32)(address & 0x00FFU);
+            UInt32 dimVar = address & 0x00FFU;
             UInt32 typeVar = (UInt32)((address >> 12) + ((address & 0x0C00U) >> 6));
 
             switch (typeVar)
@@ -458,7 +458,7 @@ namespace Cfg_x850
         {
             TypeGetVar retVal = new TypeGetVar();
 
-            UInt32 dimVar = (UInt32)(address & 0x00FFU);
+            UInt32 dimVar = address & 0x00FFU;
             UInt32 typeVar = (UInt32)((address >> 12) + ((address & 0x0C00U) >> 6));
             switch (typeVar)
             {
@@ -566,7 +566,7 @@ namespace Cfg_x850
         public UInt32 getVarComma(UInt32 address)
         {
 
-            UInt32 dimVar = (UInt32)(address & 0x00FFU);
+            UInt32 dimVar = address & 0x00FFU;
             UInt32 typeVar = (UInt32)((address >> 12) + ((address & 0x0C00U) >> 6));
 
             UInt32 retVal = 0;
@@ -611,7 +611,7 @@ namespace Cfg_x850
             string retVal = "";
             TypeGetVar getVal = new TypeGetVar();
 
-            UInt32 dimVar = (UInt32)(address & 0x00FFU);
+            UInt32 dimVar = address & 0x00FFU;
             UInt32 typeVar = (UInt32)((address >> 12) + ((address & 0x0C00U) >> 6));
             getVal = getVar(address);
             UInt32 var_comma = getVarComma(address);
