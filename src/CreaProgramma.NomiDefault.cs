@@ -64,7 +64,7 @@ namespace Cfg_x850
             while (j <= 15)
             {
                 // Blanks the 16 consecutive entries from 32966 to 32981.
-                set_var_name((UInt32)(32966 + j), "");
+                set_var_name(32966 + j, "");
                 j++;
             }
             //
@@ -107,7 +107,7 @@ namespace Cfg_x850
                 {
                     // From here, i takes its value from VT_FUNCTIONALITY_2 rather than a literal.
                     // The blank loop below starts wherever that value points.
-                    i = (UInt32)VT_FUNCTIONALITY_2;
+                    i = VT_FUNCTIONALITY_2;
                     set_var_name(24592, "DI_17");
                     set_var_name(24593, "DI_18");
                     set_var_name(24594, "DI_19");
@@ -157,7 +157,7 @@ namespace Cfg_x850
                 // expansion check, so with no cards nothing past DI_08 is blanked here.
                 while (i < 48)
                 {
-                    set_var_name((UInt32)(VVVV_VT_DIGITAL_IN_ADDRESS + i), "");
+                    set_var_name(VVVV_VT_DIGITAL_IN_ADDRESS + i, "");
                     i++;
                 }
             }
@@ -202,26 +202,26 @@ namespace Cfg_x850
             set_var_name(VVVV_CONTATORE_ENERGIA_DO_SECONDI, "DO_01_TON");
             set_var_name(VVVV_CONTATORE_ENERGIA_EROGATA, "DO_01_KWH");
             set_var_name(4097, "DO_02");
-            set_var_name((UInt32)(5208), "DO_02_TON");
-            set_var_name((UInt32)(5256), "DO_02_KWH");
+            set_var_name(5208, "DO_02_TON");
+            set_var_name(5256, "DO_02_KWH");
             set_var_name(4098, "DO_03");
-            set_var_name((UInt32)(5209), "DO_03_TON");
-            set_var_name((UInt32)(5257), "DO_03_KWH");
+            set_var_name(5209, "DO_03_TON");
+            set_var_name(5257, "DO_03_KWH");
             set_var_name(4099, "DO_04");
-            set_var_name((UInt32)(5210), "DO_04_TON");
-            set_var_name((UInt32)(5258), "DO_04_KWH");
+            set_var_name(5210, "DO_04_TON");
+            set_var_name(5258, "DO_04_KWH");
             set_var_name(4100, "DO_05");
-            set_var_name((UInt32)(5211), "DO_05_TON");
-            set_var_name((UInt32)(5259), "DO_05_KWH");
+            set_var_name(5211, "DO_05_TON");
+            set_var_name(5259, "DO_05_KWH");
             set_var_name(4101, "DO_06");
-            set_var_name((UInt32)(5212), "DO_06_TON");
-            set_var_name((UInt32)(5260), "DO_06_KWH");
+            set_var_name(5212, "DO_06_TON");
+            set_var_name(5260, "DO_06_KWH");
             set_var_name(4102, "DO_07");
-            set_var_name((UInt32)(5213), "DO_07_TON");
-            set_var_name((UInt32)(5261), "DO_07_KWH");
+            set_var_name(5213, "DO_07_TON");
+            set_var_name(5261, "DO_07_KWH");
             set_var_name(4103, "DO_08");
-            set_var_name((UInt32)(5214), "DO_08_TON");
-            set_var_name((UInt32)(5262), "DO_08_KWH");
+            set_var_name(5214, "DO_08_TON");
+            set_var_name(5262, "DO_08_KWH");
             //
             set_var_name(24761, "ALARM_CLK1_SET");
             set_var_name(24762, "ALARM_CLK2_SET");
@@ -268,7 +268,7 @@ namespace Cfg_x850
                 set_var_name(5270, "DO_16_KWH");
                 if ((N_RMIX + N_EU16) > 1)
                 {
-                    i = (UInt32)VT_FUNCTIONALITY_2;
+                    i = VT_FUNCTIONALITY_2;
                     set_var_name(4112, "DO_17");
                     set_var_name(5223, "DO_17_TON");
                     set_var_name(5271, "DO_17_KWH");
@@ -443,7 +443,7 @@ namespace Cfg_x850
             // or more and the loop does nothing.
             while (i < 4)
             {
-                set_var_name((UInt32)(VVVV_VT_ANALOG_OUT_ADDRESS + i), "");
+                set_var_name(VVVV_VT_ANALOG_OUT_ADDRESS + i, "");
                 i++;
             }
             //
@@ -498,7 +498,7 @@ namespace Cfg_x850
                     set_var_name(33793, "IMP_2_READ");
                     set_var_name(33797, "IMP_PRB2_TEST");
                     set_var_name(17409, "IMP_PRB2_THR");
-                    set_var_comma((UInt32)(l_cnt + 1), 1);
+                    set_var_comma(l_cnt + 1, 1);
                     set_var_name(17413, "IMP_PRB2_CCTIME");
                     set_var_name(17417, "IMP_PRB2_RECTIME");
                     set_var_name(33801, "IMP2_VAL_READY");
@@ -524,7 +524,7 @@ namespace Cfg_x850
                         set_var_name(33794, "IMP_3_READ");
                         set_var_name(33798, "IMP_PRB3_TEST");
                         set_var_name(17410, "IMP_PRB3_THR");
-                        set_var_comma((UInt32)(l_cnt + 2), 1);
+                        set_var_comma(l_cnt + 2, 1);
                         set_var_name(17414, "IMP_PRB3_CCTIME");
                         set_var_name(17418, "IMP_PRB3_RECTIME");
                         set_var_name(33802, "IMP3_VAL_READY");
@@ -550,7 +550,7 @@ namespace Cfg_x850
                             set_var_name(33795, "IMP_4_READ");
                             set_var_name(33799, "IMP_PRB4_TEST");
                             set_var_name(17411, "IMP_PRB4_THR");
-                            set_var_comma((UInt32)(l_cnt + 3), 1);
+                            set_var_comma(l_cnt + 3, 1);
                             set_var_name(17415, "IMP_PRB4_CCTIME");
                             set_var_name(17419, "IMP_PRB4_RECTIME");
                             set_var_name(33803, "IMP4_VAL_READY");
@@ -1713,7 +1713,7 @@ namespace Cfg_x850
                 set_var_name(9231, "DO_SC_2_7");
                 set_var_name(9232, "DO_SC_2_8");
             }
-            else for (i = 8; i < 16; i++) set_var_name((UInt32)(VVVV_VT_ALARM_DIGOUT_SC + i), "");
+            else for (i = 8; i < 16; i++) set_var_name(VVVV_VT_ALARM_DIGOUT_SC + i, "");
 
             if (N_RMIX + N_EU16 > 1)
             {
@@ -1727,7 +1727,7 @@ namespace Cfg_x850
                 set_var_name(9240, "DO_SC_3_8");
 
             }
-            else for (i = 16; i < (UInt32)VT_FUNCTIONALITY_2; i++) set_var_name((UInt32)(VVVV_VT_ALARM_DIGOUT_SC + i), "");
+            else for (i = 16; i < VT_FUNCTIONALITY_2; i++) set_var_name(VVVV_VT_ALARM_DIGOUT_SC + i, "");
 
             if (N_RMIX + N_EU16 > 2)
             {
@@ -1740,7 +1740,7 @@ namespace Cfg_x850
                 set_var_name(9247, "DO_SC_4_7");
                 set_var_name(9248, "DO_SC_4_8");
             }
-            else for (i = 24; i < 32; i++) set_var_name((UInt32)(VVVV_VT_ALARM_DIGOUT_SC + i), "");
+            else for (i = 24; i < 32; i++) set_var_name(VVVV_VT_ALARM_DIGOUT_SC + i, "");
 
             if (N_RMIX + N_EU16 > 3)
             {
@@ -1753,7 +1753,7 @@ namespace Cfg_x850
                 set_var_name(9255, "DO_SC_5_7");
                 set_var_name(9256, "DO_SC_5_8");
             }
-            else for (i = 32; i < 40; i++) set_var_name((UInt32)(VVVV_VT_ALARM_DIGOUT_SC + i), "");
+            else for (i = 32; i < 40; i++) set_var_name(VVVV_VT_ALARM_DIGOUT_SC + i, "");
 
             if (N_RMIX + N_EU16 > 4)
             {
@@ -1766,7 +1766,7 @@ namespace Cfg_x850
                 set_var_name(9263, "DO_SC_6_7");
                 set_var_name(9264, "DO_SC_6_8");
             }
-            else for (i = 40; i < 48; i++) set_var_name((UInt32)(VVVV_VT_ALARM_DIGOUT_SC + i), "");
+            else for (i = 40; i < 48; i++) set_var_name(VVVV_VT_ALARM_DIGOUT_SC + i, "");
 
             // The analog output alarms use different address steps. The named short-circuit alarms
             // step by two per card (9267, 9269, 9271), while the blank loops clear offsets 2 and
@@ -1781,8 +1781,8 @@ namespace Cfg_x850
             }
             else for (i = 2; i < 4; i++)
                 {
-                    set_var_name((UInt32)(VVVV_VT_ALARM_ANOUT_SC + i), "");
-                    set_var_name((UInt32)(VVVV_VT_ALARM_ANOUT_OPEN + i), "");
+                    set_var_name(VVVV_VT_ALARM_ANOUT_SC + i, "");
+                    set_var_name(VVVV_VT_ALARM_ANOUT_OPEN + i, "");
                 }
 
             if (N_RMIX > 1)
@@ -1793,8 +1793,8 @@ namespace Cfg_x850
             else
                 for (i = 4; i < 6; i++)
                 {
-                    set_var_name((UInt32)(VVVV_VT_ALARM_ANOUT_SC + i), "");
-                    set_var_name((UInt32)(VVVV_VT_ALARM_ANOUT_OPEN + i), "");
+                    set_var_name(VVVV_VT_ALARM_ANOUT_SC + i, "");
+                    set_var_name(VVVV_VT_ALARM_ANOUT_OPEN + i, "");
                 }
 
             if (N_RMIX > 2)
@@ -1805,8 +1805,8 @@ namespace Cfg_x850
             else
                 for (i = 6; i < 8; i++)
                 {
-                    set_var_name((UInt32)(VVVV_VT_ALARM_ANOUT_SC + i), "");
-                    set_var_name((UInt32)(VVVV_VT_ALARM_ANOUT_OPEN + i), "");
+                    set_var_name(VVVV_VT_ALARM_ANOUT_SC + i, "");
+                    set_var_name(VVVV_VT_ALARM_ANOUT_OPEN + i, "");
                 }
             set_var_name(VVVV_VT_ALARM_CAN_GUARD_TIME, "IO_GUARD_TIME");
             set_var_name(VVVV_VT_ALARM_CAN_COMMUNICATION_ERROR, "IO_COMM_ERROR");
