@@ -219,12 +219,12 @@ namespace Cfg_x850
                 // Both ranges are 16 registers long and sit back to back, 0x14B7 to 0x14C6 and
                 // 0x14C7 to 0x14D6. With the loop below (0x1487 to 0x14B6), one contiguous block
                 // of 80 registers, 0x1487 to 0x14D6, gets two decimal places.
-                this.set_var_comma((uint) (0x14b7 + k), 2);
-                this.set_var_comma((uint) (0x14c7 + k), 2);
+                this.set_var_comma(0x14b7 + k, 2);
+                this.set_var_comma(0x14c7 + k, 2);
             }
             for (uint num4 = 0; num4 < 0x30; num4 += 1)
             {
-                this.set_var_comma((uint) (0x1487 + num4), 2);
+                this.set_var_comma(0x1487 + num4, 2);
             }
             for (uint num5 = 0; num5 < 0x10; num5 += 1)
             {
@@ -233,7 +233,7 @@ namespace Cfg_x850
                 this.set_var_comma((uint) (0x3000 + num5), 1);
                 // This assumes the PID_xx_PV registers are consecutive from PID_01_PV. All 16 get
                 // one decimal place even when N_RMIX named only the first 4, 8 or 12 of them.
-                this.set_var_comma((uint) (this.PID_01_PV + num5), 1);
+                this.set_var_comma(this.PID_01_PV + num5, 1);
                 this.set_var_comma((uint) (0xa00a + num5), 1);
             }
             for (uint num6 = 0; num6 < 8; num6 += 1)
