@@ -553,7 +553,7 @@ namespace Cfg_x850
                     case 1:
                         // A Digital_OUT whose low byte lies in 0xED..0xFC is stored as Func rather
                         // than Digital_OUT.
-                        absaddr = (uint)(var.indirizzo_assoluto - 0x1000) & 0x00FF;  // se scarico manualmente puo per caso non capitare Definita almeno una uscita digitale
+                        absaddr = (var.indirizzo_assoluto - 0x1000) & 0x00FF;  // se scarico manualmente puo per caso non capitare Definita almeno una uscita digitale
                         if (absaddr >= 0xED && absaddr <= 0xFC)
                         {
                             var.tipo = tipoVar.Func;
@@ -570,7 +570,7 @@ namespace Cfg_x850
                     case 6:
                         // negli ingressi digitali difficilmente viene messa in array una variabile di tipo Digital_IN
                         // (solamente negli apparti nuovi è possibile riempire parzialmente un'array di Digital_IN)
-                        absaddr = (uint)(var.indirizzo_assoluto - 0x6000) & 0x00FF;
+                        absaddr = (var.indirizzo_assoluto - 0x6000) & 0x00FF;
                         if (absaddr >= 0xA9 && absaddr <= 0xB8)
                         {
                             var.tipo = tipoVar.Func;
