@@ -194,7 +194,7 @@ namespace Cfg_x850
             }
             //
             i = 8;
-            set_var_name(4096, "DO_01");
+            set_var_name(VVVV_VT_DIGITAL_OUT_ADDRESS, "DO_01");
             // Each digital output has three names: the output itself, an on-time counter and an
             // energy counter. From DO_02 on, the addresses follow a pattern. DO_n is at 4095 + n,
             // DO_n_TON at 5206 + n and DO_n_KWH at 5254 + n. For example, DO_05 is at 4100, with
@@ -383,7 +383,7 @@ namespace Cfg_x850
             // i is still 8, so DO_09 to DO_48 at 4104 to 4143 are blanked.
             while (i < 48)
             {
-                set_var_name((UInt32)(4096 + i), "");
+                set_var_name(VVVV_VT_DIGITAL_OUT_ADDRESS + i, "");
                 i++;
             }
             //
@@ -450,7 +450,7 @@ namespace Cfg_x850
             // CONFIGURAZIONE ANALOG:
             //
             i = 4;
-            set_var_name(12288, "AI_01");
+            set_var_name(VVVV_VT_ANALOG_IN_ADDRESS, "AI_01");
             set_var_name(12289, "AI_02");
             set_var_name(12290, "AI_03");
             set_var_name(12291, "AI_04");
@@ -567,7 +567,7 @@ namespace Cfg_x850
             // Blanks the unused analog input slots up to slot 15, that is 12288 + i to 12303.
             while (i < 16)
             {
-                set_var_name((UInt32)(12288 + i), "");
+                set_var_name(VVVV_VT_ANALOG_IN_ADDRESS + i, "");
                 i++;
             }
             //
@@ -1032,7 +1032,7 @@ namespace Cfg_x850
 
             // The status names are STATUS_ZERO, then STATUS_TMP, then STATUS_01 onward at 40962 +
             // n − 1.
-            set_var_name(40960, "STATUS_ZERO");
+            set_var_name(VVVV_VT_RET_REGISTER_PROGRAM_STATUS, "STATUS_ZERO");
             set_var_name(40961, "STATUS_TMP");
             set_var_name(40962, "STATUS_01");
             set_var_name(40963, "STATUS_02");
