@@ -214,7 +214,7 @@ namespace Cfg_x850
                 // Also clears 0x3000..0x300F, which the page loop above has already zeroed.
                 for (comma_var = 0; comma_var < 16; comma_var++)
                 {
-                    set_var_comma(0x3000 + comma_var, 0);
+                    set_var_comma(VVVV_VT_ANALOG_IN_ADDRESS + comma_var, 0);
                 }
                 // Half pages 0x1400 and 0x1800 fall inside the 0x1000 page steps' gaps, so they
                 // are cleared on their own.

@@ -230,21 +230,21 @@ namespace Cfg_x850
             {
                 // 0x3000 to 0x300F are the same registers set as CFG_PID_PROCESS_VALUE_ADDRESS
                 // above, so the default process values read with one decimal place.
-                this.set_var_comma((uint) (0x3000 + num5), 1);
+                this.set_var_comma(VVVV_VT_ANALOG_IN_ADDRESS + num5, 1);
                 // This assumes the PID_xx_PV registers are consecutive from PID_01_PV. All 16 get
                 // one decimal place even when N_RMIX named only the first 4, 8 or 12 of them.
                 this.set_var_comma(this.PID_01_PV + num5, 1);
-                this.set_var_comma((uint) (0xa00a + num5), 1);
+                this.set_var_comma(VVVV_PID_SP + num5, 1);
             }
             for (uint num6 = 0; num6 < 8; num6 += 1)
             {
                 // Eight registers from 0x2000 and eight from 0x3040 get one decimal place, with no
                 // condition on TYPE.
-                this.set_var_comma((uint) (0x2000 + num6), 1);
+                this.set_var_comma(VVVV_VT_ANALOG_OUT_ADDRESS + num6, 1);
             }
             for (uint num7 = 0; num7 < 8; num7 += 1)
             {
-                this.set_var_comma((uint) (0x3040 + num7), 1);
+                this.set_var_comma(VVVV_VT_ANALOG_IN_TA_ADDRESS + num7, 1);
             }
         }
     }
