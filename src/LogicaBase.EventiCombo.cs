@@ -383,7 +383,7 @@ namespace Cfg_x850
         {
             // Type 10000 skips rebuilding the list, so the dialog opens on the items the combo
             // already holds.
-            if (this.tipo != 10000) 
+            if (this.tipo != VarGlo.tipoIstruzioni.INIZIO) 
                 generatingComboBoxInputList(tipo, 0);
 
             var lol = (Button)sender;
@@ -456,7 +456,7 @@ namespace Cfg_x850
 
         private void _button_sell_inp_2_Click(object sender, EventArgs e)
         {
-            if (this.tipo != 10000)
+            if (this.tipo != VarGlo.tipoIstruzioni.INIZIO)
                 generatingComboBoxInputList(tipo, 1);
 
             var lol = (Button)sender;
@@ -518,7 +518,7 @@ namespace Cfg_x850
 
         private void _button_sell_inp_3_Click(object sender, EventArgs e)
         {
-            if (this.tipo != 10000)         
+            if (this.tipo != VarGlo.tipoIstruzioni.INIZIO)         
                 generatingComboBoxInputList(tipo, 2);
 
             var lol = (Button)sender;
@@ -579,7 +579,7 @@ namespace Cfg_x850
 
         private void _button_sell_inp_4_Click(object sender, EventArgs e)
         {
-            if (this.tipo != 10000)
+            if (this.tipo != VarGlo.tipoIstruzioni.INIZIO)
                 generatingComboBoxInputList(tipo, 3);
 
             var lol = (Button)sender;
@@ -647,8 +647,8 @@ namespace Cfg_x850
         {
             switch (quale)
             {
-                case 1: if (this.tipo != 10000) generatingComboBoxOutputList(tipo, 0); break;
-                case 2: if (this.tipo != 10000) generatingComboBoxOutputList(tipo, 1); break;
+                case 1: if (this.tipo != VarGlo.tipoIstruzioni.INIZIO) generatingComboBoxOutputList(tipo, 0); break;
+                case 2: if (this.tipo != VarGlo.tipoIstruzioni.INIZIO) generatingComboBoxOutputList(tipo, 1); break;
             }
 
             var lol = (Button)sender;
@@ -895,37 +895,37 @@ namespace Cfg_x850
         /// </summary>
         private void _comboBoxInput1_DropDown(object sender, EventArgs e)
         {
-            if (this.tipo != 10000)
+            if (this.tipo != VarGlo.tipoIstruzioni.INIZIO)
                 generatingComboBoxInputList(tipo, 0);
         }
 
         private void _comboBoxInput2_DropDown(object sender, EventArgs e)
         {
-            if (this.tipo != 10000)
+            if (this.tipo != VarGlo.tipoIstruzioni.INIZIO)
                 generatingComboBoxInputList(tipo, 1);
         }
 
         private void _comboBoxInput3_DropDown(object sender, EventArgs e)
         {
-            if (this.tipo != 10000)
+            if (this.tipo != VarGlo.tipoIstruzioni.INIZIO)
                 generatingComboBoxInputList(tipo, 2);
         }
 
         private void _comboBoxInput4_DropDown(object sender, EventArgs e)
         {
-            if (this.tipo != 10000)
+            if (this.tipo != VarGlo.tipoIstruzioni.INIZIO)
                 generatingComboBoxInputList(tipo, 3);
         }
 
         private void _comboBoxOut1_DropDown(object sender, EventArgs e)
         {
-            if (this.tipo != 10000)
+            if (this.tipo != VarGlo.tipoIstruzioni.INIZIO)
                 generatingComboBoxOutputList(tipo, 0);
         }
 
         private void _comboBoxOut2_DropDown(object sender, EventArgs e)
         {
-            if (this.tipo != 10000)
+            if (this.tipo != VarGlo.tipoIstruzioni.INIZIO)
                 generatingComboBoxOutputList(tipo, 1);
         }
 

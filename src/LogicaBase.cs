@@ -87,7 +87,7 @@ namespace Cfg_x850
         /// Starts at 10000, which lies outside the 45 aType rows, so no instruction kind is
         /// selected until one is assigned.
         /// </summary>
-        uint tipo = 10000u;
+        uint tipo = VarGlo.tipoIstruzioni.INIZIO;
         int memWidth = 0;
         bool selezionata = false;
         bool memVistaLadder = false;
