@@ -262,28 +262,28 @@ namespace Cfg_x850
 							CompletePathB = pathAndNameCompareFolder;
                             
 							#region prendo tutti i flags sincronizzazioni
-							bool setallsa = VarGlo.ViewIsToSync;
-							bool setallsb = VarGlo.LoopIsToSync;
-							bool setallsc = VarGlo.LogiIsToSync;
-							bool setallsd = VarGlo.UserIsToSync;
-							bool setallse = VarGlo.LevlIsToSync;
-							bool setallsf = VarGlo.CfghIsToSync;
-							bool setallsi = VarGlo.SetpIsToSync;
-							bool setallsl = VarGlo.EnrgIsToSync;
-							bool setallsm = VarGlo.ClokIsToSync;
-							bool setallsn = VarGlo.TrndIsToSync;
-							bool setallso = VarGlo.FTPcIsToSync;
-							bool setallsp = VarGlo.ViewIsToSave;
-							bool setallsr = VarGlo.LoopIsToSave;
-							bool setallss = VarGlo.LogiIsToSave;
-							bool setallst = VarGlo.UserIsToSave;
-							bool setallsu = VarGlo.LevlIsToSave;
-							bool setallsv = VarGlo.CfghIsToSave;
-							bool setallsx = VarGlo.SetpIsToSave;
-							bool setallsal =VarGlo.EnrgIsToSave;
-							bool setallsas = VarGlo.ClokIsToSave;
-							bool setallsau = VarGlo.TrndIsToSave;
-							bool setallsby = VarGlo.FTPcIsToSave;
+							bool viewIsToSync = VarGlo.ViewIsToSync;
+							bool loopIsToSync = VarGlo.LoopIsToSync;
+							bool logiIsToSync = VarGlo.LogiIsToSync;
+							bool userIsToSync = VarGlo.UserIsToSync;
+							bool levlIsToSync = VarGlo.LevlIsToSync;
+							bool cfghIsToSync = VarGlo.CfghIsToSync;
+							bool setpIsToSync = VarGlo.SetpIsToSync;
+							bool enrgIsToSync = VarGlo.EnrgIsToSync;
+							bool clokIsToSync = VarGlo.ClokIsToSync;
+							bool trndIsToSync = VarGlo.TrndIsToSync;
+							bool ftpcIsToSync = VarGlo.FTPcIsToSync;
+							bool viewIsToSave = VarGlo.ViewIsToSave;
+							bool loopIsToSave = VarGlo.LoopIsToSave;
+							bool logiIsToSave = VarGlo.LogiIsToSave;
+							bool userIsToSave = VarGlo.UserIsToSave;
+							bool levlIsToSave = VarGlo.LevlIsToSave;
+							bool cfghIsToSave = VarGlo.CfghIsToSave;
+							bool setpIsToSave = VarGlo.SetpIsToSave;
+							bool enrgIsToSave =VarGlo.EnrgIsToSave;
+							bool clokIsToSave = VarGlo.ClokIsToSave;
+							bool trndIsToSave = VarGlo.TrndIsToSave;
+							bool ftpcIsToSave = VarGlo.FTPcIsToSave;
 							#endregion
 							// The second upload stage runs only if the first one reports success.
 							// The info file is written either way, so VerifyHardware always has
@@ -294,28 +294,28 @@ namespace Cfg_x850
 							}
 							project.WriteInfoFile(CompletePathB);
 							#region ripristino i flags sincronizzazioni
-							VarGlo.ViewIsToSync =setallsa ;
-							VarGlo.LoopIsToSync =setallsb ;
-							VarGlo.LogiIsToSync =setallsc ;
-							VarGlo.UserIsToSync =setallsd ;
-							VarGlo.LevlIsToSync =setallse ;
-							VarGlo.CfghIsToSync =setallsf ;
-							VarGlo.SetpIsToSync =setallsi ;
-							VarGlo.EnrgIsToSync =setallsl ;
-							VarGlo.ClokIsToSync =setallsm ;
-							VarGlo.TrndIsToSync =setallsn ;
-							VarGlo.FTPcIsToSync =setallso ;
-							VarGlo.ViewIsToSave =setallsp ;
-							VarGlo.LoopIsToSave =setallsr ;
-							VarGlo.LogiIsToSave =setallss ;
-							VarGlo.UserIsToSave =setallst ;
-							VarGlo.LevlIsToSave =setallsu ;
-							VarGlo.CfghIsToSave =setallsv ;
-							VarGlo.SetpIsToSave =setallsx ;
-							VarGlo.EnrgIsToSave =setallsal;
-							VarGlo.ClokIsToSave =setallsas;
-							VarGlo.TrndIsToSave =setallsau;
-							VarGlo.FTPcIsToSave =setallsby;
+							VarGlo.ViewIsToSync =viewIsToSync ;
+							VarGlo.LoopIsToSync =loopIsToSync ;
+							VarGlo.LogiIsToSync =logiIsToSync ;
+							VarGlo.UserIsToSync =userIsToSync ;
+							VarGlo.LevlIsToSync =levlIsToSync ;
+							VarGlo.CfghIsToSync =cfghIsToSync ;
+							VarGlo.SetpIsToSync =setpIsToSync ;
+							VarGlo.EnrgIsToSync =enrgIsToSync ;
+							VarGlo.ClokIsToSync =clokIsToSync ;
+							VarGlo.TrndIsToSync =trndIsToSync ;
+							VarGlo.FTPcIsToSync =ftpcIsToSync ;
+							VarGlo.ViewIsToSave =viewIsToSave ;
+							VarGlo.LoopIsToSave =loopIsToSave ;
+							VarGlo.LogiIsToSave =logiIsToSave ;
+							VarGlo.UserIsToSave =userIsToSave ;
+							VarGlo.LevlIsToSave =levlIsToSave ;
+							VarGlo.CfghIsToSave =cfghIsToSave ;
+							VarGlo.SetpIsToSave =setpIsToSave ;
+							VarGlo.EnrgIsToSave =enrgIsToSave;
+							VarGlo.ClokIsToSave =clokIsToSave;
+							VarGlo.TrndIsToSave =trndIsToSave;
+							VarGlo.FTPcIsToSave =ftpcIsToSave;
 							#endregion
 							break;
 				
