@@ -2890,19 +2890,19 @@ namespace Cfg_x850
 			string varB = "";
 			int adrA = 0;
 			int adrB = 0;
-			bool f01 = false;
-			bool f02 = false;
-			bool f03 = false;
-			bool f04 = false;
-			bool ez1 = false;
-			bool ez2 = false;
+			bool diffAddress = false;
+			bool diffName = false;
+			bool diffMin = false;
+			bool diffMax = false;
+			bool diffSample = false;
+			bool diffSelected = false;
 			
 			for (int jj = 0 ; jj < 24 ; jj++)
 			{
-				f01 = false;
-				f02 = false;
-				f03 = false;
-				f04 = false;
+				diffAddress = false;
+				diffName = false;
+				diffMin = false;
+				diffMax = false;
 				adrA = compareListTrendA[jj].address;
 				adrB = compareListTrendB[jj].address;
 				
@@ -2945,42 +2945,42 @@ namespace Cfg_x850
 					
 					if (adrA != adrB) 
 					{
-						f01 = true;
+						diffAddress = true;
 					}
 					
 					if (varA != varB) 
 					{
-						f02 = true;
+						diffName = true;
 					}
 					
 					if (compareListTrendA[jj].min != compareListTrendB[jj].min) 
 					{
-						f03 = true;
+						diffMin = true;
 					}
 					
 					if (compareListTrendA[jj].max != compareListTrendB[jj].max) 
 					{
-						f04 = true;
+						diffMax = true;
 					}
 					
-					if (f01 || f02 || f03 || f04)
+					if (diffAddress || diffName || diffMin || diffMax)
 					{
 						TrendDifferenceValues tdv = new TrendDifferenceValues();
 						tdv.trendIndex = jj;
 						
-						tdv.diffAddress = f01;
+						tdv.diffAddress = diffAddress;
 						tdv.trendAddressA = adrA;
 						tdv.trendAddressB = adrB;
 						
-						tdv.diffName = f02;
+						tdv.diffName = diffName;
 						tdv.trendNameA = varA;
 						tdv.trendNameB = varB;
 						
-						tdv.diffMin = f03;
+						tdv.diffMin = diffMin;
 						tdv.trendMinA = compareListTrendA[jj].min;
 						tdv.trendMinB = compareListTrendB[jj].min;
 						
-						tdv.diffMax = f04;
+						tdv.diffMax = diffMax;
 						tdv.trendMaxA = compareListTrendA[jj].max;
 						tdv.trendMaxB = compareListTrendB[jj].max;
 						
@@ -2991,21 +2991,21 @@ namespace Cfg_x850
 
 			if (compareSampleTrendA != compareSampleTrendB)
 			{
-				ez1 =true;
+				diffSample =true;
 			}
 
 			if (compareSelectedTrendA != compareSelectedTrendB)
 			{
-				ez2 =true;
+				diffSelected =true;
 			}
 			
-			if (ez1 || ez2)
+			if (diffSample || diffSelected)
 			{
 				TrendDifferenceGeneralValues tdv = new TrendDifferenceGeneralValues();
-				tdv.diffSample = ez1;
-				tdv.diffSelected = ez2;
+				tdv.diffSample = diffSample;
+				tdv.diffSelected = diffSelected;
 				
-				if (ez1)
+				if (diffSample)
 				{
 					tdv.trendSampleA = compareSampleTrendA.ToString();
 					tdv.trendSampleB = compareSampleTrendB.ToString();
@@ -3016,7 +3016,7 @@ namespace Cfg_x850
 					tdv.trendSampleB = "";
 				}
 				
-				if (ez2)
+				if (diffSelected)
 				{
 					tdv.trendSelectedA = compareSelectedTrendA.ToString();
 					tdv.trendSelectedB = compareSelectedTrendB.ToString();
