@@ -2728,7 +2728,7 @@ namespace Cfg_x850
 			int cd = 0;
 			string stra;
 			string strb;
-			bool ez1 = true;
+			bool uguali = true;
 			
 			cc = programA.ListLogics.Count;
 			cb = programB.ListLogics.Count;
@@ -2843,38 +2843,38 @@ namespace Cfg_x850
 
 			if (diffSingle.Count > 0)
 			{
-				ez1 = false;
+				uguali = false;
 				dop.diffSingle = diffSingle;
 			}
 			if (diffLogics.Count > 0)
 			{
-				ez1 = false;
+				uguali = false;
 				dop.diffLogics = diffLogics;
 			}
 			if (diffSteps.Count > 0)
 			{
-				ez1 = false;
+				uguali = false;
 				dop.diffSteps = diffSteps;
 			}
 			if (list_s_g.Count > 0)
 			{
-				ez1 = false;
+				uguali = false;
 				dop.diffSamples = list_s_g;
 			}
 			if (listevents.Count > 0)
 			{
-				ez1 = false;
+				uguali = false;
 				dop.diffEvents = listevents;
 			}
 			if (listrecipes.Count > 0)
 			{
-				ez1 = false;
+				uguali = false;
 				dop.diffRecipes = listrecipes;
 			}
 
 			// A program is listed only if at least one category differed. The writer later reads
 			// every category, including those left unset here.
-			if (!ez1) 
+			if (!uguali) 
 			{
 				listProgramsDS.Add(prgPath, dop);
 			}
