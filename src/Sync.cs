@@ -96,7 +96,7 @@ namespace Cfg_x850
             voidState();
 
             comparison_cfg_tgt = false;
-            Font prova = new Font(buttonUploadAll.Font.Name, buttonUploadAll.Font.Size, FontStyle.Bold, GraphicsUnit.Point);
+            Font grassetto = new Font(buttonUploadAll.Font.Name, buttonUploadAll.Font.Size, FontStyle.Bold, GraphicsUnit.Point);
             Font normal = new Font(buttonUploadAll.Font.Name, buttonUploadAll.Font.Size, FontStyle.Regular, GraphicsUnit.Point);
 
             // All eight fields must match; any single difference turns the upload button into the
@@ -153,7 +153,7 @@ namespace Cfg_x850
                 }
                 buttonUploadAll.Cursor = Cursors.Help;
                 buttonUploadAll.ForeColor = Color.Red;
-                buttonUploadAll.Font = prova;
+                buttonUploadAll.Font = grassetto;
                 buttonUploadAll.Text = project.vp.getString("sync.configurationmismatch");
             }
         }
