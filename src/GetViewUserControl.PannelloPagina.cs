@@ -890,7 +890,7 @@ namespace Cfg_x850
             }
 
             // DISEGNO IL CONTORNO DELLA PAGINA 
-            Pen uccaMyPen = new Pen(Color.White, 2);
+            Pen pennaContorno = new Pen(Color.White, 2);
 
             // The page border is drawn just outside maxX/maxY. With zoom on, the coordinates are
             // doubled.
@@ -903,7 +903,7 @@ namespace Cfg_x850
                         new Point( VarGlo.maxX()+1, 0 ),      // right vertex
                     };
 
-                e.Graphics.DrawLines(uccaMyPen, points);
+                e.Graphics.DrawLines(pennaContorno, points);
             }
             else
             {
@@ -914,7 +914,7 @@ namespace Cfg_x850
                         new Point( (VarGlo.maxX()+1)*2, 0 ),      // right vertex
                     };
 
-                e.Graphics.DrawLines(uccaMyPen, points);
+                e.Graphics.DrawLines(pennaContorno, points);
             }
  
         }
