@@ -1347,7 +1347,7 @@ namespace Cfg_x850
                 project.creaProgramma.PROGRAM_SIMPLE_READ_MODE = 0;
             }
         }
-        #region ting_ting
+        #region timer
         private void timer1_Tick(object sender, EventArgs e)
         {
             {
