@@ -386,13 +386,13 @@ namespace Cfg_x850
             if (this.tipo != 10000) 
                 generatingComboBoxInputList(tipo, 0);
 
-            var lol = (Button)sender;
-            Panel pnl = (Panel)lol.Parent;
+            var bottone = (Button)sender;
+            Panel pnl = (Panel)bottone.Parent;
             // The button position is turned into screen coordinates so the filter dialog can open
             // just below it, and its width is shared for sizing.
-            var myPoints = pnl.PointToScreen(lol.Location);
+            var myPoints = pnl.PointToScreen(bottone.Location);
 
-            VarGlo.getLogicPrjManager.logiche.larghezzaChiamante = lol.Width;
+            VarGlo.getLogicPrjManager.logiche.larghezzaChiamante = bottone.Width;
             button_sell_inp_1_Click(sender, e, true, myPoints);
 
             check_LogicSelection();
@@ -459,11 +459,11 @@ namespace Cfg_x850
             if (this.tipo != 10000)
                 generatingComboBoxInputList(tipo, 1);
 
-            var lol = (Button)sender;
-            Panel pnl = (Panel)lol.Parent;
-            var myPoints = pnl.PointToScreen(lol.Location);
+            var bottone = (Button)sender;
+            Panel pnl = (Panel)bottone.Parent;
+            var myPoints = pnl.PointToScreen(bottone.Location);
 
-            VarGlo.getLogicPrjManager.logiche.larghezzaChiamante = lol.Width;
+            VarGlo.getLogicPrjManager.logiche.larghezzaChiamante = bottone.Width;
             button_sell_inp_2_Click(sender, e, true, myPoints);
 
             check_LogicSelection();
@@ -521,11 +521,11 @@ namespace Cfg_x850
             if (this.tipo != 10000)         
                 generatingComboBoxInputList(tipo, 2);
 
-            var lol = (Button)sender;
-            Panel pnl = (Panel)lol.Parent;
-            var myPoints = pnl.PointToScreen(lol.Location);
+            var bottone = (Button)sender;
+            Panel pnl = (Panel)bottone.Parent;
+            var myPoints = pnl.PointToScreen(bottone.Location);
 
-            VarGlo.getLogicPrjManager.logiche.larghezzaChiamante = lol.Width;
+            VarGlo.getLogicPrjManager.logiche.larghezzaChiamante = bottone.Width;
             button_sell_inp_3_Click(sender, e, true, myPoints);
 
             check_LogicSelection();
@@ -582,11 +582,11 @@ namespace Cfg_x850
             if (this.tipo != 10000)
                 generatingComboBoxInputList(tipo, 3);
 
-            var lol = (Button)sender;
-            Panel pnl = (Panel)lol.Parent;
-            var myPoints = pnl.PointToScreen(lol.Location);
+            var bottone = (Button)sender;
+            Panel pnl = (Panel)bottone.Parent;
+            var myPoints = pnl.PointToScreen(bottone.Location);
 
-            VarGlo.getLogicPrjManager.logiche.larghezzaChiamante = lol.Width;
+            VarGlo.getLogicPrjManager.logiche.larghezzaChiamante = bottone.Width;
             button_sell_inp_4_Click(sender, e, true, myPoints);
 
             check_LogicSelection();
@@ -651,11 +651,11 @@ namespace Cfg_x850
                 case 2: if (this.tipo != 10000) generatingComboBoxOutputList(tipo, 1); break;
             }
 
-            var lol = (Button)sender;
-            Panel pnl = (Panel)lol.Parent;
-            var myPoints = pnl.PointToScreen(lol.Location);
+            var bottone = (Button)sender;
+            Panel pnl = (Panel)bottone.Parent;
+            var myPoints = pnl.PointToScreen(bottone.Location);
 
-            VarGlo.getLogicPrjManager.logiche.larghezzaChiamante = lol.Width;
+            VarGlo.getLogicPrjManager.logiche.larghezzaChiamante = bottone.Width;
             button_sell_out_Click(sender, e, quale, true, myPoints);
 
             check_LogicSelection();
