@@ -131,9 +131,9 @@ namespace Cfg_x850
                         // This input is a variable reference. It is looked up by id even when the
                         // variable has no name, and it is added to the Modbus list so it can be
                         // read.
-                        Variabile vaa = VarGlo.variabiliDB.getAncheSenzaNome(myData.input[0]);
-                        VarGlo.variabiliDB.addInModbus(vaa.nome);
-                        _comboBoxInput1.Text = vaa.nome;
+                        Variabile varIngresso1 = VarGlo.variabiliDB.getAncheSenzaNome(myData.input[0]);
+                        VarGlo.variabiliDB.addInModbus(varIngresso1.nome);
+                        _comboBoxInput1.Text = varIngresso1.nome;
                         // Filter id 0 means no filter. Without that check every input with id 0
                         // would turn orange.
                         if ((project.logiche.filtroVariabile != 0) && (myData.input[0] == project.logiche.filtroVariabile))
@@ -142,7 +142,7 @@ namespace Cfg_x850
                             _comboBoxInput1.BackColor = SystemColors.Window;
 
 
-                        _labelAsoprannome.Text = vaa.descrizione;
+                        _labelAsoprannome.Text = varIngresso1.descrizione;
                     }
 
                     // Input 2 follows the same rules as input 1, but with its own pin labels for
@@ -190,15 +190,15 @@ namespace Cfg_x850
                     }
                     else
                     {
-                        Variabile vba = VarGlo.variabiliDB.getAncheSenzaNome(myData.input[1]);
-                        VarGlo.variabiliDB.addInModbus(vba.nome);
-                        _comboBoxInput2.Text = vba.nome;
+                        Variabile varIngresso2 = VarGlo.variabiliDB.getAncheSenzaNome(myData.input[1]);
+                        VarGlo.variabiliDB.addInModbus(varIngresso2.nome);
+                        _comboBoxInput2.Text = varIngresso2.nome;
                         if ((project.logiche.filtroVariabile != 0) && (myData.input[1] == project.logiche.filtroVariabile))
                             _comboBoxInput2.BackColor = Color.Orange;
                         else
                             _comboBoxInput2.BackColor = SystemColors.Window;
 
-                        _labelBsoprannome.Text = vba.descrizione;
+                        _labelBsoprannome.Text = varIngresso2.descrizione;
                     }
                     // Inputs 3 and 4 have no pin labels. Only the constant placeholder and the
                     // unused rule apply to them.
@@ -237,16 +237,16 @@ namespace Cfg_x850
                     }
                     else
                     {
-                        Variabile vca = VarGlo.variabiliDB.getAncheSenzaNome(myData.input[2]);
-                        VarGlo.variabiliDB.addInModbus(vca.nome);
-                        _comboBoxInput3.Text = vca.nome;
+                        Variabile varIngresso3 = VarGlo.variabiliDB.getAncheSenzaNome(myData.input[2]);
+                        VarGlo.variabiliDB.addInModbus(varIngresso3.nome);
+                        _comboBoxInput3.Text = varIngresso3.nome;
                         if ((project.logiche.filtroVariabile != 0) && (myData.input[2] == project.logiche.filtroVariabile))
                             _comboBoxInput3.BackColor = Color.Orange;
                         else
                             _comboBoxInput3.BackColor = SystemColors.Window;
 
 
-                        _labelCsoprannome.Text = vca.descrizione;
+                        _labelCsoprannome.Text = varIngresso3.descrizione;
                     }
                     if (myData.inputCostante[3])
                     {
@@ -284,15 +284,15 @@ namespace Cfg_x850
                     }
                     else
                     {
-                        Variabile vda = VarGlo.variabiliDB.getAncheSenzaNome(myData.input[3]);
-                        VarGlo.variabiliDB.addInModbus(vda.nome);
-                        _comboBoxInput4.Text = vda.nome;
+                        Variabile varIngresso4 = VarGlo.variabiliDB.getAncheSenzaNome(myData.input[3]);
+                        VarGlo.variabiliDB.addInModbus(varIngresso4.nome);
+                        _comboBoxInput4.Text = varIngresso4.nome;
                         if ((project.logiche.filtroVariabile != 0) && (myData.input[3] == project.logiche.filtroVariabile))
                             _comboBoxInput4.BackColor = Color.Orange;
                         else
                             _comboBoxInput4.BackColor = SystemColors.Window;
 
-                        _labelDsoprannome.Text = vda.descrizione;
+                        _labelDsoprannome.Text = varIngresso4.descrizione;
                     }
 
                     // Outputs are always variables and are never constants.
