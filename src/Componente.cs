@@ -1042,14 +1042,10 @@ namespace Cfg_x850 {
         int X1 = pannello.Location.X;
         int Y1 = pannello.Location.Y;
         int X2a = X1 + pannello.Width;
-        int Y1a = Y1;
-        int X1b = X1;
         int Y2b = Y1 + pannello.Height;
-        int X2ab = X2a;
-        int Y2ba = Y2b;
         // This is a standard overlap test between the selection rectangle and the panel bounds,
         // edges included.
-        if ((VarGlo.gestoreVarGloPagine.rettangoloXmin <= X2ab) &&
+        if ((VarGlo.gestoreVarGloPagine.rettangoloXmin <= X2a) &&
           (VarGlo.gestoreVarGloPagine.rettangoloYmin <= Y2b) &&
           (VarGlo.gestoreVarGloPagine.rettangoloXmax >= X1) &&
           (VarGlo.gestoreVarGloPagine.rettangoloYmax >= Y1)) {
