@@ -1244,8 +1244,7 @@ namespace Cfg_x850
             // still reaches GetByIndex and throws.
             if (varsToManageInModbus.Count > indice)
             {
-                Variabile v = (Variabile)varsToManageInModbus.GetByIndex(indice);
-                return v;
+                return (Variabile)varsToManageInModbus.GetByIndex(indice);
             }
             else
                 return null;
