@@ -962,8 +962,7 @@ namespace Cfg_x850
 
 		private string GetCfgHwToPanel()
         {
-			string s = "";
-			return s;
+			return "";
 		}
 
 		private void DataModification()
