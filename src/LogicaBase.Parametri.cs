@@ -1064,8 +1064,7 @@ namespace Cfg_x850
         /// </summary>
         private string eliminaComma(string value)
         {
-            string p = eliminaCarattereInPosizione(value, value.IndexOf("."));
-            return p;
+            return eliminaCarattereInPosizione(value, value.IndexOf("."));
         }
         /// <summary>
         /// comma é il numero di cifre dopo la comma
