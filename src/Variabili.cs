@@ -2407,7 +2407,6 @@ namespace Cfg_x850 {
 			if (ret != "0" ) {
 				ret += ";";
 				ret += dataSetVars.Tables[0].Rows[n][0].ToString();
-				string prova = dataSetVars.Tables[0].Rows[n][0].ToString();
 				ret += ";";
 				ret += dataSetVars.Tables[0].Rows[n][11].ToString();//var.noModifiable
 				ret += ";";
