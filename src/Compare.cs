@@ -262,28 +262,28 @@ namespace Cfg_x850
 							CompletePathB = pathAndNameCompareFolder;
                             
 							#region prendo tutti i flags sincronizzazioni
-							bool setallsa = VarGlo.ViewIsToSync;
-							bool setallsb = VarGlo.LoopIsToSync;
-							bool setallsc = VarGlo.LogiIsToSync;
-							bool setallsd = VarGlo.UserIsToSync;
-							bool setallse = VarGlo.LevlIsToSync;
-							bool setallsf = VarGlo.CfghIsToSync;
-							bool setallsi = VarGlo.SetpIsToSync;
-							bool setallsl = VarGlo.EnrgIsToSync;
-							bool setallsm = VarGlo.ClokIsToSync;
-							bool setallsn = VarGlo.TrndIsToSync;
-							bool setallso = VarGlo.FTPcIsToSync;
-							bool setallsp = VarGlo.ViewIsToSave;
-							bool setallsr = VarGlo.LoopIsToSave;
-							bool setallss = VarGlo.LogiIsToSave;
-							bool setallst = VarGlo.UserIsToSave;
-							bool setallsu = VarGlo.LevlIsToSave;
-							bool setallsv = VarGlo.CfghIsToSave;
-							bool setallsx = VarGlo.SetpIsToSave;
-							bool setallsal =VarGlo.EnrgIsToSave;
-							bool setallsas = VarGlo.ClokIsToSave;
-							bool setallsau = VarGlo.TrndIsToSave;
-							bool setallsby = VarGlo.FTPcIsToSave;
+							bool viewIsToSync = VarGlo.ViewIsToSync;
+							bool loopIsToSync = VarGlo.LoopIsToSync;
+							bool logiIsToSync = VarGlo.LogiIsToSync;
+							bool userIsToSync = VarGlo.UserIsToSync;
+							bool levlIsToSync = VarGlo.LevlIsToSync;
+							bool cfghIsToSync = VarGlo.CfghIsToSync;
+							bool setpIsToSync = VarGlo.SetpIsToSync;
+							bool enrgIsToSync = VarGlo.EnrgIsToSync;
+							bool clokIsToSync = VarGlo.ClokIsToSync;
+							bool trndIsToSync = VarGlo.TrndIsToSync;
+							bool ftpcIsToSync = VarGlo.FTPcIsToSync;
+							bool viewIsToSave = VarGlo.ViewIsToSave;
+							bool loopIsToSave = VarGlo.LoopIsToSave;
+							bool logiIsToSave = VarGlo.LogiIsToSave;
+							bool userIsToSave = VarGlo.UserIsToSave;
+							bool levlIsToSave = VarGlo.LevlIsToSave;
+							bool cfghIsToSave = VarGlo.CfghIsToSave;
+							bool setpIsToSave = VarGlo.SetpIsToSave;
+							bool enrgIsToSave =VarGlo.EnrgIsToSave;
+							bool clokIsToSave = VarGlo.ClokIsToSave;
+							bool trndIsToSave = VarGlo.TrndIsToSave;
+							bool ftpcIsToSave = VarGlo.FTPcIsToSave;
 							#endregion
 							// The second upload stage runs only if the first one reports success.
 							// The info file is written either way, so VerifyHardware always has
@@ -294,28 +294,28 @@ namespace Cfg_x850
 							}
 							project.WriteInfoFile(CompletePathB);
 							#region ripristino i flags sincronizzazioni
-							VarGlo.ViewIsToSync =setallsa ;
-							VarGlo.LoopIsToSync =setallsb ;
-							VarGlo.LogiIsToSync =setallsc ;
-							VarGlo.UserIsToSync =setallsd ;
-							VarGlo.LevlIsToSync =setallse ;
-							VarGlo.CfghIsToSync =setallsf ;
-							VarGlo.SetpIsToSync =setallsi ;
-							VarGlo.EnrgIsToSync =setallsl ;
-							VarGlo.ClokIsToSync =setallsm ;
-							VarGlo.TrndIsToSync =setallsn ;
-							VarGlo.FTPcIsToSync =setallso ;
-							VarGlo.ViewIsToSave =setallsp ;
-							VarGlo.LoopIsToSave =setallsr ;
-							VarGlo.LogiIsToSave =setallss ;
-							VarGlo.UserIsToSave =setallst ;
-							VarGlo.LevlIsToSave =setallsu ;
-							VarGlo.CfghIsToSave =setallsv ;
-							VarGlo.SetpIsToSave =setallsx ;
-							VarGlo.EnrgIsToSave =setallsal;
-							VarGlo.ClokIsToSave =setallsas;
-							VarGlo.TrndIsToSave =setallsau;
-							VarGlo.FTPcIsToSave =setallsby;
+							VarGlo.ViewIsToSync =viewIsToSync ;
+							VarGlo.LoopIsToSync =loopIsToSync ;
+							VarGlo.LogiIsToSync =logiIsToSync ;
+							VarGlo.UserIsToSync =userIsToSync ;
+							VarGlo.LevlIsToSync =levlIsToSync ;
+							VarGlo.CfghIsToSync =cfghIsToSync ;
+							VarGlo.SetpIsToSync =setpIsToSync ;
+							VarGlo.EnrgIsToSync =enrgIsToSync ;
+							VarGlo.ClokIsToSync =clokIsToSync ;
+							VarGlo.TrndIsToSync =trndIsToSync ;
+							VarGlo.FTPcIsToSync =ftpcIsToSync ;
+							VarGlo.ViewIsToSave =viewIsToSave ;
+							VarGlo.LoopIsToSave =loopIsToSave ;
+							VarGlo.LogiIsToSave =logiIsToSave ;
+							VarGlo.UserIsToSave =userIsToSave ;
+							VarGlo.LevlIsToSave =levlIsToSave ;
+							VarGlo.CfghIsToSave =cfghIsToSave ;
+							VarGlo.SetpIsToSave =setpIsToSave ;
+							VarGlo.EnrgIsToSave =enrgIsToSave;
+							VarGlo.ClokIsToSave =clokIsToSave;
+							VarGlo.TrndIsToSave =trndIsToSave;
+							VarGlo.FTPcIsToSave =ftpcIsToSave;
 							#endregion
 							break;
 				
@@ -2728,7 +2728,7 @@ namespace Cfg_x850
 			int cd = 0;
 			string stra;
 			string strb;
-			bool ez1 = true;
+			bool uguali = true;
 			
 			cc = programA.ListLogics.Count;
 			cb = programB.ListLogics.Count;
@@ -2843,38 +2843,38 @@ namespace Cfg_x850
 
 			if (diffSingle.Count > 0)
 			{
-				ez1 = false;
+				uguali = false;
 				dop.diffSingle = diffSingle;
 			}
 			if (diffLogics.Count > 0)
 			{
-				ez1 = false;
+				uguali = false;
 				dop.diffLogics = diffLogics;
 			}
 			if (diffSteps.Count > 0)
 			{
-				ez1 = false;
+				uguali = false;
 				dop.diffSteps = diffSteps;
 			}
 			if (list_s_g.Count > 0)
 			{
-				ez1 = false;
+				uguali = false;
 				dop.diffSamples = list_s_g;
 			}
 			if (listevents.Count > 0)
 			{
-				ez1 = false;
+				uguali = false;
 				dop.diffEvents = listevents;
 			}
 			if (listrecipes.Count > 0)
 			{
-				ez1 = false;
+				uguali = false;
 				dop.diffRecipes = listrecipes;
 			}
 
 			// A program is listed only if at least one category differed. The writer later reads
 			// every category, including those left unset here.
-			if (!ez1) 
+			if (!uguali) 
 			{
 				listProgramsDS.Add(prgPath, dop);
 			}
@@ -2890,19 +2890,19 @@ namespace Cfg_x850
 			string varB = "";
 			int adrA = 0;
 			int adrB = 0;
-			bool f01 = false;
-			bool f02 = false;
-			bool f03 = false;
-			bool f04 = false;
-			bool ez1 = false;
-			bool ez2 = false;
+			bool diffAddress = false;
+			bool diffName = false;
+			bool diffMin = false;
+			bool diffMax = false;
+			bool diffSample = false;
+			bool diffSelected = false;
 			
 			for (int jj = 0 ; jj < 24 ; jj++)
 			{
-				f01 = false;
-				f02 = false;
-				f03 = false;
-				f04 = false;
+				diffAddress = false;
+				diffName = false;
+				diffMin = false;
+				diffMax = false;
 				adrA = compareListTrendA[jj].address;
 				adrB = compareListTrendB[jj].address;
 				
@@ -2945,42 +2945,42 @@ namespace Cfg_x850
 					
 					if (adrA != adrB) 
 					{
-						f01 = true;
+						diffAddress = true;
 					}
 					
 					if (varA != varB) 
 					{
-						f02 = true;
+						diffName = true;
 					}
 					
 					if (compareListTrendA[jj].min != compareListTrendB[jj].min) 
 					{
-						f03 = true;
+						diffMin = true;
 					}
 					
 					if (compareListTrendA[jj].max != compareListTrendB[jj].max) 
 					{
-						f04 = true;
+						diffMax = true;
 					}
 					
-					if (f01 || f02 || f03 || f04)
+					if (diffAddress || diffName || diffMin || diffMax)
 					{
 						TrendDifferenceValues tdv = new TrendDifferenceValues();
 						tdv.trendIndex = jj;
 						
-						tdv.diffAddress = f01;
+						tdv.diffAddress = diffAddress;
 						tdv.trendAddressA = adrA;
 						tdv.trendAddressB = adrB;
 						
-						tdv.diffName = f02;
+						tdv.diffName = diffName;
 						tdv.trendNameA = varA;
 						tdv.trendNameB = varB;
 						
-						tdv.diffMin = f03;
+						tdv.diffMin = diffMin;
 						tdv.trendMinA = compareListTrendA[jj].min;
 						tdv.trendMinB = compareListTrendB[jj].min;
 						
-						tdv.diffMax = f04;
+						tdv.diffMax = diffMax;
 						tdv.trendMaxA = compareListTrendA[jj].max;
 						tdv.trendMaxB = compareListTrendB[jj].max;
 						
@@ -2991,21 +2991,21 @@ namespace Cfg_x850
 
 			if (compareSampleTrendA != compareSampleTrendB)
 			{
-				ez1 =true;
+				diffSample =true;
 			}
 
 			if (compareSelectedTrendA != compareSelectedTrendB)
 			{
-				ez2 =true;
+				diffSelected =true;
 			}
 			
-			if (ez1 || ez2)
+			if (diffSample || diffSelected)
 			{
 				TrendDifferenceGeneralValues tdv = new TrendDifferenceGeneralValues();
-				tdv.diffSample = ez1;
-				tdv.diffSelected = ez2;
+				tdv.diffSample = diffSample;
+				tdv.diffSelected = diffSelected;
 				
-				if (ez1)
+				if (diffSample)
 				{
 					tdv.trendSampleA = compareSampleTrendA.ToString();
 					tdv.trendSampleB = compareSampleTrendB.ToString();
@@ -3016,7 +3016,7 @@ namespace Cfg_x850
 					tdv.trendSampleB = "";
 				}
 				
-				if (ez2)
+				if (diffSelected)
 				{
 					tdv.trendSelectedA = compareSelectedTrendA.ToString();
 					tdv.trendSelectedB = compareSelectedTrendB.ToString();
