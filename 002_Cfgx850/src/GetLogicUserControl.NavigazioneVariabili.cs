@@ -1243,57 +1243,57 @@ namespace Cfg_x850
 			project.vp.crossreference.Clear();
 			int n;
 			n = dataSetVars.Tables[0].Rows.Count;
-			string crui = "";
+			string rigaCross = "";
 			bool troviR = false;
 			bool troviW = false;
-			string rcrui = "";
-			string wcrui = "";
-			string variabileCripted = "";
-			string variabileDecription = "";
+			string crossLettura = "";
+			string crossScrittura = "";
+			string nomeVariabile = "";
+			string descrizioneVariabile = "";
 
-			crui = "---------------------------------------------------------------";
-			project.vp.crossreference.Add(crui);
-			crui = "VARIABLES CROSS REFERENCE";
-			project.vp.crossreference.Add(crui);
-			crui = "---------------------------------------------------------------";
-			project.vp.crossreference.Add(crui);
-			crui = "";
-			project.vp.crossreference.Add(crui);
+			rigaCross = "---------------------------------------------------------------";
+			project.vp.crossreference.Add(rigaCross);
+			rigaCross = "VARIABLES CROSS REFERENCE";
+			project.vp.crossreference.Add(rigaCross);
+			rigaCross = "---------------------------------------------------------------";
+			project.vp.crossreference.Add(rigaCross);
+			rigaCross = "";
+			project.vp.crossreference.Add(rigaCross);
 
 			for (int i = 0; i < n; i++)
 			{
-				rcrui = dataSetVars.Tables[0].Rows[i][9].ToString(); // Cross reference R
-				wcrui = dataSetVars.Tables[0].Rows[i][8].ToString(); // Cross reference W
-				variabileCripted = dataSetVars.Tables[0].Rows[i][0].ToString(); // Name
-				variabileDecription = dataSetVars.Tables[0].Rows[i][10].ToString(); // Description
+				crossLettura = dataSetVars.Tables[0].Rows[i][9].ToString(); // Cross reference R
+				crossScrittura = dataSetVars.Tables[0].Rows[i][8].ToString(); // Cross reference W
+				nomeVariabile = dataSetVars.Tables[0].Rows[i][0].ToString(); // Name
+				descrizioneVariabile = dataSetVars.Tables[0].Rows[i][10].ToString(); // Description
 
 				troviR = false;
-				if (rcrui != "")
+				if (crossLettura != "")
 					troviR = true;
 				troviW = false;
-				if (wcrui != "")
+				if (crossScrittura != "")
 					troviW = true;
 
 				if (troviR || troviW)
 				{
-					crui = variabileCripted;
-					if (variabileDecription != "")
+					rigaCross = nomeVariabile;
+					if (descrizioneVariabile != "")
 					{
-						crui = crui + " - [" + variabileDecription + "]";
+						rigaCross = rigaCross + " - [" + descrizioneVariabile + "]";
 					}
-					project.vp.crossreference.Add(crui);
+					project.vp.crossreference.Add(rigaCross);
 					if (troviR)
 					{
-						crui = "          R | " + rcrui;
-						project.vp.crossreference.Add(crui);
+						rigaCross = "          R | " + crossLettura;
+						project.vp.crossreference.Add(rigaCross);
 					}
 					if (troviW)
 					{
-						crui = "          W | " + wcrui;
-						project.vp.crossreference.Add(crui);
+						rigaCross = "          W | " + crossScrittura;
+						project.vp.crossreference.Add(rigaCross);
 					}
-					crui = "";
-					project.vp.crossreference.Add(crui);
+					rigaCross = "";
+					project.vp.crossreference.Add(rigaCross);
 				}
 			}
 			 
