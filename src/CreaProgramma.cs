@@ -637,8 +637,8 @@ namespace Cfg_x850
                     case VT_RET_FUNCT_REGISTER:
                     case VT_RET_FUNCT_REGISTER_2:
                     case VT_FUNCTIONALITY_2:
-                        // This depends on TypeGetVar's own ToString override.
-                        retVal = getVal.ToString();
+                        // Integer types are written from the number in value.
+                        retVal = getVal.value.ToString();
                         break;
                     case VT_REAL:
                     case VT_RET_REAL:

@@ -812,7 +812,7 @@ namespace Cfg_x850
                     case VT_ALARM:
                     case VT_RET_FUNCT_REGISTER:
                         {
-                            ret_string = ritorno.ToString();
+                            ret_string = ritorno.value.ToString();
                             break;
                         }
                     case VT_DIGITAL_OUT:

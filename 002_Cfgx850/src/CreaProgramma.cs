@@ -874,7 +874,7 @@ namespace Cfg_x850
                     case VT_RET_FUNCT_REGISTER:
                     case VT_RET_FUNCT_REGISTER_2:
                     case VT_FUNCTIONALITY_2:
-                        ret = var.ToString();
+                        ret = var.value.ToString();
                         break;
                     case VT_DIGITAL_OUT:
                     case VT_MARKER:
