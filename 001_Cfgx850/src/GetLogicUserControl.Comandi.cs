@@ -195,9 +195,8 @@ namespace Cfg_x850
                 istruzione = wordsD[2];
                 words = istruzione.Split(';');
                 bool.TryParse(words[0], out project.vp.istruzioni[i].out1_visible);
-                // Field 2 of OUT1 is written into ingressiBool[0], the same slot IN1 filled above,
-                // so the output entry's value replaces the one read for the first input.
-                bool.TryParse(words[2], out project.vp.istruzioni[i].ingressiBool[0]);
+                // Field 2 of OUT1 is the output's flag, usciteBool[0].
+                bool.TryParse(words[2], out project.vp.istruzioni[i].usciteBool[0]);
                 uint.TryParse(words[3], out project.vp.istruzioni[i].out1);
                 uint.TryParse(words[4], out project.vp.istruzioni[i].commaOut1);
                 bool.TryParse(words[6], out project.vp.istruzioni[i].out1_negato);
@@ -206,8 +205,8 @@ namespace Cfg_x850
                 istruzione = wordsD[2];
                 words = istruzione.Split(';');
                 bool.TryParse(words[0], out project.vp.istruzioni[i].out2_visible);
-                // Likewise OUT2 field 2 overwrites ingressiBool[1], which IN2 set.
-                bool.TryParse(words[2], out project.vp.istruzioni[i].ingressiBool[1]);
+                // Likewise OUT2 field 2 goes into usciteBool[1].
+                bool.TryParse(words[2], out project.vp.istruzioni[i].usciteBool[1]);
                 uint.TryParse(words[3], out project.vp.istruzioni[i].out2);
                 uint.TryParse(words[4], out project.vp.istruzioni[i].commaOut2);
                 bool.TryParse(words[6], out project.vp.istruzioni[i].out2_negato);
