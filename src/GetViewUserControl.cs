@@ -252,12 +252,12 @@ namespace Cfg_x850
         }
 
         /// <summary>
-        /// Unlike set_EmbeddedMode, the argument is passed straight through as the standalone flag,
-        /// and the undo history is not reset.
+        /// As in set_EmbeddedMode, standalone mode is the inverse of the argument; unlike it, the
+        /// undo history is not reset.
         /// </summary>
         public void rileggiPagine(bool emb)
         {
-            project.vp.StandaloneMode(emb);
+            project.vp.StandaloneMode(!emb);
             if (! project.vp.StandaloneMode())
             {
                 controllaConnessioneTargetELeggiInfo();
