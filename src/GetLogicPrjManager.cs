@@ -1934,7 +1934,7 @@ namespace Cfg_x850 {
                         string imgLocalPathO = vp.temporaryUserPathAndFolderName + "\\.working\\images\\";
                         if (Directory.Exists(imgLocalPath) && Directory.Exists(imgLocalPathO)) {
                             ftpClient.createDirectory("data/transfer/images");
-                            VarGlo.gestoreVarGloPagine.uploadToTarget_UsedImages(ftpClient, "/data/transfer/images/", "/data/transfer/");
+                            gestoreLocPagine.uploadToTarget_UsedImages(ftpClient, "/data/transfer/images/", "/data/transfer/");
                         }
                     }
                     billetPath = vp.temporaryUserPathAndFolderName + "\\.working\\retained\\";

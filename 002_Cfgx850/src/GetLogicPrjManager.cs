@@ -2619,14 +2619,14 @@ namespace Cfg_x850
                         }                        
                         else
                         {
-                            // This branch runs only when gestoreVarGloPagine is null, yet it calls
-                            // a method on it.
+                            // This branch runs only when gestoreVarGloPagine is null, so the
+                            // manager's own gestoreLocPagine sends the images.
                             String percorsoBitmaps = vp.temporaryUserPathAndFolderName + @"\.working\bitmaps\";
                             String percorsoImmagini = vp.temporaryUserPathAndFolderName + @"\.working\images\";
                             if (System.IO.Directory.Exists(percorsoBitmaps) && System.IO.Directory.Exists(percorsoImmagini))
                             {
                                 ftpClient.createDirectory("data/transfer/images");
-                                VarGlo.gestoreVarGloPagine.uploadToTarget_UsedImages(
+                                gestoreLocPagine.uploadToTarget_UsedImages(
                                     ftpClient, 
                                     "/data/transfer/images/", 
                                     "/data/transfer/");
