@@ -3242,16 +3242,16 @@ namespace Cfg_x850
                     }
                     valoreRiga = -1;
                     colonne = -1;
-                    int.TryParse(rigaApp, out valoreRiga);
+                    if (!int.TryParse(rigaApp, out valoreRiga)) valoreRiga = -1;
                     int.TryParse(rigaFinale, out colonne);
 
                     if (valoreRiga != -1)
                     {
-                        // Rows numbered 0..100 pass through. Row 0 is followed by a blanked MAC
-                        // row.
+                        // Rows numbered 0..100 pass through, but the editor's MAC row (11) is
+                        // dropped: row 0 is followed by a blanked MAC row.
                         if (valoreRiga <= 100)
                         {
-                            listaFinale.Add(rigaLetta);
+                            if (valoreRiga != 11) listaFinale.Add(rigaLetta);
                             if (valoreRiga == 0)
                             {
                                 listaFinale.Add("11;MAC;00:00:00:00:00:00;");
