@@ -386,10 +386,11 @@ namespace Cfg_x850
                 if (goToFB.comboBox_FB != null)
                 {
                     goToFB.comboBox_FB.DataSource = aFB_descrizioni.ToArray();
+                    goToFB.domainUpDown_FB.Items.Clear();
                     for (i = 0; i < project.vp.numeroIstruzioni; i++)
                     {
-                        // Numbers shown are 1-based, while selectedIndex passed to Selected is
-                        // used as a 0-based logic index.
+                        // Numbers shown are 1-based; selectedIndex is 0-based, so Selected gets
+                        // it plus 1.
                         goToFB.domainUpDown_FB.Items.Add(i + 1);
                     }
                     if (project.vp.panSelected > 0)
@@ -405,7 +406,7 @@ namespace Cfg_x850
                     goToFB.ShowDialog();
                     if (goToFB.SelectionOK)
                     {
-                        Selected(goToFB.selectedIndex);
+                        Selected(goToFB.selectedIndex + 1);
                     }
                 }
             }

@@ -520,11 +520,11 @@ namespace Cfg_x850
 				temp = cleanList.ToArray()[0];
 
 				// A non-numeric or empty entry parses to 0, so nothing is selected. The logic
-				// numbers are one-based, while Selected takes a zero-based index.
+				// numbers are one-based, as Selected takes them.
 				int.TryParse(temp, out numberFB);
 				if (numberFB > 0)
 				{
-					Selected(numberFB - 1);
+					Selected(numberFB);
 				}
 			}
 			else
@@ -569,8 +569,8 @@ namespace Cfg_x850
 				{
 					tabControl1.SelectedTab = tabPage2Logical;
 				}
-				// The chooser's selectedIndex is passed on without conversion.
-				Selected(goToFB.selectedIndex);
+				// The chooser's selectedIndex is 0-based; Selected takes the 1-based number.
+				Selected(goToFB.selectedIndex + 1);
 			}
 		}
 
