@@ -886,17 +886,17 @@ namespace Cfg_x850
 					commaPrevious = 0;
 				}
 
-				for (int j = 0; j < 16; j++)
+				for (uint j = 0; j < 16; j++)
 				{
 					if (addr == this.elencoIndirizziPV[j])
 					{
-						if (i < 10)
+						if (j < 10)
                         {
-							commaPrevious2 = 40970 + i;
+							commaPrevious2 = 40970 + j;
 						}
                         else
                         {
-							commaPrevious2 = 5120 + (i - 10);
+							commaPrevious2 = 5120 + (j - 10);
                         }
 
 						if (VarGlo.vp.elencoVarsCfgHw.ContainsKey(commaPrevious2))
@@ -925,7 +925,7 @@ namespace Cfg_x850
 							}
 						}
 
-						commaPrevious2 = 12384 + i;
+						commaPrevious2 = 12384 + j;
 						if (VarGlo.vp.elencoVarsCfgHw.ContainsKey(commaPrevious2))
 						{
 							if (commaPrevious != 0)

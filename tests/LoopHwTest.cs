@@ -283,6 +283,29 @@ namespace Cfgx850.Tests
             uc.FindForm().Close();
         }
 
+        // i decimali di un ingresso vanno al setpoint e alla PV del loop che lo legge, non del loop col suo numero
+        [Fact]
+        public void Ingressi_DecimaliAlLoopCheLiLegge()
+        {
+            string cartella = Comune.NuovaCartella();
+            Comune.Apri(cartella, "--type", "2850", "--mix", "2");
+            AggiungiRecord241(cartella);
+            string file = Path.Combine(cartella, ".working", "retained", "cfg.csv");
+            File.WriteAllLines(file, File.ReadAllLines(file).Select(r => r.StartsWith("101;") ? r.Replace(";12288;12289;12290;", ";12290;12289;12288;") : r));
+            GetLogicPrjManager prj = Comune.Apri(cartella);
+            CfgHwUserControl uc = ApriHw(prj);
+            Campo<BusComplete>(uc, "busComplete1").Controls.OfType<Button>().First(b => (int)b.Tag == 1).PerformClick();
+            Campo<TabControl>(uc, "tabC_FMIX").SelectedIndex = 1;
+            Application.DoEvents();
+            Campo<CfgHwAnalog>(uc, "cfgHwMAnalogIN3").Dp = 2;
+            SalvaEChiudi(prj, uc);
+            string[] cfg = Righe(cartella, "cfg.csv");
+            // AI3 è la PV del loop 1: setpoint 40970 e PV 12384
+            Assert.Contains("40970;2", cfg);
+            Assert.Contains("12384;2", cfg);
+            Assert.DoesNotContain("40972;2", cfg);
+        }
+
         // il giro della gestione del cfg come lo fa la schermata dei loop: leggi, ai loop, dai loop, scrivi
         private static CfgFileManagement GiroCfg(GetLogicPrjManager prj, Action<CfgFile> modifica)
         {
