@@ -473,15 +473,16 @@ namespace Cfg_x850
         }
 
         /// <summary>
-        /// The finalizer runs on the finalizer thread at an unpredictable time, possibly long after
-        /// the control has left the screen, so the simulator may stay open until then.
+        /// The simulator is closed on the UI thread when the control's window handle is destroyed,
+        /// but not when the handle is only being recreated.
         /// </summary>
-        ~GetLogicUserControl()
+        protected override void OnHandleDestroyed(EventArgs e)
         {
-            // Both checks are needed because the project is only assigned by
+            // Both null checks are needed because the project is only assigned by
             // set_GetLogicPrjManager and may never have been set.
-            if (project != null && project.simulatore != null)
+            if (!RecreatingHandle && project != null && project.simulatore != null)
                 project.simulatore.Close();
+            base.OnHandleDestroyed(e);
         }
 
         /// <summary>
