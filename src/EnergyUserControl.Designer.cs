@@ -100,12 +100,13 @@ namespace Cfg_x850
         private EnergyLoop[] energyLoopArray = new EnergyLoop[16];
 
 
-        ~EnergyUserControl()
+        protected override void OnHandleDestroyed(EventArgs e)
         {
-            if (project != null && project.simulatore != null)
+            if (!RecreatingHandle && project != null && project.simulatore != null)
             {
                 project.simulatore.Close();
             }
+            base.OnHandleDestroyed(e);
         }
         public EnergyUserControl()
         {

@@ -417,6 +417,35 @@ namespace Cfgx850.Tests
             }
         }
 
+        // Lasciando la schermata Setup (eliminata come fa la finestra principale al cambio di scheda) il simulatore,
+        // aperto come lo apre la schermata Logic, si chiude subito e non da un finalizzatore
+        [Fact]
+        public void Simulatore_ChiusoLasciandoLaSchermataSetup()
+        {
+            GetLogicPrjManager prj = Progetto(out _, 0);
+            using (FinestraPrincipale f = new FinestraPrincipale(prj))
+            {
+                f.Show();
+                Comune.Pompa();
+                Campo<TabControl>(f, "schede").SelectedIndex = 4;
+                Comune.Pompa();
+                Assert.IsType<SetupUserControl>(Campo<Control>(f, "schermataAperta"));
+                VarGlo.SIMULATOR_DI_EN = VarGlo.SIMULATOR_EN = true;
+                try
+                {
+                    prj.simulatore = new Simulator(prj);
+                    prj.simulatore.Show();
+                    Comune.Chiama(f, "ChiudiSchermata");
+                    Assert.Null(prj.simulatore);
+                }
+                finally
+                {
+                    if (prj.simulatore != null) prj.simulatore.Close();
+                    VarGlo.SIMULATOR_DI_EN = VarGlo.SIMULATOR_EN = false;
+                }
+            }
+        }
+
         [Fact]
         public void Orologi_DueSettimaneScritteIn233_240ERiaperte()
         {
