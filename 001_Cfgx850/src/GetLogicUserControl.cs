@@ -270,16 +270,17 @@ namespace Cfg_x850
 
         #region Distruttore
         /// <summary>
-        /// Chiusura simulatore alla distruzione dell'oggetto.
+        /// Chiusura simulatore alla distruzione della finestra del controllo (non quando viene solo ricreata).
         /// </summary>
-        ~GetLogicUserControl()
+        protected override void OnHandleDestroyed(EventArgs e)
         {
-            // Runs on the finalizer thread. It closes the simulator only when a project and a
+            // Runs on the UI thread. It closes the simulator only when a project and a
             // simulator are both present.
-            if (project != null && project.simulatore != null)
+            if (!RecreatingHandle && project != null && project.simulatore != null)
             {
                 project.simulatore.Close();
             }
+            base.OnHandleDestroyed(e);
         }
         #endregion
 

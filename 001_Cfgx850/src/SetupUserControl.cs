@@ -151,13 +151,14 @@ namespace Cfg_x850
             InitializeComponent();
         }
 
-        // 2014 09 29 - É stato inserito un esplicito distruttore per il controllo, perché si è notato che non c'è 
-        // nessuna istanza che lo distrugge e ferma il simulatore. A questo punto le chiuse di fine vengono spostate qui.
-        ~SetupUserControl()
+        // Il simulatore viene chiuso sul thread dell'interfaccia quando la finestra del controllo viene distrutta
+        // e non solo ricreata.
+        protected override void OnHandleDestroyed(EventArgs e)
         {
-            if (project != null && project.simulatore != null) {
+            if (!RecreatingHandle && project != null && project.simulatore != null) {
                 project.simulatore.Close();
             }
+            base.OnHandleDestroyed(e);
         }
 
         // questa funzione viene chiamata da uno script contenuto nella seguente pagina:

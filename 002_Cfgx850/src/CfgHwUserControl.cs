@@ -319,12 +319,13 @@ namespace Cfg_x850
         /// <summary>
         /// per non bloccare il programma alla chiusura
         /// </summary>
-        ~CfgHwUserControl()
+        protected override void OnHandleDestroyed(EventArgs e)
         {
-            if (project != null && project.simulatore != null)
+            if (!RecreatingHandle && project != null && project.simulatore != null)
             {
                 project.simulatore.Close();
             }
+            base.OnHandleDestroyed(e);
         }
         #endregion
 

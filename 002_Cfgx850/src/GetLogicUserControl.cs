@@ -265,12 +265,13 @@ namespace Cfg_x850
         private CheckBox cB_RetFuncRegister;
         private CheckBox cB_Func;
 
-        ~GetLogicUserControl()
+        protected override void OnHandleDestroyed(EventArgs e)
         {
-            if (project != null && project.simulatore != null)
+            if (!RecreatingHandle && project != null && project.simulatore != null)
             {
                 project.simulatore.Close();
             }
+            base.OnHandleDestroyed(e);
         }
 
         public void set_GetLogicPrjManager(GetLogicPrjManager prj)

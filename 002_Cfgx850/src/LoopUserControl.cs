@@ -50,18 +50,19 @@ namespace Cfg_x850
         }
 
         /// <summary>
-        /// The finalizer runs on the GC finalizer thread at an unpredictable time, after the host
-        /// has released the control. It closes the simulator only if a project was bound through
+        /// This runs on the UI thread when the control's window is destroyed, but not when it is only
+        /// being recreated. It closes the simulator only if a project was bound through
         /// set_GetLogicPrjManager. A control that was never bound leaves nothing to close.
         /// </summary>
-        ~LoopUserControl()
+        protected override void OnHandleDestroyed(EventArgs e)
         {
             // Both references are checked because project stays null until the host calls
             // set_GetLogicPrjManager, and the simulator may never have been created.
-            if (project != null && project.simulatore != null)
+            if (!RecreatingHandle && project != null && project.simulatore != null)
             {
                 project.simulatore.Close();
             }
+            base.OnHandleDestroyed(e);
         }
 
         #region ActiveX

@@ -1190,10 +1190,11 @@ namespace Cfg_x850
             base.Dispose(disposing);
         }
 
-        ~SetupUserControl()
+        protected override void OnHandleDestroyed(EventArgs e)
         {
-            // This releases the project's simulator when the control is finalized.
-            if (project != null && project.simulatore != null) { project.simulatore.Close(); }
+            // This closes the project's simulator when the control's window is destroyed, not only recreated.
+            if (!RecreatingHandle && project != null && project.simulatore != null) { project.simulatore.Close(); }
+            base.OnHandleDestroyed(e);
         }
 
         #region Component Designer generated code
