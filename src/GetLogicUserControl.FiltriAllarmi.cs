@@ -1101,8 +1101,8 @@ namespace Cfg_x850
 
         protected override void Dispose(bool disposing)
         {
-            // A running simulator is closed when the control is disposed.
-            if (project.simulatore != null) project.simulatore.Close();
+            // A running simulator is closed when the control is disposed, not from the finalizer.
+            if (disposing && project.simulatore != null) project.simulatore.Close();
 
             if (disposing && (components != null))
             {

@@ -320,8 +320,8 @@ namespace Cfg_x850
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            // This check runs whatever the disposing flag is.
-            if (project.simulatore != null)
+            // Only on Dispose, not from the finalizer thread.
+            if (disposing && project.simulatore != null)
             {
                 project.simulatore.Close();
             }

@@ -353,9 +353,9 @@ namespace Cfg_x850
 
         protected override void Dispose(bool disposing)
         {
-            // The simulator is closed on both the Dispose and the finalizer paths, before the
-            // designer components are released.
-            if(project.simulatore!= null)
+            // The simulator is closed on the Dispose path only, not from the finalizer, before
+            // the designer components are released.
+            if(disposing && project.simulatore!= null)
                project.simulatore.Close();
             if (disposing)
             {
