@@ -71,7 +71,7 @@ namespace Cfg_x850
             regKey.Close();
         }
         //--------------------------------------------------------------------
-        private ObjectSafetyOptions m_options = (ObjectSafetyOptions.INTERFACESAFE_FOR_UNTRUSTED_CALLER | ObjectSafetyOptions.INTERFACESAFE_FOR_UNTRUSTED_DATA);
+        private ObjectSafetyOptions m_options = 0;
         public long GetInterfaceSafetyOptions(ref System.Guid iid, out int pdwSupportedOptions, out int pdwEnabledOptions)
         {
             pdwSupportedOptions = (int)m_options;
@@ -80,6 +80,8 @@ namespace Cfg_x850
         }
         public long SetInterfaceSafetyOptions(ref System.Guid iid, int dwOptionSetMask, int dwEnabledOptions)
         {
+            if ((dwOptionSetMask & dwEnabledOptions & ~(int)m_options) != 0)
+                return unchecked((int)0x80004005);
             return 0; //returning anything other than S_OK(0) indicates failure. 
         }
         private enum ObjectSafetyOptions
