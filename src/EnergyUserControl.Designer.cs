@@ -83,6 +83,10 @@ namespace Cfg_x850
 
         public long SetInterfaceSafetyOptions(ref Guid iid, int dwOptionSetMask, int dwEnabledOptions)
         {
+            if ((dwOptionSetMask & dwEnabledOptions & ~(int)m_options) != 0)
+            {
+                return unchecked((int)0x80004005);  // E_FAIL
+            }
             return 0;  // S_OK
         }
 

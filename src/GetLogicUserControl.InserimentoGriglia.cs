@@ -476,7 +476,7 @@ namespace Cfg_x850
         public long GetInterfaceSafetyOptions(ref Guid iid, out int pdwSupportedOptions, out int pdwEnabledOptions)
         {
             // Supported and enabled options both report m_options, whatever iid is requested, and
-            // any request to change them is accepted without effect.
+            // a request to enable an option that is not in m_options fails with E_FAIL.
             pdwSupportedOptions = (int)m_options;
             pdwEnabledOptions = (int)m_options;
             return 0;
@@ -484,6 +484,10 @@ namespace Cfg_x850
 
         public long SetInterfaceSafetyOptions(ref Guid iid, int dwOptionSetMask, int dwEnabledOptions)
         {
+            if ((dwOptionSetMask & dwEnabledOptions & ~(int)m_options) != 0)
+            {
+                return unchecked((int)0x80004005);
+            }
             return 0;
         }
 

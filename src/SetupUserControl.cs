@@ -92,6 +92,10 @@ namespace Cfg_x850
                        Int32 dwOptionSetMask,
                        Int32 dwEnabledOptions)
         {
+            if ((dwOptionSetMask & dwEnabledOptions & ~(Int32)m_options) != 0)
+            {
+                return unchecked((int)0x80004005);
+            }
             return 0;
         }
         #endregion
