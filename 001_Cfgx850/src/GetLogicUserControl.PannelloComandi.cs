@@ -91,10 +91,15 @@ namespace Cfg_x850
         }
 
         /// <summary>
-        /// Accepts any requested option mask and reports success, without changing m_options.
+        /// Fails with E_FAIL when asked to enable an option that is not in m_options; otherwise
+        /// reports success, without changing m_options.
         /// </summary>
         public long SetInterfaceSafetyOptions(ref Guid iid, int dwOptionSetMask, int dwEnabledOptions)
         {
+            if ((dwOptionSetMask & dwEnabledOptions & ~(int)m_options) != 0)
+            {
+                return unchecked((int)0x80004005);
+            }
             //default ok
             return 0;
         }

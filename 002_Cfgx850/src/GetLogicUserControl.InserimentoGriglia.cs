@@ -314,6 +314,10 @@ namespace Cfg_x850
 
         public long SetInterfaceSafetyOptions(ref Guid iid, int dwOptionSetMask, int dwEnabledOptions)
         {
+            if ((dwOptionSetMask & dwEnabledOptions & ~(int)m_options) != 0)
+            {
+                return unchecked((int)0x80004005);
+            }
             return 0;
         }
         #endregion
